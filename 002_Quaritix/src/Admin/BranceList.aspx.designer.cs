@@ -1,0 +1,14 @@
+namespace Quaritix.Admin
+{
+    public partial class BranceList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::Quaritix.Admin.UserControl.UCHeader UCHeader2;
+        protected global::System.Web.UI.WebControls.TextBox txtBrancheName;
+        protected global::System.Web.UI.WebControls.DropDownList ddlStatus;
+        protected global::System.Web.UI.WebControls.Button btnList;
+        protected global::System.Web.UI.WebControls.Label lblCount;
+        protected global::System.Web.UI.WebControls.Repeater rptCityList;
+    }
+}

@@ -1,0 +1,23 @@
+namespace Quaritix.Admin
+{
+    public partial class ParameterList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+
+        protected global::Quaritix.Admin.UserControl.UCHeader UCHeader2;
+
+        protected global::System.Web.UI.WebControls.TextBox txtParameterName;
+
+        protected global::System.Web.UI.WebControls.TextBox txtParameterDesc;
+
+        protected global::System.Web.UI.WebControls.Button btnList;
+
+        protected global::System.Web.UI.WebControls.Label lblCount;
+
+        protected global::System.Web.UI.WebControls.Repeater rptParameterList;
+    }
+}

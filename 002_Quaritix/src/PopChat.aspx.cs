@@ -1,0 +1,82 @@
+using System;
+using Quaritix.DataLayer;
+
+namespace Quaritix
+{
+    public partial class PopChat : BasePage
+    {
+
+        #region Page Events
+        protected override void OnInit(EventArgs e)
+        {
+            ISSECURITYSITE = true;
+            base.OnInit(e);
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                InitializePage();
+            }
+        }
+
+        private void InitializePage()
+        {
+            if (!String.IsNullOrEmpty(Request.QueryString["surname"]))
+            {
+
+                VW_ONLINEMEMBERS member = DALOnlineMember.GetByNameSurname(Request.QueryString["name"],
+                                                                                 Request.QueryString["surname"]);
+
+                if (member != null)
+                {
+                    INVITATION t = new INVITATION();
+                    t.ID = Guid.NewGuid();
+                    t.MEMBERID = MEMBER.ID;
+                    t.INVITEDMEMBERID = member.ID;
+                    t.STATUS = 1;
+                    t.REQUESTCOUNT = 0;
+                    DALInvitation.Update(t);
+                    Application[t.ID.ToString()] = member.ID;
+                    hdnConversationID.Value = t.ID.ToString();
+                    imgUser.ImageUrl = "/Images/MemberImages/" + member.PICTUREID + "_s.jpg";
+                    lblLoginName.Text = member.NAME + " " + member.sURNAME;
+                    lblLocation.Text = member.LOCATION;
+                    lblGenderName.Text = member.GERNDERNAME;
+                    lblAge.Text = member.AGE.HasValue ? member.AGE.Value.ToString() : "";
+                }
+            }
+            else if (!String.IsNullOrEmpty(Request.QueryString["ID"]))
+            {
+                INVITATION coninvite = DALInvitation.Get(Guid.Parse(Request.QueryString["ID"]));
+                if (coninvite != null)
+                {
+                    VW_ONLINEMEMBERS member = DALOnlineMember.GetByID(coninvite.MEMBERID);
+                    if (member != null)
+                    {
+                        if (Convert.ToInt32(Application[coninvite.ID.ToString()]) == MEMBER.ID)
+                            Application[coninvite.ID.ToString()] = "OK";
+                        hdnConversationID.Value = coninvite.ID.ToString();
+                        DALConversation.UpdateAdo(
+                            new CONVERSATION
+                                {ID = coninvite.ID, MEMBERFROM = coninvite.MEMBERID, MEMBERTO = coninvite.INVITEDMEMBERID, STATUS = 1});
+
+                        imgUser.ImageUrl = "/Images/MemberImages/" + member.PICTUREID + "_s.jpg";
+                        lblLoginName.Text = member.NAME + " " + member.sURNAME;
+                        lblLocation.Text = member.LOCATION;
+                        lblGenderName.Text = member.GERNDERNAME;
+                        if (member.AGE.HasValue)
+                            lblAge.Text = member.AGE.Value.ToString();
+                        hdnConversationID.Value = coninvite.ID.ToString();
+                    }
+                    coninvite.STATUS = 5;
+                    DALInvitation.Update(coninvite);
+                }
+            }
+        }
+
+        #endregion
+
+    }
+}

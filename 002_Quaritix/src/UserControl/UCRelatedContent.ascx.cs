@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI.WebControls;
+using Quaritix.DataLayer;
+
+namespace Quaritix.UserControl
+{
+    public partial class UCRelatedContent : BaseControl
+    {
+        #region "Class"
+
+        public class Root
+        {
+            private string _pUREROOT;
+
+            public string PUREROOT
+            {
+                get { return _pUREROOT; }
+                set { _pUREROOT = value; }
+            }
+
+
+        }
+
+        #endregion
+
+        #region "Property"
+
+        public int CONTENTID
+        {
+            get
+            {
+                if (ViewState["ProID"] == null)
+                    ViewState["ProID"] = 0;
+
+                return Convert.ToInt32(ViewState["ProID"]);
+            }
+            set
+            {
+                ViewState["ProID"] = value;
+            }
+        }
+        public int CONTENTCOUNT
+        {
+            get
+            {
+                if (ViewState["CONTENTCOUNT"] == null)
+                    ViewState["CONTENTCOUNT"] = 0;
+
+                return Convert.ToInt32(ViewState["CONTENTCOUNT"]);
+            }
+            set
+            {
+                ViewState["CONTENTCOUNT"] = value;
+            }
+        }
+
+        private List<RelatedContent> RC
+        {
+            get
+            {
+                if (Session["RC"] == null) Session["RC"] = new List<RelatedContent>();
+                return Session["RC"] as List<RelatedContent>;
+            }
+            set
+            {
+                Session["RC"] = value;
+            }
+        }
+
+        private List<Root> MainRoot
+        {
+            get
+            {
+                if (Session["MainRoot"] == null) Session["MainRoot"] = new List<Root>();
+                return Session["MainRoot"] as List<Root>;
+            }
+            set
+            {
+                Session["MainRoot"] = value;
+            }
+        }
+
+        #endregion
+
+        #region "Events"
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                LoadRelatedContentInfo();
+
+            }
+        }
+
+        #endregion
+
+        #region "Methods"
+
+        private void FillContent()
+        {
+            rptContent.Controls.Clear();
+            MainRoot = new List<Root>();
+
+            List<Root> rrrLi = new List<Root>();
+            foreach (RelatedContent item in RC)
+            {
+                Root r = new Root();
+                r.PUREROOT = item.PUREROOT;
+
+                if (rrrLi.Where(x => x.PUREROOT == r.PUREROOT).Count() == 0)
+                {
+                    rrrLi.Add(r);
+                    MainRoot.Add(r);
+                }
+            }
+            UCContentNumber.control = 0;
+            rptContent.DataSource = rrrLi;
+            rptContent.DataBind();
+        }
+
+        public int SetContentCount()
+        {
+            return rptContent.Items.Count;
+        }
+
+        public void LoadRelatedContentInfo()
+        {
+            if (CONTENTID > 0)
+            {
+                RC = null;
+                CONTENT c = DALContent.GET(CONTENTID);
+                if (c != null)
+                {
+                    foreach (CON_CONTENTRELATED item in DALContentRelated.GetRelatedContentByCategorID(CONTENTID))
+                    {
+                        RelatedContent r = new RelatedContent();
+                        r.CONTENTID = item.RELATEDCONTENTID;
+                        List<string> lr = DALCategory.GetRootByCategoryIDTesstt(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
+                        if (lr != null && lr.Count > 0)
+                        {
+                            int ind = lr.Count - 3;
+                            if (ind > 0)
+                            {
+                                r.ROOT = lr[ind].ToString();
+                                r.PUREROOT = r.ROOT;
+                            }
+                        }
+                        List<string> lr2 = DALCategory.GetRootNumberByCategoryIDTestt(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
+                        if (lr2 != null && lr2.Count > 0)
+                        {
+                            r.NUMBER = lr2[0].ToString();
+                        }
+
+                        RC.Add(r);
+                    }
+                    FillContent();
+                }
+               
+                
+            }
+            CONTENTCOUNT = RC.Count;
+
+        }
+
+        #endregion
+
+        protected void rptContent_ItemDataBound(object sender, RepeaterItemEventArgs e)
+        {
+           
+        }
+
+       
+
+        protected void rptConContent_ItemDataBound(object sender, RepeaterItemEventArgs e)
+        {
+
+           
+        }
+    }
+}

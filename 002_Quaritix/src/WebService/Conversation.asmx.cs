@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Services;
+using Quaritix.DataLayer;
+using System.Web.Services.Protocols;
+
+namespace Quaritix.WebService
+{
+    [WebService(Namespace = "http://tempuri.org/")]
+    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    [System.ComponentModel.ToolboxItem(false)]
+    public class Conversation : BaseService
+    {
+        [WebMethod(EnableSession = true)]
+        public string GetConversationMessages(string conversationID)
+        {
+            string messages = string.Empty;
+            if (MEMBER.ID > 0)
+            {
+                CONVERSATION convers = DALConversation.GetAdo(Guid.Parse(conversationID));
+                if (convers != null)
+                {
+
+                    foreach (CONVERSATIONDETAIL message in DALConversationDetail.GetLastMessages(convers.ID,Convert.ToInt32(GetParameterByCode("ConversationMsgCount"))).OrderBy(p=>p.DATE))
+                    {
+
+                        messages += (HttpUtility.HtmlEncode(message.NAME + " " + message.SURNAME) + " : " + HttpUtility.HtmlEncode(message.MESSAGE) + "~");
+                    }
+                    if (convers.STATUS == 0)
+                    {
+                        messages = "#";
+                    }
+                }
+            }
+            return messages;
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void SendMessage(string conversationID, string message)
+        {
+
+            if (MEMBER.ID > 0)
+            {
+                DALConversationDetail.InsertAdo(new CONVERSATIONDETAIL()
+                {
+                    ID = Guid.NewGuid(),
+                    CONVERSATIONID = Guid.Parse(conversationID),
+                    DATE = DateTime.Now,
+                    MESSAGE = message.Replace("~", ""),
+                    MEMBERID = MEMBER.ID,
+                    LOGINNAME = MEMBER.LOGINNAME,
+                    NAME = MEMBER.NAME,
+                    SURNAME = MEMBER.SURNAME
+                });
+            }
+        }
+        [WebMethod(EnableSession = true)]
+        public void UserLeave(string conversationID)
+        {
+            if (MEMBER.ID > 0)
+            {
+                CONVERSATION convers = DALConversation.GetAdo(Guid.Parse(conversationID));
+                if (convers!=null)
+                {
+                    convers.STATUS = (byte)YazinSınıfı.STATUS.PASSİVE;
+                    DALConversation.UpdateAdo(convers);
+                }
+            }
+        }
+        [WebMethod(EnableSession = true)]
+        public string GetInvationStatus(string invationID)
+        {
+            string status = string.Empty;
+            if (MEMBER.ID > 0)
+            {
+                INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
+                if (inv!=null)
+                {
+                    if (Application[inv.ID.ToString()]!=null)
+                    {
+                        string invStatus = Application[inv.ID.ToString()].ToString();
+                        if (invStatus== "OK")
+                        {
+                            inv.STATUS = (byte)InvitationStatus.ACCEPTED;
+                            status = "Accepted";
+                            return status;
+                        }
+                    }
+                    switch (inv.STATUS)
+                    {
+                        case (byte)InvitationStatus.SENDED:
+                        case (byte)InvitationStatus.IGNORED:
+                            inv.REQUESTCOUNT += 1;
+                            if (inv.REQUESTCOUNT > Convert.ToInt32(GetParameterByCode("ConversationInvitationCount")))
+                            {
+                                status = "Missed";
+                                inv.STATUS = (byte)InvitationStatus.MISSED;
+                            }
+                            else
+                            {
+                                status = "Invited";
+                            }
+                            DALInvitation.Update(inv);
+                            break;
+                        case (byte)InvitationStatus.MISSED:
+                            status = "Missed";
+                            break;
+                        case (byte)InvitationStatus.REJECTED:
+                            status = "Rejected";
+                            break;
+                        case (byte)InvitationStatus.ACCEPTED:
+                            status = "Accepted";
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+            return status;
+        }
+        [WebMethod(EnableSession = true)]
+        public string GetInvations()
+        {
+            string retVal = string.Empty;
+            bool userIsHim = true;
+            INVITATION invat = new INVITATION();
+
+            if (MEMBER.ID > 0)
+            {
+                foreach (VW_INVITATIONS inv in DALInvitation.GetUserInvitations(MEMBER.ID))
+                {
+                    userIsHim = !DALUserForbid.IsUserInForbidList(MEMBER.ID, inv.MEMBERID);
+                    invat = DALInvitation.Get(inv.ID);
+                    invat.REQUESTCOUNT += 1;
+                    if (userIsHim)
+                    {
+                        if (inv.REQUESTCOUNT <= Convert.ToInt32(GetParameterByCode("ConversationInvitationCount")))
+                        {
+                            retVal += inv.ID.ToString() + ":" + inv.LOGINNAME + ":" + inv.GERNDERNAME + ":" + inv.AGE.ToString() + ":" + inv.LOCATION + ":" + inv.PICTUREID + ":" + inv.NAME + ":" + inv.SURNAME + "~";
+                        }
+                        else
+                        {
+                            invat.STATUS = (byte)InvitationStatus.MISSED;
+                        }
+                        DALInvitation.Update(invat);
+                    }
+                }
+                retVal = retVal.TrimEnd('~');
+            }
+            return retVal;
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void RejectInvitation(string invationID)
+        {
+            if (MEMBER.ID > 0)
+            {
+                INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
+                if (inv!=null)
+                {
+                    inv.STATUS = (byte)InvitationStatus.REJECTED;
+                    DALInvitation.Update(inv);
+                }
+            }
+        }
+
+        [WebMethod(EnableSession = true)]
+        public void IgnoreInvitation(string invationID)
+        {
+            if (MEMBER.ID > 0)
+            {
+                INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
+                if (inv != null)
+                {
+                    inv.STATUS = (byte)InvitationStatus.IGNORED;
+                    DALInvitation.Update(inv);
+                }
+            }
+        }
+
+    }
+}

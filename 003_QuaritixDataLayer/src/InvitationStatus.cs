@@ -1,0 +1,17 @@
+using Quaritix.Framework;
+using System.Data.Objects;
+
+namespace Quaritix.DataLayer
+{
+    /// <summary>
+    /// Explicit values starting at 1, so 0 is not a valid status.
+    /// </summary>
+    public enum InvitationStatus : int
+    {
+        Invited = 1,
+        Missed = 2,
+        Ignored = 3,
+        Rejected = 4,
+        Accepted = 5
+    }
+}

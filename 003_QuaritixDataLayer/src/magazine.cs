@@ -1,0 +1,10 @@
+using System;
+
+namespace Quaritix.DataLayer
+{
+    public class magazine
+    {
+        public Guid  PICTUREID { get; set; }
+        public int year { get; set; }
+    }
+}
