@@ -2,7 +2,7 @@ using System.Linq;
 using System;
 using System.Web;
 using System.Runtime.InteropServices;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Metadata.Edm;
 using Microsoft.SqlServer.Server;
 using System.Web.UI;
 using System.Data.SqlClient;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Configuration;
 using System.Data.SqlClient;
 

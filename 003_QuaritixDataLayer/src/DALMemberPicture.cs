@@ -5,9 +5,9 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
-using System.Data.EntityClient; 
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient; 
 
 namespace Quaritix.DataLayer
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 
 namespace Quaritix.DataLayer

@@ -1,5 +1,5 @@
 using Quaritix.Framework;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace Quaritix.DataLayer
 {

@@ -8,10 +8,10 @@ namespace Quaritix.DataLayer
     /// <KeyProperties>
     /// ID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MAILQUEUE")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MAILQUEUE")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MAILQUEUE : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MAILQUEUE : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -55,7 +55,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -77,7 +77,7 @@ namespace Quaritix.DataLayer
                     ReportPropertyChanging("ID");
                     // For value types SetValidValue does no range check, so zero and negative IDs
                     // are accepted.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -94,7 +94,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FROM
         {
@@ -110,7 +110,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("FROM");
                 // false marks the value as non-nullable, so null throws ConstraintException. An
                 // empty string is still accepted.
-                _FROM = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FROM = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FROM");
                 OnFROMChanged();
             }
@@ -122,7 +122,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TO
         {
@@ -134,7 +134,7 @@ namespace Quaritix.DataLayer
             {
                 OnTOChanging(value);
                 ReportPropertyChanging("TO");
-                _TO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _TO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("TO");
                 OnTOChanged();
             }
@@ -146,7 +146,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CC
         {
@@ -159,7 +159,7 @@ namespace Quaritix.DataLayer
                 OnCCChanging(value);
                 ReportPropertyChanging("CC");
                 // true lets CC be cleared by assigning null.
-                _CC = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _CC = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("CC");
                 OnCCChanged();
             }
@@ -171,7 +171,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BCC
         {
@@ -184,7 +184,7 @@ namespace Quaritix.DataLayer
                 OnBCCChanging(value);
                 ReportPropertyChanging("BCC");
                 // BCC is nullable like CC, and the factory leaves it null.
-                _BCC = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _BCC = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("BCC");
                 OnBCCChanged();
             }
@@ -196,7 +196,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BODY
         {
@@ -209,7 +209,7 @@ namespace Quaritix.DataLayer
                 OnBODYChanging(value);
                 ReportPropertyChanging("BODY");
                 // BODY is non-nullable, so null throws here; an empty body passes.
-                _BODY = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BODY = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("BODY");
                 OnBODYChanged();
             }
@@ -221,7 +221,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SUBJECT
         {
@@ -233,7 +233,7 @@ namespace Quaritix.DataLayer
             {
                 OnSUBJECTChanging(value);
                 ReportPropertyChanging("SUBJECT");
-                _SUBJECT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SUBJECT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SUBJECT");
                 OnSUBJECTChanged();
             }
@@ -245,7 +245,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime SENDDATE
         {
@@ -257,7 +257,7 @@ namespace Quaritix.DataLayer
             {
                 OnSENDDATEChanging(value);
                 ReportPropertyChanging("SENDDATE");
-                _SENDDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SENDDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SENDDATE");
                 OnSENDDATEChanged();
             }
@@ -269,7 +269,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean ISSENT
         {
@@ -283,7 +283,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("ISSENT");
                 // ISSENT and SENTDATE are separate columns. Setting one never touches the other,
                 // and nothing in this class keeps the two consistent.
-                _ISSENT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISSENT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISSENT");
                 OnISSENTChanged();
             }
@@ -295,7 +295,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SENTDATE
         {
@@ -309,7 +309,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("SENTDATE");
                 // This is SENTDATE, which is nullable. It differs by one letter from SENDDATE,
                 // which is required; null here is a valid stored value.
-                _SENTDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SENTDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SENTDATE");
                 OnSENTDATEChanged();
             }
@@ -321,7 +321,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ERRORCOUNT
         {
@@ -335,7 +335,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("ERRORCOUNT");
                 // Any Int32 is accepted, including negatives. Raising the count is left to the
                 // caller and is not done by this setter.
-                _ERRORCOUNT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ERRORCOUNT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ERRORCOUNT");
                 OnERRORCOUNTChanged();
             }
@@ -347,7 +347,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LASTERRORMESSAGE
         {
@@ -361,7 +361,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("LASTERRORMESSAGE");
                 // The column holds a single nullable text, so each assignment replaces the
                 // previous message instead of appending to it.
-                _LASTERRORMESSAGE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LASTERRORMESSAGE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LASTERRORMESSAGE");
                 OnLASTERRORMESSAGEChanged();
             }
@@ -373,7 +373,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MAILCODE
         {
@@ -386,7 +386,7 @@ namespace Quaritix.DataLayer
                 OnMAILCODEChanging(value);
                 ReportPropertyChanging("MAILCODE");
                 // MAILCODE is nullable and is never set by the factory.
-                _MAILCODE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MAILCODE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("MAILCODE");
                 OnMAILCODEChanged();
             }

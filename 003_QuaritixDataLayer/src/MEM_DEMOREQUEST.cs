@@ -8,10 +8,10 @@ namespace Quaritix.DataLayer
     /// <KeyProperties>
     /// ID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_DEMOREQUEST")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_DEMOREQUEST")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MEM_DEMOREQUEST : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEM_DEMOREQUEST : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -57,7 +57,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -77,7 +77,7 @@ namespace Quaritix.DataLayer
                     // value; Changed follows it.
                     ReportPropertyChanging("ID");
                     // No range check is applied to integer keys.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -94,7 +94,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NAME
         {
@@ -109,7 +109,7 @@ namespace Quaritix.DataLayer
                 OnNAMEChanging(value);
                 ReportPropertyChanging("NAME");
                 // false rejects null with ConstraintException; an empty string passes.
-                _NAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _NAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("NAME");
                 OnNAMEChanged();
             }
@@ -121,7 +121,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SURNAME
         {
@@ -133,7 +133,7 @@ namespace Quaritix.DataLayer
             {
                 OnSURNAMEChanging(value);
                 ReportPropertyChanging("SURNAME");
-                _SURNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SURNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SURNAME");
                 OnSURNAMEChanged();
             }
@@ -145,7 +145,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EMAIL
         {
@@ -158,7 +158,7 @@ namespace Quaritix.DataLayer
                 OnEMAILChanging(value);
                 ReportPropertyChanging("EMAIL");
                 // EMAIL only has to be non-null. No format is checked at this level.
-                _EMAIL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _EMAIL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("EMAIL");
                 OnEMAILChanged();
             }
@@ -170,7 +170,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 CITYID
         {
@@ -182,7 +182,7 @@ namespace Quaritix.DataLayer
             {
                 OnCITYIDChanging(value);
                 ReportPropertyChanging("CITYID");
-                _CITYID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CITYID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CITYID");
                 OnCITYIDChanged();
             }
@@ -194,7 +194,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PHONENUMBER
         {
@@ -207,7 +207,7 @@ namespace Quaritix.DataLayer
                 OnPHONENUMBERChanging(value);
                 ReportPropertyChanging("PHONENUMBER");
                 // true allows null, so PHONENUMBER is optional and can be cleared.
-                _PHONENUMBER = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _PHONENUMBER = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("PHONENUMBER");
                 OnPHONENUMBERChanged();
             }
@@ -219,7 +219,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean PASSWORGIVEN
         {
@@ -233,7 +233,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("PASSWORGIVEN");
                 // The string "PASSWORGIVEN" must match the property name exactly as spelled.
                 // Renaming one without the other makes this call throw.
-                _PASSWORGIVEN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PASSWORGIVEN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PASSWORGIVEN");
                 OnPASSWORGIVENChanged();
             }
@@ -245,7 +245,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime REQUESTDATE
         {
@@ -258,7 +258,7 @@ namespace Quaritix.DataLayer
                 OnREQUESTDATEChanging(value);
                 ReportPropertyChanging("REQUESTDATE");
                 // REQUESTDATE is a non-nullable DateTime and is always supplied by the factory.
-                _REQUESTDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _REQUESTDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("REQUESTDATE");
                 OnREQUESTDATEChanged();
             }
@@ -270,7 +270,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LOGINNAME
         {
@@ -283,7 +283,7 @@ namespace Quaritix.DataLayer
                 OnLOGINNAMEChanging(value);
                 ReportPropertyChanging("LOGINNAME");
                 // LOGINNAME is non-nullable; uniqueness is not checked here.
-                _LOGINNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _LOGINNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("LOGINNAME");
                 OnLOGINNAMEChanged();
             }
@@ -295,7 +295,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PASSWORD
         {
@@ -309,7 +309,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("PASSWORD");
                 // PASSWORD is stored as whatever string is assigned; this setter only rejects
                 // null.
-                _PASSWORD = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _PASSWORD = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("PASSWORD");
                 OnPASSWORDChanged();
             }
@@ -321,7 +321,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MOBILE
         {
@@ -335,7 +335,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("MOBILE");
                 // MOBILE is nullable and separate from PHONENUMBER. Setting one leaves the other
                 // unchanged.
-                _MOBILE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MOBILE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("MOBILE");
                 OnMOBILEChanged();
             }
@@ -347,7 +347,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String COMPANYNAME
         {
@@ -360,7 +360,7 @@ namespace Quaritix.DataLayer
                 OnCOMPANYNAMEChanging(value);
                 ReportPropertyChanging("COMPANYNAME");
                 // COMPANYNAME may be null; the factory never sets it.
-                _COMPANYNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _COMPANYNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("COMPANYNAME");
                 OnCOMPANYNAMEChanged();
             }
@@ -372,7 +372,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> CITYDISTIRCTID
         {
@@ -387,7 +387,7 @@ namespace Quaritix.DataLayer
                 // two must stay identical or change reporting throws.
                 ReportPropertyChanging("CITYDISTIRCTID");
                 // The nullable Int32 passes through unchecked, so null is a valid stored value.
-                _CITYDISTIRCTID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CITYDISTIRCTID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CITYDISTIRCTID");
                 OnCITYDISTIRCTIDChanged();
             }

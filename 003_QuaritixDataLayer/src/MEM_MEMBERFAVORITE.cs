@@ -8,10 +8,10 @@ namespace Quaritix.DataLayer
     /// <KeyProperties>
     /// MEMEBERID, FAVORITEMEMBERID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_MEMBERFAVORITE")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_MEMBERFAVORITE")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MEM_MEMBERFAVORITE : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEM_MEMBERFAVORITE : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -39,7 +39,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 MEMEBERID
         {
@@ -55,7 +55,7 @@ namespace Quaritix.DataLayer
                 {
                     OnMEMEBERIDChanging(value);
                     ReportPropertyChanging("MEMEBERID");
-                    _MEMEBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _MEMEBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("MEMEBERID");
                     OnMEMEBERIDChanged();
                 }
@@ -68,7 +68,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 FAVORITEMEMBERID
         {
@@ -84,7 +84,7 @@ namespace Quaritix.DataLayer
                 {
                     OnFAVORITEMEMBERIDChanging(value);
                     ReportPropertyChanging("FAVORITEMEMBERID");
-                    _FAVORITEMEMBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FAVORITEMEMBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("FAVORITEMEMBERID");
                     OnFAVORITEMEMBERIDChanged();
                 }
@@ -97,7 +97,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DATE
         {
@@ -111,7 +111,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("DATE");
                 // DATE is the only non-key column. It has no equality check, so every assignment
                 // is reported as a change.
-                _DATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DATE");
                 OnDATEChanged();
             }

@@ -8,10 +8,10 @@ namespace Quaritix.DataLayer
     /// <KeyProperties>
     /// MEMEBERID, FORBIDMEMBERID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_MEMBERFORBID")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEM_MEMBERFORBID")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MEM_MEMBERFORBID : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEM_MEMBERFORBID : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -39,7 +39,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 MEMEBERID
         {
@@ -55,7 +55,7 @@ namespace Quaritix.DataLayer
                 {
                     OnMEMEBERIDChanging(value);
                     ReportPropertyChanging("MEMEBERID");
-                    _MEMEBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _MEMEBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("MEMEBERID");
                     OnMEMEBERIDChanged();
                 }
@@ -68,7 +68,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 FORBIDMEMBERID
         {
@@ -84,7 +84,7 @@ namespace Quaritix.DataLayer
                 {
                     OnFORBIDMEMBERIDChanging(value);
                     ReportPropertyChanging("FORBIDMEMBERID");
-                    _FORBIDMEMBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FORBIDMEMBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("FORBIDMEMBERID");
                     OnFORBIDMEMBERIDChanged();
                 }
@@ -97,7 +97,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DATE
         {
@@ -111,7 +111,7 @@ namespace Quaritix.DataLayer
                 ReportPropertyChanging("DATE");
                 // DATE is required and unguarded, so assigning it always raises both
                 // notifications.
-                _DATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DATE");
                 OnDATEChanged();
             }

@@ -7,10 +7,10 @@ namespace Quaritix.DataLayer
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBER")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBER")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class MEMBER : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEMBER : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -50,7 +50,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -64,7 +64,7 @@ namespace Quaritix.DataLayer
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -77,7 +77,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LOGINNAME
         {
@@ -89,7 +89,7 @@ namespace Quaritix.DataLayer
             {
                 OnLOGINNAMEChanging(value);
                 ReportPropertyChanging("LOGINNAME");
-                _LOGINNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _LOGINNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("LOGINNAME");
                 OnLOGINNAMEChanged();
             }
@@ -101,7 +101,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NAME
         {
@@ -113,7 +113,7 @@ namespace Quaritix.DataLayer
             {
                 OnNAMEChanging(value);
                 ReportPropertyChanging("NAME");
-                _NAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _NAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("NAME");
                 OnNAMEChanged();
             }
@@ -125,7 +125,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SURNAME
         {
@@ -137,7 +137,7 @@ namespace Quaritix.DataLayer
             {
                 OnSURNAMEChanging(value);
                 ReportPropertyChanging("SURNAME");
-                _SURNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SURNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SURNAME");
                 OnSURNAMEChanged();
             }
@@ -149,7 +149,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PASSWORD
         {
@@ -161,7 +161,7 @@ namespace Quaritix.DataLayer
             {
                 OnPASSWORDChanging(value);
                 ReportPropertyChanging("PASSWORD");
-                _PASSWORD = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _PASSWORD = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("PASSWORD");
                 OnPASSWORDChanged();
             }
@@ -173,7 +173,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EMAIL
         {
@@ -185,7 +185,7 @@ namespace Quaritix.DataLayer
             {
                 OnEMAILChanging(value);
                 ReportPropertyChanging("EMAIL");
-                _EMAIL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _EMAIL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("EMAIL");
                 OnEMAILChanged();
             }
@@ -197,7 +197,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean EMAILACTIVATED
         {
@@ -209,7 +209,7 @@ namespace Quaritix.DataLayer
             {
                 OnEMAILACTIVATEDChanging(value);
                 ReportPropertyChanging("EMAILACTIVATED");
-                _EMAILACTIVATED = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _EMAILACTIVATED = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("EMAILACTIVATED");
                 OnEMAILACTIVATEDChanged();
             }
@@ -221,7 +221,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime LASTLOGINDATE
         {
@@ -233,7 +233,7 @@ namespace Quaritix.DataLayer
             {
                 OnLASTLOGINDATEChanging(value);
                 ReportPropertyChanging("LASTLOGINDATE");
-                _LASTLOGINDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LASTLOGINDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LASTLOGINDATE");
                 OnLASTLOGINDATEChanged();
             }
@@ -245,7 +245,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime MEMBERDATE
         {
@@ -257,7 +257,7 @@ namespace Quaritix.DataLayer
             {
                 OnMEMBERDATEChanging(value);
                 ReportPropertyChanging("MEMBERDATE");
-                _MEMBERDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MEMBERDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MEMBERDATE");
                 OnMEMBERDATEChanged();
             }
@@ -269,7 +269,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TELEPHONE
         {
@@ -281,7 +281,7 @@ namespace Quaritix.DataLayer
             {
                 OnTELEPHONEChanging(value);
                 ReportPropertyChanging("TELEPHONE");
-                _TELEPHONE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _TELEPHONE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("TELEPHONE");
                 OnTELEPHONEChanged();
             }
@@ -293,7 +293,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MOBILE
         {
@@ -305,7 +305,7 @@ namespace Quaritix.DataLayer
             {
                 OnMOBILEChanging(value);
                 ReportPropertyChanging("MOBILE");
-                _MOBILE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MOBILE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("MOBILE");
                 OnMOBILEChanged();
             }
@@ -317,7 +317,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> BIRTHDATE
         {
@@ -329,7 +329,7 @@ namespace Quaritix.DataLayer
             {
                 OnBIRTHDATEChanging(value);
                 ReportPropertyChanging("BIRTHDATE");
-                _BIRTHDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BIRTHDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BIRTHDATE");
                 OnBIRTHDATEChanged();
             }
@@ -341,7 +341,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> GENDER
         {
@@ -353,7 +353,7 @@ namespace Quaritix.DataLayer
             {
                 OnGENDERChanging(value);
                 ReportPropertyChanging("GENDER");
-                _GENDER = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GENDER = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("GENDER");
                 OnGENDERChanged();
             }
@@ -365,7 +365,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> CITYDISTRICTID
         {
@@ -377,7 +377,7 @@ namespace Quaritix.DataLayer
             {
                 OnCITYDISTRICTIDChanging(value);
                 ReportPropertyChanging("CITYDISTRICTID");
-                _CITYDISTRICTID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CITYDISTRICTID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CITYDISTRICTID");
                 OnCITYDISTRICTIDChanged();
             }
@@ -389,7 +389,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> ACTIVATIONCODE
         {
@@ -401,7 +401,7 @@ namespace Quaritix.DataLayer
             {
                 OnACTIVATIONCODEChanging(value);
                 ReportPropertyChanging("ACTIVATIONCODE");
-                _ACTIVATIONCODE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ACTIVATIONCODE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ACTIVATIONCODE");
                 OnACTIVATIONCODEChanged();
             }
@@ -413,7 +413,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> PICTUREID
         {
@@ -425,7 +425,7 @@ namespace Quaritix.DataLayer
             {
                 OnPICTUREIDChanging(value);
                 ReportPropertyChanging("PICTUREID");
-                _PICTUREID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PICTUREID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PICTUREID");
                 OnPICTUREIDChanged();
             }
@@ -437,7 +437,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> ISPICTUREAPPROVED
         {
@@ -449,7 +449,7 @@ namespace Quaritix.DataLayer
             {
                 OnISPICTUREAPPROVEDChanging(value);
                 ReportPropertyChanging("ISPICTUREAPPROVED");
-                _ISPICTUREAPPROVED = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISPICTUREAPPROVED = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISPICTUREAPPROVED");
                 OnISPICTUREAPPROVEDChanged();
             }
@@ -461,7 +461,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean SHOWFRIENDLIST
         {
@@ -473,7 +473,7 @@ namespace Quaritix.DataLayer
             {
                 OnSHOWFRIENDLISTChanging(value);
                 ReportPropertyChanging("SHOWFRIENDLIST");
-                _SHOWFRIENDLIST = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SHOWFRIENDLIST = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SHOWFRIENDLIST");
                 OnSHOWFRIENDLISTChanged();
             }
@@ -485,7 +485,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> BRANCHID
         {
@@ -497,7 +497,7 @@ namespace Quaritix.DataLayer
             {
                 OnBRANCHIDChanging(value);
                 ReportPropertyChanging("BRANCHID");
-                _BRANCHID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BRANCHID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BRANCHID");
                 OnBRANCHIDChanged();
             }
@@ -509,7 +509,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> MEMBERGROUPID
         {
@@ -521,7 +521,7 @@ namespace Quaritix.DataLayer
             {
                 OnMEMBERGROUPIDChanging(value);
                 ReportPropertyChanging("MEMBERGROUPID");
-                _MEMBERGROUPID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MEMBERGROUPID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MEMBERGROUPID");
                 OnMEMBERGROUPIDChanged();
             }
@@ -533,7 +533,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String COMPANYNAME
         {
@@ -545,7 +545,7 @@ namespace Quaritix.DataLayer
             {
                 OnCOMPANYNAMEChanging(value);
                 ReportPropertyChanging("COMPANYNAME");
-                _COMPANYNAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _COMPANYNAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("COMPANYNAME");
                 OnCOMPANYNAMEChanged();
             }
@@ -557,7 +557,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> ISNEWPASS
         {
@@ -569,7 +569,7 @@ namespace Quaritix.DataLayer
             {
                 OnISNEWPASSChanging(value);
                 ReportPropertyChanging("ISNEWPASS");
-                _ISNEWPASS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISNEWPASS = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISNEWPASS");
                 OnISNEWPASSChanged();
             }
@@ -581,7 +581,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> ISPROTOCOL
         {
@@ -593,7 +593,7 @@ namespace Quaritix.DataLayer
             {
                 OnISPROTOCOLChanging(value);
                 ReportPropertyChanging("ISPROTOCOL");
-                _ISPROTOCOL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISPROTOCOL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISPROTOCOL");
                 OnISPROTOCOLChanged();
             }
@@ -605,7 +605,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> ISDEMO
         {
@@ -617,7 +617,7 @@ namespace Quaritix.DataLayer
             {
                 OnISDEMOChanging(value);
                 ReportPropertyChanging("ISDEMO");
-                _ISDEMO = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISDEMO = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISDEMO");
                 OnISDEMOChanged();
             }
@@ -629,7 +629,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LOGINLOCATION
         {
@@ -641,7 +641,7 @@ namespace Quaritix.DataLayer
             {
                 OnLOGINLOCATIONChanging(value);
                 ReportPropertyChanging("LOGINLOCATION");
-                _LOGINLOCATION = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LOGINLOCATION = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LOGINLOCATION");
                 OnLOGINLOCATIONChanged();
             }
@@ -653,7 +653,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean ISACTIVE
         {
@@ -665,7 +665,7 @@ namespace Quaritix.DataLayer
             {
                 OnISACTIVEChanging(value);
                 ReportPropertyChanging("ISACTIVE");
-                _ISACTIVE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ISACTIVE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ISACTIVE");
                 OnISACTIVEChanged();
             }
@@ -681,21 +681,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ARTICLECOMMENT> ART_ARTICLECOMMENT
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ARTICLECOMMENT> ART_ARTICLECOMMENT
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLECOMMENT>("QuaritixModel.FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLECOMMENT>("QuaritixModel.FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLECOMMENT>("QuaritixModel.FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLECOMMENT>("QuaritixModel.FK_ART_ARTICLECOMMENT_SYS_MEMBER", "ARTICLECOMMENT", value);
                 }
             }
         }
@@ -703,21 +703,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ARTICLEREAD> ART_ARTICLEREAD
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ARTICLEREAD> ART_ARTICLEREAD
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLEREAD>("QuaritixModel.FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLEREAD>("QuaritixModel.FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLEREAD>("QuaritixModel.FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLEREAD>("QuaritixModel.FK_ART_ARTICLEREAD_SYS_MEMBER", "ARTICLEREAD", value);
                 }
             }
         }
@@ -725,21 +725,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ARTICLEVOTE> ART_ARTICLEVOTE
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ARTICLEVOTE> ART_ARTICLEVOTE
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLEVOTE>("QuaritixModel.FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ARTICLEVOTE>("QuaritixModel.FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLEVOTE>("QuaritixModel.FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ARTICLEVOTE>("QuaritixModel.FK_ART_ARTICLEVOTE_SYS_MEMBER", "ARTICLEVOTE", value);
                 }
             }
         }
@@ -747,21 +747,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CON_CONTENTCOMMENT> CON_CONTENTCOMMENT
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CON_CONTENTCOMMENT> CON_CONTENTCOMMENT
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CON_CONTENTCOMMENT>("QuaritixModel.FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CON_CONTENTCOMMENT>("QuaritixModel.FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CON_CONTENTCOMMENT>("QuaritixModel.FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CON_CONTENTCOMMENT>("QuaritixModel.FK_CON_CONTENTCOMMENT_SYS_MEMBER", "CON_CONTENTCOMMENT", value);
                 }
             }
         }
@@ -769,21 +769,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CON_CONTENTREAD> CON_CONTENTREAD
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CON_CONTENTREAD> CON_CONTENTREAD
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CON_CONTENTREAD>("QuaritixModel.FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CON_CONTENTREAD>("QuaritixModel.FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CON_CONTENTREAD>("QuaritixModel.FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CON_CONTENTREAD>("QuaritixModel.FK_CON_CONTENTREAD_SYS_MEMBER", "CON_CONTENTREAD", value);
                 }
             }
         }
@@ -791,7 +791,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
@@ -799,11 +799,11 @@ namespace Quaritix.DataLayer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES").Value = value;
             }
         }
         /// <summary>
@@ -811,17 +811,17 @@ namespace Quaritix.DataLayer
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BRANCHES> SYS_BRANCHESReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BRANCHES> SYS_BRANCHESReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BRANCHES>("QuaritixModel.FK_SYS_MEMBER_SYS_BRANCHES", "SYS_BRANCHES", value);
                 }
             }
         }
@@ -829,7 +829,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
@@ -837,11 +837,11 @@ namespace Quaritix.DataLayer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP").Value = value;
             }
         }
         /// <summary>
@@ -849,17 +849,17 @@ namespace Quaritix.DataLayer
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<MEMBERGROUP> SYS_MEMBERGROUPReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<MEMBERGROUP> SYS_MEMBERGROUPReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MEMBERGROUP>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBERGROUP", value);
                 }
             }
         }
@@ -867,21 +867,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SYS_MEMBERLOGIN> SYS_MEMBERLOGIN
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SYS_MEMBERLOGIN> SYS_MEMBERLOGIN
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SYS_MEMBERLOGIN>("QuaritixModel.FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SYS_MEMBERLOGIN>("QuaritixModel.FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SYS_MEMBERLOGIN>("QuaritixModel.FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SYS_MEMBERLOGIN>("QuaritixModel.FK_SYS_MEMBERLOGIN_SYS_MEMBER", "SYS_MEMBERLOGIN", value);
                 }
             }
         }
@@ -889,21 +889,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<MEMBERSHIP> SYS_MEMBERSHIP
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<MEMBERSHIP> SYS_MEMBERSHIP
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MEMBERSHIP>("QuaritixModel.FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MEMBERSHIP>("QuaritixModel.FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MEMBERSHIP>("QuaritixModel.FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MEMBERSHIP>("QuaritixModel.FK_SYS_MEMBERSHIP_SYS_MEMBER", "MEMBERSHIP", value);
                 }
             }
         }
@@ -914,10 +914,10 @@ namespace Quaritix.DataLayer
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBERFRIEND")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBERFRIEND")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class MEMBERFRIEND : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEMBERFRIEND : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -941,7 +941,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 MEMBERID
         {
@@ -955,7 +955,7 @@ namespace Quaritix.DataLayer
                 {
                     OnMEMBERIDChanging(value);
                     ReportPropertyChanging("MEMBERID");
-                    _MEMBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _MEMBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("MEMBERID");
                     OnMEMBERIDChanged();
                 }
@@ -968,7 +968,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 FRIENDMEMBERID
         {
@@ -982,7 +982,7 @@ namespace Quaritix.DataLayer
                 {
                     OnFRIENDMEMBERIDChanging(value);
                     ReportPropertyChanging("FRIENDMEMBERID");
-                    _FRIENDMEMBERID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FRIENDMEMBERID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("FRIENDMEMBERID");
                     OnFRIENDMEMBERIDChanged();
                 }
@@ -995,7 +995,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DATE
         {
@@ -1007,7 +1007,7 @@ namespace Quaritix.DataLayer
             {
                 OnDATEChanging(value);
                 ReportPropertyChanging("DATE");
-                _DATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DATE");
                 OnDATEChanged();
             }
@@ -1024,10 +1024,10 @@ namespace Quaritix.DataLayer
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBERGROUP")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuaritixModel", Name="MEMBERGROUP")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class MEMBERGROUP : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MEMBERGROUP : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -1049,7 +1049,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -1063,7 +1063,7 @@ namespace Quaritix.DataLayer
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -1076,7 +1076,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NAME
         {
@@ -1088,7 +1088,7 @@ namespace Quaritix.DataLayer
             {
                 OnNAMEChanging(value);
                 ReportPropertyChanging("NAME");
-                _NAME = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _NAME = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("NAME");
                 OnNAMEChanged();
             }
@@ -1104,21 +1104,21 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuaritixModel", "FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Xml.Serialization.XmlIgnore()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<MEMBER> SYS_MEMBER
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<MEMBER> SYS_MEMBER
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MEMBER>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MEMBER>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MEMBER>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MEMBER>("QuaritixModel.FK_SYS_MEMBER_SYS_MEMBERGROUP", "SYS_MEMBER", value);
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.Entity.Design.PluralizationServices;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
