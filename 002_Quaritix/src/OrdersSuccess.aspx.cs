@@ -6,8 +6,6 @@ using System.Web.UI.HtmlControls;
 
 using Quaritix.DataLayer;
 using System.Reflection.Emit;
-using Quaritix.DataLayer.PAYFORPRODUCT;
-using Quaritix.DataLayer.SanalPayment;
 
 namespace Quaritix
 {

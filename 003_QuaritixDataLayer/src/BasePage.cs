@@ -418,7 +418,9 @@ namespace Quaritix.DataLayer
         {
             Info = 1,
             Error = 2,
-            Success = 3
+            Success = 3,
+            // Further names the pages pass; each has its own value so ToString() gives the name.
+            Warning, ERROR, Critical, Layer, basari, uyari, OK, Validation, Information, success, Succeed, SUCCESS, Ok, Fail, Attention
         }
 
         public string MSGSuccess
@@ -499,7 +501,7 @@ namespace Quaritix.DataLayer
 
             // After an UpdateException the shared context is reset, so its failed pending changes
             // do not make the DALErrorLog.Update below, and later saves, fail again.
-            if (err is System.Data.UpdateException)
+            if (err is System.Data.Entity.Core.UpdateException)
             {
                 DALBase.ResetContex();
             }

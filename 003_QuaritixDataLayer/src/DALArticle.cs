@@ -122,7 +122,7 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// </summary>
         /// <param name="count"></param>
         /// <returns></returns>
-        public static List<VW_ARTICLE> GetLast(int? count)
+        public static List<VW_ARTICLE> GetLast(int? count = null)
         {
             List<VW_ARTICLE> articles = new List<VW_ARTICLE>();
             // Without a count every approved article is returned, and with a count only that many
@@ -144,7 +144,7 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// </summary>
         /// <param name="count"></param>
         /// <returns></returns>
-        public static List<VW_ARTICLE> GetArticlesByVoteCount(int? count)
+        public static List<VW_ARTICLE> GetArticlesByVoteCount(int? count = null)
         {
             // Only approved articles are ranked, highest VOTEPOINT first, and a null count returns
             // all of them.
@@ -165,7 +165,7 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// </summary>
         /// <param name="count"></param>
         /// <returns></returns>
-        public static List<VW_ARTICLE> GetArticlesByCommentCount(int? count)
+        public static List<VW_ARTICLE> GetArticlesByCommentCount(int? count = null)
         {
             // Only approved articles are ranked, highest ARTICLECOMMENTCOUNT first, and a null
             // count returns all of them.
@@ -186,7 +186,7 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// </summary>
         /// <param name="count"></param>
         /// <returns></returns>
-        public static List<VW_ARTICLE> GetArticlesByReadCount(int? count)
+        public static List<VW_ARTICLE> GetArticlesByReadCount(int? count = null)
         {
             // Only approved articles are ranked, highest ARTICLEREADCOUNT first, and a null count
             // returns all of them.

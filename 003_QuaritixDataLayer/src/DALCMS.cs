@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Quaritix.Resource;
 using System.Linq.Expressions;
-using Quaritix.Infrastructure.Cache;
 
 namespace Quaritix.DataLayer
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity.Core.Objects;
-using Quaritix.Framework;
 using System.Data.SqlClient;
 using System.Data;
 using System.Configuration;

@@ -171,7 +171,7 @@ public static int Update ( MEMBER item ) {
  /// Counts other members already using this e-mail, ignoring case and surrounding spaces. Passing
  /// the member's own id leaves that member out, so 0 means the address is free for them.
  /// </summary>
- public static int MailControl ( string mail , int? memberID ) {
+ public static int MailControl ( string mail , int? memberID = null ) {
  return ctx . MEMBER . Where ( p => p . EMAIL . Trim ( ) . ToLower ( ) == mail . Trim ( ) . ToLower ( )
                  && ( ! memberID.HasValue || p.ID != memberID.Value ) ).Count ( ) ;
  }
@@ -179,7 +179,7 @@ public static int Update ( MEMBER item ) {
  /// <summary>
  /// Same rule as MailControl, applied to login names.
  /// </summary>
- public static int LoginNameControl ( string loginName , int? memberID ) { 
+ public static int LoginNameControl ( string loginName , int? memberID = null ) { 
  return ctx . MEMBER . Where ( p => p . LOGINNAME . Trim ( ) . ToLower ( ) == loginName . Trim ( ) . ToLower ( )
                  && ( ! memberID.HasValue || p.ID != memberID.Value ) ).Count ( ) ; }
 

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Quaritix.Unit;
-using Quaritix.Infrastructure.Cache;
 
 namespace Quaritix.DataLayer
 {

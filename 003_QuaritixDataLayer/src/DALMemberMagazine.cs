@@ -123,7 +123,7 @@ namespace Quaritix.DataLayer
         /// Reads a member's memberships with plain SQL, newest start date first, optionally leaving
         /// out the membership whose ID is given.
         /// </summary>
-        public static List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct(int MemberID, int? MAGAZİNEMEMBERSHIPID)
+        public static List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct(int MemberID, int? MAGAZİNEMEMBERSHIPID = null)
         {
             List<SYS_MEMBERMAGAZINE> list = new List<SYS_MEMBERMAGAZINE>();
             DataSet dsMag = new DataSet();

@@ -1,4 +1,3 @@
-using Quaritix.Framework;
 using System.Data.Entity.Core.Objects;
 
 namespace Quaritix.DataLayer
@@ -12,6 +11,12 @@ namespace Quaritix.DataLayer
         Missed = 2,
         Ignored = 3,
         Rejected = 4,
-        Accepted = 5
+        Accepted = 5,
+        // Upper-case names used by WebService/Conversation.asmx for the same values.
+        SENDED = Invited,
+        MISSED = Missed,
+        IGNORED = Ignored,
+        REJECTED = Rejected,
+        ACCEPTED = Accepted
     }
 }

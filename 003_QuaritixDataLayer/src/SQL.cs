@@ -98,7 +98,7 @@ namespace Quaritix.DataLayer
         /// Any error is swallowed, so a failed query returns an empty DataSet, not an exception.
         /// Fill opens and closes the connection itself.
         /// </summary>
-        public static DataSet RunDataSet(string sql, SqlParameter[] param)
+        public static DataSet RunDataSet(string sql, params SqlParameter[] param)
         {
             DataSet ds = new DataSet();
             SqlCommand cmd = new SqlCommand(sql, GetConnection());
