@@ -1,0 +1,59 @@
+using System.Web;
+
+namespace Quaritix.DataLayer
+{
+    /// <summary>
+    /// Base of the DAL classes: gives them the shared ctx context.
+    /// </summary>
+    public class DALBase
+    {
+        private const string SessionKey = "#CTX#";
+
+        // Context used when there is no HttpContext or session (timers, tests).
+        private static B2CMEntities sharedCtx;
+
+        /// <summary>
+        /// One context per user session, kept in Session["#CTX#"] (Global.Session_End disposes it);
+        /// without a session, one shared static context. Created on first use.
+        /// </summary>
+        protected static B2CMEntities ctx
+        {
+            get
+            {
+                HttpContext http = HttpContext.Current;
+                if (http != null && http.Session != null)
+                {
+                    B2CMEntities sessionCtx = http.Session[SessionKey] as B2CMEntities;
+                    if (sessionCtx == null)
+                    {
+                        sessionCtx = new B2CMEntities();
+                        http.Session[SessionKey] = sessionCtx;
+                    }
+                    return sessionCtx;
+                }
+                if (sharedCtx == null)
+                {
+                    sharedCtx = new B2CMEntities();
+                }
+                return sharedCtx;
+            }
+        }
+
+        /// <summary>
+        /// Drops the current context (the session's, or the shared one) so the next use of ctx
+        /// creates a fresh one.
+        /// </summary>
+        public static void ResetContex()
+        {
+            HttpContext http = HttpContext.Current;
+            if (http != null && http.Session != null)
+            {
+                http.Session.Remove(SessionKey);
+            }
+            else
+            {
+                sharedCtx = null;
+            }
+        }
+    }
+}
