@@ -16,7 +16,7 @@ namespace POSEntegration
     /// setting. Each public method reads its credentials from AppSettings on every call and returns
     /// a BankResult whose isPaymentAccepted is true only for reason code "00".
     /// </summary>
-    public class GarantiNewPosStructure
+    public class GarantiNewPosStructure : IPosStructure
     {
 
         /// <summary>
@@ -424,10 +424,9 @@ namespace POSEntegration
             string cardnmbr = card.CardNumber;
             string cardexp = card.ExpirationMonth + card.ExpirationYear;
             string cardcvv2 = card.CV2;
-            // Only commas are removed, so under a culture whose decimal point is "." the dot stays
-            // in the amount. The same string goes into both the hash and <Amount>, so the two
-            // always match each other.
-            string intAmount = totalPrice.ToString().Replace(",", "");
+            // Both separators are removed, as in the sale. The same string goes into both the hash
+            // and <Amount>, so the two always match each other.
+            string intAmount = totalPrice.ToString().Replace(",", "").Replace(".", "");
             string txntype = "void";
             string currencycode = "949";
             string cardHolderPresentCode = "0";
@@ -559,6 +558,18 @@ namespace POSEntegration
             return result;
         }
 
+        /// <summary>
+        /// The interface's capture hands on to the capture below, with authCode as the order id
+        /// (the cc5 classes send authCode as the oid too).
+        /// </summary>
+        public BankResult PosPostAuthPayment(string hostLogKey, string authCode, decimal totalPrice, string currencyType, int installment)
+        {
+            return PosPostAuthPayment(totalPrice, authCode);
+        }
+
+        /// <summary>
+        /// Sends a "postauth" for the pre-authorised order, with its amount and no card.
+        /// </summary>
         public BankResult PosPostAuthPayment(decimal totalPrice, string orderId)
         {
             BankResult result = new BankResult();
@@ -579,10 +590,16 @@ namespace POSEntegration
 
             string garantiHost = ConfigurationManager.AppSettings["GarantiHost"];
             string hasheddata = GetSHA1(password + terminalid_).ToUpper();
-
-
-            
-            string strXML = null;
+            // Amount in minor units as in the pre-authorisation; the hash has no card number here.
+            string intAmount = totalPrice.ToString("#0.00").Replace(",", "").Replace(".", "");
+            string hash = GetSHA1(orderId + terminalID + intAmount + hasheddata).ToUpper();
+            string strXML = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><GVPSRequest><Mode>PROD</Mode><Version>v0.01</Version>" +
+                    "<Terminal><ProvUserID>PROVAUT</ProvUserID><HashData>" + hash + "</HashData><UserID>" + user + "</UserID>" +
+                    "<ID>" + terminalID + "</ID><MerchantID>" + merchantID + "</MerchantID></Terminal>" +
+                    "<Customer><IPAddress></IPAddress><EmailAddress></EmailAddress></Customer><Card><Number></Number><ExpireDate></ExpireDate><CVV2></CVV2></Card>" +
+                    "<Order><OrderID>" + XmlText(orderId) + "</OrderID><GroupID></GroupID></Order>" +
+                    "<Transaction><Type>postauth</Type><InstallmentCnt></InstallmentCnt><Amount>" + intAmount + "</Amount><CurrencyCode>949</CurrencyCode>" +
+                    "<CardholderPresentCode>0</CardholderPresentCode><MotoInd>N</MotoInd></Transaction></GVPSRequest>";
 
             try
             {
