@@ -61,8 +61,8 @@ namespace Quaritix
         {
             if (!Page.IsPostBack)
             {
-                InitializePage();
                 FillVote();
+                InitializePage();
             }
         }
 

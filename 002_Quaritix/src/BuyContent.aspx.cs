@@ -381,7 +381,7 @@ namespace Quaritix
                             {
                                 MEMBERID = MEMBER.ID,
                                 CATEGORYID = Convert.ToInt32(chk.Attributes["recID"]),
-                                STARTDATE = System.DateTime.Now,
+                                STARTDATE = System.DateTime.Today,
                                 ENDDATE = System.DateTime.Now.AddYears(1),
                                 DESCRIPTION = OrderCode,
                                 PRICE = price

@@ -109,7 +109,7 @@ namespace Quaritix
                             Response.Redirect("dergiler");
                         }
                     }
-                    else
+                    else if (Request.QueryString["ID"] != DateTime.Now.Year.ToString())
                     {
                         Response.Redirect("BuyMagazine.aspx?ID=" + DateTime.Now.Year);
                     }

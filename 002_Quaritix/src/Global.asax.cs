@@ -35,7 +35,7 @@ namespace Quaritix
                          DateTime.Now.AddMinutes(1), //Geri sayım için 1dk veriyorum çünkü
                          System.Web.Caching.Cache.NoSlidingExpiration,
                          CacheItemPriority.Normal,
-                         new CacheItemRemovedCallback(this.CacheItemRemoved)
+                         null
                    );
                     break;
 
@@ -47,7 +47,7 @@ namespace Quaritix
                          DateTime.Now.AddDays(1),
                          System.Web.Caching.Cache.NoSlidingExpiration,
                          CacheItemPriority.Normal,
-                         new CacheItemRemovedCallback(this.CacheItemRemoved)
+                         null
                    );
 
                     break;
@@ -60,12 +60,21 @@ namespace Quaritix
                          DateTime.Now.AddMinutes(1), //Geri sayım için 1dk veriyorum çünkü
                          System.Web.Caching.Cache.NoSlidingExpiration,
                          CacheItemPriority.Normal,
-                         new CacheItemRemovedCallback(this.CacheItemRemoved)
+                         null
                    );
 
                     break;
             }
+
+            // Mono's cache neither removes expired items on time nor survives a removal callback that
+            // uses the cache, so a timer runs the callback at the expiry time; a failed run is
+            // registered again for the next tick.
+            TimeSpan due = key == "DeleteFollowMembers" ? TimeSpan.FromDays(1) : TimeSpan.FromMinutes(1);
+            timers[key] = new System.Threading.Timer(s => { try { CacheItemRemoved(key, null, CacheItemRemovedReason.Expired); } catch (Exception) { RegisterCache(key); } }, null, due, System.Threading.Timeout.InfiniteTimeSpan);
         }
+
+        // The pending timer of each job, kept so that it is not collected before it fires.
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Threading.Timer> timers = new System.Collections.Concurrent.ConcurrentDictionary<string, System.Threading.Timer>();
 
         private void CacheItemRemoved(string key, object value, CacheItemRemovedReason reason)
         {

@@ -435,7 +435,7 @@ namespace Quaritix
                 member.PICTUREID = key;
                 DALMember.Update(member);
 
-                string a = Server.MapPath("~") + @"Images\MemberImages\";
+                string a = Server.MapPath("~") + @"Images/MemberImages/";
                 Stream imgstr = imgMember.PostedFile.InputStream;
                 Byte[] imgbte = new Byte[imgMember.PostedFile.InputStream.Length];
                 System.Drawing.Image imgparm = System.Drawing.Image.FromStream(imgstr);

@@ -45,6 +45,8 @@ namespace Quaritix
                     MEMBER.NAME = member.NAME;
                     MEMBER.SURNAME = member.SURNAME;
                     MEMBER.ISADMIN = false;
+                    // BasePage logs out a member that has no entry in the online list, as Login adds one.
+                    ONLINEMEMBERLIST.Add(new OnlineMemberList { MEMBERID = member.ID, SessionId = Session.SessionID, LastActivity = DateTime.Now });
 
                     txtConfirmPassword.Text = "";
                     txtPassword.Text = "";

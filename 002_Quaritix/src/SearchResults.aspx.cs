@@ -247,6 +247,10 @@ namespace Quaritix
                     }
                 }
             }
+            // The links left after the last root go out as the last Map, ending in an "<li>" like
+            // the flushed chunks so that FillList's cut removes only that.
+            if (sb.Length > 0)
+                maps.Add(new Map { MapURL = sb.ToString() + "<li>" });
             if (maps.Count > 0)
                 maps[0].MapURL.Remove(maps[0].MapURL.LastIndexOf("<li>"));
             return maps;
@@ -353,6 +357,7 @@ namespace Quaritix
                     // Rounds the page count up. For example, 25 maps with PageSize 12 give 2 full
                     // pages plus 1, so 3.
                     PagePaddingCount = Convert.ToInt32(pCount % PageSize == 0 ? pCount / PageSize : pCount / PageSize + 1);
+                    pds.PageSize = PageSize;
                     rptResults.DataSource = pds;
                     rptResults.DataBind();
                     Pager();
@@ -416,6 +421,7 @@ namespace Quaritix
                     int pCount = res.Count;
                     PageSize = 12;
                     PagePaddingCount = Convert.ToInt32(pCount % PageSize == 0 ? pCount / PageSize : pCount / PageSize + 1);
+                    pds.PageSize = PageSize;
                     rptResults.DataSource = pds;
                     rptResults.DataBind();
                     Pager();
@@ -480,6 +486,7 @@ namespace Quaritix
                     pds.CurrentPageIndex = PageNumber;
                     int pCount = res.Count;
                     PagePaddingCount = Convert.ToInt32(pCount % PageSize == 0 ? pCount / PageSize : pCount / PageSize + 1);
+                    pds.PageSize = PageSize;
                     rptResults.DataSource = pds;
                     rptResults.DataBind();
                     Pager();

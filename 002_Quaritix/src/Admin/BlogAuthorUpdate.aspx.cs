@@ -111,7 +111,7 @@ namespace Quaritix.Admin
             {
                 for (int i = 0; i < rtDetail.Tabs.Count; i++)
                 {
-                    rtDetail.Tabs[i].NavigateUrl = "MemberUpdate.aspx?ID=" + AUTHORID.ToString() + "&tab=" + i.ToString();
+                    rtDetail.Tabs[i].NavigateUrl = "BlogAuthorUpdate.aspx?ID=" + AUTHORID.ToString() + "&tab=" + i.ToString();
                     rtDetail.Tabs[i].Visible = true;
                 }
 
@@ -124,7 +124,7 @@ namespace Quaritix.Admin
             {
                 for (int i = 0; i < rtDetail.Tabs.Count; i++)
                 {
-                    rtDetail.Tabs[i].NavigateUrl = "MemberUpdate.aspx?tab=" + i.ToString();
+                    rtDetail.Tabs[i].NavigateUrl = "BlogAuthorUpdate.aspx?tab=" + i.ToString();
                     rtDetail.Tabs[i].Visible = false;
                 }
                 // A new author has no id for the other sections yet, so only the first tab is
@@ -171,7 +171,7 @@ namespace Quaritix.Admin
                     // the current photo.
                     authors.PICTUREID = guid;
 
-                    string path = Server.MapPath("~") + "Images\\MagazineAuthor\\";
+                    string path = Server.MapPath("~") + "Images/MagazineAuthor/";
 
                     var cls = flImg.PostedFile.InputStream;
                     var org = System.Drawing.Image.FromStream(cls);

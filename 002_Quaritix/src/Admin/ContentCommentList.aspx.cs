@@ -83,7 +83,7 @@ namespace Quaritix.Admin
                 Label lblContent = (Label)e.Item.FindControl("lblContentID");
                 // The label holds an ID that is looked up as a category; names over 300 characters
                 // are cut to 300 plus "...".
-                string cat = DALCategory.Get(int.Parse(lblContent.Text)).NAME;
+                string cat = DALCategory.Get(DALContent.GET(int.Parse(lblContent.Text)).CATEGORYID).NAME;
                 lblContent.Text = cat.Length > 300 ? cat.Substring(0, 300) + "..." : cat;
             }
 

@@ -84,7 +84,7 @@ namespace Quaritix.Admin
                 }
             }
 
-            rptList.DataSource = DALContent.SearchContentBySql(txtContent.Text, chkCategoryStatus.Checked, chkContentStatus.Checked, _SelectedCategoryID.ToString());
+            rptList.DataSource = DALContent.SearchContentBySql(txtContent.Text, chkCategoryStatus.Checked, chkContentStatus.Checked, _SelectedCategoryID > 0 ? _SelectedCategoryID.ToString() : null);
             rptList.DataBind();
         }
         /// <summary>

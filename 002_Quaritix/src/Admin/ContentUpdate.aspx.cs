@@ -829,8 +829,8 @@ namespace Quaritix.Admin
                 content.PUREBODY = purebody; ;
                 content.CATEGORYID = CATEGORYID;
 
-                // The index row copies the content fields, including ID, just before both updates
-                // run.
+                // The index row copies the content fields; its ID is set once the content is saved,
+                // so a new content's index row gets the new ID.
                 CON_CONTENTINDEX cntIndex = new CON_CONTENTINDEX();
                 cntIndex.ACTIVE = content.ACTIVE;
                 cntIndex.SORT = content.SORT;
@@ -842,6 +842,7 @@ namespace Quaritix.Admin
                 cntIndex.ISSHOW = content.ISSHOW;
 
                 DALContent.UPDATE(content);
+                cntIndex.ID = content.ID;
                 DALContent.UPDATECONTENTINDEX(cntIndex);
 
                 if (CONTENTID > 0)

@@ -85,7 +85,9 @@ namespace Quaritix.Admin
                     PHONENUMBER = txtTelefon.Text,
                     EMAIL = txtMail.Text,
                     REQUESTDATE = Convert.ToDateTime(DateTime.Now.ToShortDateString()),
-                    CITYID = Int32.Parse(ddlSehir.SelectedItem.Value)
+                    CITYID = Int32.Parse(ddlSehir.SelectedItem.Value),
+                    // LOGINNAME and PASSWORD are not nullable in the model; an admin-added request has neither.
+                    LOGINNAME = string.Empty, PASSWORD = string.Empty
                 };
 
                 int result = DALMemberDemoRequest.Update(request);

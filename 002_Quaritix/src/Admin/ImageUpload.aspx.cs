@@ -78,7 +78,7 @@ namespace Quaritix.Admin
                     member.ISPICTUREAPPROVED = false;
                     member.PICTUREID = guid;
                     DALMember.Update(member);
-                    string path = Server.MapPath("~") + "Images\\MemberImages\\";
+                    string path = Server.MapPath("~") + "Images/MemberImages/";
 
                     System.IO.Stream inputstream = imgUpload.PostedFile.InputStream;
                     System.Drawing.Image img = System.Drawing.Image.FromStream(inputstream);

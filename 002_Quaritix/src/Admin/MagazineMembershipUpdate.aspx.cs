@@ -134,7 +134,7 @@ namespace Quaritix.Admin
                 m.MEMBERID = MEMBERID;
             }
 
-            m.PRICE = Convert.ToDecimal(ltrPrice.Text.Replace("TL", ""));
+            m.PRICE = decimal.Parse(ltrPrice.Text, System.Globalization.NumberStyles.Currency);
             m.YEAR = Convert.ToInt32(drpYear.SelectedValue);
 
             DALMemberMagazine.Update(m);

@@ -135,7 +135,7 @@ namespace Quaritix.Admin
 
                 if (magazine.PICTUREID.HasValue)
                 {
-                    imgMagazine.ImageUrl = "";
+                    imgMagazine.ImageUrl = "/Images/MagazineImages/" + magazine.PICTUREID + "_m" + ".jpg";
                     imgMagazine.Visible = true;
                 }
             }
@@ -172,7 +172,7 @@ namespace Quaritix.Admin
                     imgMagazine.Visible = true;
 
                     m.PICTUREID = pictId;
-                    string uploadPath = Server.MapPath("~") + "Images\\MagazineImages\\";
+                    string uploadPath = Server.MapPath("~") + "Images/MagazineImages/";
 
                     Stream super_big_image = flMagazine.PostedFile.InputStream;
                     Byte[] imageBytes = new Byte[flMagazine.PostedFile.InputStream.Length];
@@ -274,6 +274,7 @@ namespace Quaritix.Admin
                     oThumbNail6.Save(uploadPath + pictId + "_tumb" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
 
                     imgMagazine.ImageUrl = "/Images/MagazineImages/" + m.PICTUREID + "_m" + ".jpg";
+                    DALMagazine.Update(m);
                 }
                 MessageAdd(MessageType.Error, "Dergi kaydedilmiştir.");
             }

@@ -194,6 +194,8 @@ namespace Quaritix.Admin
             }
 
             // If the repeater has no rows, ds is still null when it reaches the renderer.
+            // The set is also kept in the session for SaveExcel.aspx.
+            Session["source"] = ds;
             renderExcel.ConvertDataSet(Response, ds, "Uyeler");
 
         }
@@ -213,8 +215,8 @@ namespace Quaritix.Admin
 
                     if (memb != null)
                     {
-                        // Null ISDEMO hides both buttons, and so does false; only true shows the
-                        // cancel button, and the approve button never becomes visible here.
+                        // Null ISDEMO hides both buttons; true shows the cancel button, false the
+                        // approve button.
                         if (memb.ISDEMO == null)
                         {
                             imgDemoOnay.Visible = false;
@@ -231,7 +233,7 @@ namespace Quaritix.Admin
                             }
                             else
                             {
-                                imgDemoOnay.Visible = false;
+                                imgDemoOnay.Visible = true;
                                 imgDemoIptal.Visible = false;
                             }
                         }

@@ -107,7 +107,7 @@ namespace Quaritix.Admin
                         drpRootCategory.Visible = false;
                     }
 
-                    txtPrice.Text = m.PRICE.ToString();
+                    txtPrice.DbValue = m.PRICE;
                     txtStartDate.DbSelectedDate = m.STARTDATE;
                     txtEndDate.DbSelectedDate = m.ENDDATE;
                     txtDescription.Text = m.DESCRIPTION;

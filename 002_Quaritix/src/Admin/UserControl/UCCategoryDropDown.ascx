@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="UCCategoryDropDown.ascx.cs" Inherits="Quaritix.Admin.UserControl.UCCategoryDropDown" %>

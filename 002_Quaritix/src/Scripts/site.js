@@ -1,0 +1,61 @@
+// Client functions the site's code-behind calls (registered scripts and onclick attributes).
+// Popups are plain windows (window.open); messages are alerts.
+
+// Number of popups opened with ShowModal (ArticleComment closes with CloseModal(window.top.modalCount)).
+var modalCount = 0;
+
+// Shows a message of BasePage.MessageAdd: type is the MessageType name, msg is HTML-encoded.
+function ShowMessage(type, msg) {
+    var div = document.createElement('div');
+    div.innerHTML = msg.replace(/<br\s*\/?>/gi, '\n');
+    alert(div.textContent || div.innerText || msg);
+}
+
+// Opens url in a popup window of the given size.
+function ShowModal(url, w, h, title) {
+    modalCount++;
+    return window.open(url, 'modal' + modalCount, 'width=' + (w || 700) + ',height=' + (h || 500) + ',resizable=yes,scrollbars=yes');
+}
+
+// A popup page is done: reload the page that opened it and close the popup.
+function PopupClosed(id) {
+    if (window.opener && !window.opener.closed) window.opener.location.reload();
+    window.close();
+}
+
+// Closes the popup opened n-th by ShowModal (the current window) and reloads its opener.
+function CloseModal(n) {
+    PopupClosed();
+}
+
+// Reloads the current page (after a list change).
+function PopupRefresh() {
+    window.location.reload();
+}
+
+// Order detail popup changed an order: reload the order list that opened it.
+function ListProductList() {
+    if (window.opener && !window.opener.closed) window.opener.location.reload();
+}
+
+// Login: id is the member's id, the forced new-password popup opens; MessageDetail: id is the
+// message's GUID, the reply popup opens.
+function OpenPopUp(id) {
+    if (/^[0-9a-f]{8}-/i.test(String(id))) return ShowModal('/SendMessage.aspx?RefMessageId=' + id, 600, 400, 'Mesaj');
+    return ShowModal('/newPassword.aspx', 500, 350, 'Şifre');
+}
+
+// PopProfile: send a message to the member with this id.
+function popitup_cAdd(id) {
+    return ShowModal('/SendMessage.aspx?MemberId=' + id, 600, 400, 'Mesaj Gönder');
+}
+
+// Admin CategoryList: edit the content with this id.
+function popitup_cUpdCon(id) {
+    return ShowModal('/Admin/ContentUpdate.aspx?contentid=' + id, 1000, 700, 'Mevzuat');
+}
+
+// Admin CategoryList: add a content under the category with this id.
+function popitup_cAddCon(id) {
+    return ShowModal('/Admin/ContentUpdate.aspx?categoryId=' + id, 1000, 700, 'Mevzuat');
+}

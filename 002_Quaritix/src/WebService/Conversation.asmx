@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="Conversation.asmx.cs" Class="Quaritix.WebService.Conversation" %>
