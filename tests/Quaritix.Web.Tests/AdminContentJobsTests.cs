@@ -65,30 +65,6 @@ namespace Quaritix.Web.Tests
             return site.PostBack(F(name, value.ToString()), name);
         }
 
-        // Posts the last page's form as multipart with its hidden fields, the given fields and one
-        // file (SiteClient posts url-encoded only); the session cookie is the client's own.
-        static string PostFile(SiteClient site, Dictionary<string, string> fields, string fileField)
-        {
-            var cookies = (CookieContainer)typeof(SiteClient).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(site);
-            foreach (Match m in Regex.Matches(site.LastBody, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!fields.ContainsKey(m.Groups[1].Value)) fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            string b = "----q" + U();
-            var body = new MemoryStream();
-            Action<string> w = t => { byte[] x = Encoding.UTF8.GetBytes(t); body.Write(x, 0, x.Length); };
-            foreach (var f in fields) w("--" + b + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
-            w("--" + b + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"k.png\"\r\nContent-Type: image/png\r\n\r\n");
-            body.Write(Png, 0, Png.Length);
-            w("\r\n--" + b + "--\r\n");
-            var req = (HttpWebRequest)WebRequest.Create(site.LastUri);
-            req.Method = "POST";
-            req.CookieContainer = cookies;
-            req.ContentType = "multipart/form-data; boundary=" + b;
-            byte[] data = body.ToArray();
-            using (var s = req.GetRequestStream()) s.Write(data, 0, data.Length);
-            using (var resp = (HttpWebResponse)req.GetResponse())
-            using (var r = new StreamReader(resp.GetResponseStream())) return r.ReadToEnd();
-        }
-
         // A category row (root when parent is null) and, when body is given, its content.
         static int Category(string name, int? parent, string body = null)
         {
@@ -284,13 +260,13 @@ namespace Quaritix.Web.Tests
             var site = Admin();
 
             site.Get("/Admin/MagazineUpdate.aspx");
-            PostFile(site, F("ddlYear", "2019", "ddlMonth", "07", "txtNumber", "S" + u, "rdPrice", "12", "chcActive", "on", "btnSave", "Kaydet"), "flMagazine");
+            site.PostFile(F("ddlYear", "2019", "ddlMonth", "07", "txtNumber", "S" + u, "rdPrice", "12", "chcActive", "on", "btnSave", "Kaydet"), "flMagazine", "k.png", Png);
             int magazine = Int("SELECT ID FROM MGZ_MAGAZINE WHERE NUMBER = @N AND YEAR = 2019 AND MONTH = 7", "@N", "S" + u);
             string cover = Db.Scalar("SELECT PICTUREID FROM MGZ_MAGAZINE WHERE ID = @I", "@I", magazine).ToString();
             Assert.Equal(HttpStatusCode.OK, Head("/Images/MagazineImages/" + cover + "_m.jpg"));
 
             site.Get("/Admin/BlogAuthorUpdate.aspx");
-            PostFile(site, F("txtName", "Yazar" + u, "txtSurname", "Soyad", "btnSave", "Kaydet"), "flImg");
+            site.PostFile(F("txtName", "Yazar" + u, "txtSurname", "Soyad", "btnSave", "Kaydet"), "flImg", "k.png", Png);
             int author = Int("SELECT ID FROM MGZ_MAGAZINEAUTHOR WHERE NAME = @N", "@N", "Yazar" + u);
             string photo = Db.Scalar("SELECT PICTUREID FROM MGZ_MAGAZINEAUTHOR WHERE ID = @I", "@I", author).ToString();
             Assert.Equal(HttpStatusCode.OK, Head("/Images/MagazineAuthor/" + photo + "_m.jpg"));

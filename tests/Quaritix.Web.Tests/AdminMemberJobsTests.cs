@@ -86,30 +86,6 @@ namespace Quaritix.Web.Tests
             return site.PostBack(status == 3 ? F("ddlCargo", "2", "txtCargoTrackingNumber", "TRK1", "btnUpdate", "Güncelle") : F("btnUpdate", "Güncelle"));
         }
 
-        // Posts the last page's form as multipart with its hidden fields, fields and one file (SiteClient
-        // posts url-encoded only); the session cookie is the client's own.
-        static string PostFile(SiteClient site, Dictionary<string, string> fields, string fileField)
-        {
-            var cookies = (CookieContainer)typeof(SiteClient).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(site);
-            foreach (Match m in Regex.Matches(site.LastBody, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!fields.ContainsKey(m.Groups[1].Value)) fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            string b = "----q" + U();
-            var body = new MemoryStream();
-            Action<string> w = t => { byte[] x = Encoding.UTF8.GetBytes(t); body.Write(x, 0, x.Length); };
-            foreach (var f in fields) w("--" + b + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
-            w("--" + b + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"p.gif\"\r\nContent-Type: image/gif\r\n\r\n");
-            body.Write(Gif, 0, Gif.Length);
-            w("\r\n--" + b + "--\r\n");
-            var req = (HttpWebRequest)WebRequest.Create(site.LastUri);
-            req.Method = "POST";
-            req.CookieContainer = cookies;
-            req.ContentType = "multipart/form-data; boundary=" + b;
-            byte[] data = body.ToArray();
-            using (var s = req.GetRequestStream()) s.Write(data, 0, data.Length);
-            using (var resp = (HttpWebResponse)req.GetResponse())
-            using (var r = new StreamReader(resp.GetResponseStream())) return r.ReadToEnd();
-        }
-
         // ---- D2 members ----
 
         [Fact]
@@ -228,7 +204,7 @@ namespace Quaritix.Web.Tests
             int id = Member();
             var site = Admin();
             site.Get("/Admin/ImageUpload.aspx?MEMBERID=" + id);
-            Assert.Contains("PopupClosed()", PostFile(site, F("btnimgSave", "Yükle"), "imgUpload"));
+            Assert.Contains("PopupClosed()", site.PostFile(F("btnimgSave", "Yükle"), "imgUpload", "p.gif", Gif));
             string picture = Db.Scalar("SELECT PICTUREID FROM SYS_MEMBER WHERE ID = @I", "@I", id).ToString();
             site.Get("/Images/MemberImages/" + picture + "_m.jpg");
             Assert.Equal(HttpStatusCode.OK, site.LastStatus);

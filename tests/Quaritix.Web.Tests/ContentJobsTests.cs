@@ -74,9 +74,9 @@ namespace Quaritix.Web.Tests
             if (magazine)
                 Db.Execute("INSERT INTO SYS_MEMBERMAGAZINE (MEMBERID, STARTDATE, ENDDATE, PRICE, YEAR) VALUES (@M, GETDATE(), DATEADD(year, 1, GETDATE()), 120, @Y)", "@M", id, "@Y", Year);
             var site = new SiteClient();
-            site.Get("/giris");
+            site.Get("/Login.aspx?ReturnURL=/dergiler");
             LoginTests.LoginMember(site, login, "secret1");
-            Assert.Equal("/anasayfa", site.LastUri.AbsolutePath);
+            Assert.Equal("/dergiler", site.LastUri.AbsolutePath);
             return site;
         }
 
@@ -167,7 +167,7 @@ namespace Quaritix.Web.Tests
         {
             // A root > section > 13 leaves, each with a content holding word a; the first also word b.
             string u = U(), a = "ka" + u, b = "kb" + u;
-            Db.Execute("INSERT INTO CON_CATEGORY (NAME, ACTIVE, SORT, ISFREE) VALUES (@N, 1, 99, 1)", "@N", "Kök " + u);
+            Db.Execute("INSERT INTO CON_CATEGORY (NAME, ACTIVE, SORT, ISFREE) VALUES (@N, 0, 99, 1)", "@N", "Kök " + u);   // inactive: kept off the site's root lists
             int root = Int("SELECT ID FROM CON_CATEGORY WHERE NAME = @N", "@N", "Kök " + u);
             Db.Execute("INSERT INTO CON_CATEGORY (NAME, PARENTID, ACTIVE, SORT) VALUES (@N, @P, 1, 1)", "@N", "Bölüm " + u, "@P", root);
             int section = Int("SELECT ID FROM CON_CATEGORY WHERE NAME = @N", "@N", "Bölüm " + u);

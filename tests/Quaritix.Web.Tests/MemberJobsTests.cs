@@ -77,8 +77,7 @@ namespace Quaritix.Web.Tests
         // Calls a method of WebService/Conversation.asmx over HttpPost (form-encoded) with the client's cookies.
         static string Chat(SiteClient site, string method, string form = "")
         {
-            string xml = (string)typeof(SiteClient).GetMethod("Send", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(site, new object[] { "POST", new Uri(Site + "/WebService/Conversation.asmx/" + method), form, "application/x-www-form-urlencoded" });
+            string xml = site.Post("/WebService/Conversation.asmx/" + method, form);
             Assert.Equal(HttpStatusCode.OK, site.LastStatus);
             return WebUtility.HtmlDecode(Regex.Match(xml, "<string[^>]*>(.*)</string>", RegexOptions.Singleline).Groups[1].Value);
         }
@@ -271,7 +270,8 @@ namespace Quaritix.Web.Tests
             // Photo upload is a full multipart postback of SaveImage; the page then shows the "_m" copy.
             string page = site.Get("/bilgilerim");
             Assert.Contains("value=\"Degisti\"", page);
-            Upload(site, page, "SaveImage", "imgMember", "photo.png", Png());
+            site.PostFile(F("SaveImage", "x"), "imgMember", "photo.png", Png());
+            Assert.Equal(HttpStatusCode.OK, site.LastStatus);
             string picture = Scalar("SELECT PICTUREID FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login).ToString();
             Assert.Contains("/Images/MemberImages/" + picture + "_m.jpg", site.Get("/bilgilerim"));
             site.Get("/Images/MemberImages/" + picture + "_m.jpg");
@@ -287,28 +287,6 @@ namespace Quaritix.Web.Tests
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 return ms.ToArray();
             }
-        }
-
-        // Posts page's hidden fields, the button and one file as multipart/form-data with the client's cookies.
-        static void Upload(SiteClient site, string page, string button, string fileField, string fileName, byte[] data)
-        {
-            var cookies = (CookieContainer)typeof(SiteClient).GetField("cookies", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(site);
-            string boundary = "----q" + Guid.NewGuid().ToString("N");
-            var body = new MemoryStream();
-            Action<string> write = s => { var b = Encoding.UTF8.GetBytes(s); body.Write(b, 0, b.Length); };
-            foreach (Match m in Regex.Matches(page, @"<input type=""hidden"" name=""([^""]+)""[^>]*value=""([^""]*)"""))
-                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + m.Groups[1].Value + "\"\r\n\r\n" + WebUtility.HtmlDecode(m.Groups[2].Value) + "\r\n");
-            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + button + "\"\r\n\r\nx\r\n");
-            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: image/png\r\n\r\n");
-            body.Write(data, 0, data.Length);
-            write("\r\n--" + boundary + "--\r\n");
-            var req = (HttpWebRequest)WebRequest.Create(site.LastUri);
-            req.Method = "POST";
-            req.CookieContainer = cookies;
-            req.ContentType = "multipart/form-data; boundary=" + boundary;
-            byte[] all = body.ToArray();
-            using (var s = req.GetRequestStream()) s.Write(all, 0, all.Length);
-            using (var resp = (HttpWebResponse)req.GetResponse()) Assert.Equal(HttpStatusCode.OK, resp.StatusCode);
         }
 
         [Fact]

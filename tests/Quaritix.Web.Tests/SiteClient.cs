@@ -84,13 +84,39 @@ namespace Quaritix.Web.Tests
                 if (body.Length > 0) body.Append('&');
                 body.Append(WebUtility.UrlEncode(p.Key)).Append('=').Append(WebUtility.UrlEncode(p.Value ?? ""));
             }
-            return Send("POST", target, body.ToString(), "application/x-www-form-urlencoded; charset=utf-8");
+            return Send("POST", target, Encoding.UTF8.GetBytes(body.ToString()), "application/x-www-form-urlencoded; charset=utf-8");
+        }
+
+        /// <summary>Posts a form-encoded body to a path (e.g. a web service method) and returns the reply.</summary>
+        public string Post(string path, string form)
+        {
+            return Send("POST", new Uri(baseUri, path), Encoding.UTF8.GetBytes(form), "application/x-www-form-urlencoded");
+        }
+
+        /// <summary>
+        /// Posts the last page back as multipart/form-data: its hidden fields, the given fields (a button
+        /// named to press it) and one file, as a file upload does.
+        /// </summary>
+        public string PostFile(IDictionary<string, string> fields, string fileField, string fileName, byte[] file)
+        {
+            var all = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(LastBody, @"<input type=""hidden"" name=""([^""]+)""[^>]*value=""([^""]*)"""))
+                all[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            foreach (var f in fields) all[f.Key] = f.Value;
+            string boundary = "----q" + Guid.NewGuid().ToString("N");
+            var body = new MemoryStream();
+            Action<string> write = t => { byte[] b = Encoding.UTF8.GetBytes(t); body.Write(b, 0, b.Length); };
+            foreach (var f in all) write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+            body.Write(file, 0, file.Length);
+            write("\r\n--" + boundary + "--\r\n");
+            return Send("POST", LastUri, body.ToArray(), "multipart/form-data; boundary=" + boundary);
         }
 
         /// <summary>Posts a JSON body to a path (a page method or script service) and returns the reply.</summary>
         public string PostJson(string path, string json)
         {
-            return Send("POST", new Uri(baseUri, path), json, "application/json; charset=utf-8");
+            return Send("POST", new Uri(baseUri, path), Encoding.UTF8.GetBytes(json), "application/json; charset=utf-8");
         }
 
         /// <summary>The value of the input named name in html, or null when there is none.</summary>
@@ -103,7 +129,7 @@ namespace Quaritix.Web.Tests
         }
 
         // Sends one request and follows redirects (as GETs), keeping cookies and the Referer.
-        private string Send(string method, Uri uri, string form, string contentType)
+        private string Send(string method, Uri uri, byte[] data, string contentType)
         {
             Uri referer = LastUri;
             for (int hop = 0; hop < 20; hop++)
@@ -115,9 +141,8 @@ namespace Quaritix.Web.Tests
                 req.Timeout = 120000;
                 req.UserAgent = "Quaritix.Web.Tests";
                 if (referer != null) req.Referer = referer.ToString();
-                if (form != null)
+                if (data != null)
                 {
-                    byte[] data = Encoding.UTF8.GetBytes(form);
                     req.ContentType = contentType;
                     req.ContentLength = data.Length;
                     using (var s = req.GetRequestStream()) s.Write(data, 0, data.Length);
@@ -135,7 +160,7 @@ namespace Quaritix.Web.Tests
                     if (code < 300 || code > 399 || string.IsNullOrEmpty(location)) return LastBody;
                     uri = new Uri(uri, location);
                     method = "GET";
-                    form = null;
+                    data = null;
                 }
             }
             throw new InvalidOperationException("Too many redirects at " + uri);

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MemberUpdate.aspx.cs" Inherits="Quaritix.Admin.MemberUpdate" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MemberUpdate.aspx.cs" Inherits="Quaritix.Admin.MemberUpdate" Culture="tr-TR" %>
 <!DOCTYPE html>
 <html>
 <head id="Head1" runat="server">
