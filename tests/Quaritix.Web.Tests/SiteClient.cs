@@ -5,6 +5,10 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
+// The site shares state between requests (sessions, the static SQL parameter table), so the test
+// classes run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Quaritix.Web.Tests
 {
     /// <summary>

@@ -59,3 +59,27 @@ function popitup_cUpdCon(id) {
 function popitup_cAddCon(id) {
     return ShowModal('/Admin/ContentUpdate.aspx?categoryId=' + id, 1000, 700, 'Mevzuat');
 }
+
+// Chat invitations (UCFooterJs): asks WebService/Conversation.asmx for the member's open invitations
+// every 15 seconds; an accepted one opens PopChat with its id, a declined one is rejected.
+function CheckInvitations() {
+    var call = function (method, data, done) {
+        var x = new XMLHttpRequest();
+        x.open('POST', '/WebService/Conversation.asmx/' + method, true);
+        x.setRequestHeader('Content-Type', 'application/x-www-form-urlencoded');
+        x.onreadystatechange = function () { if (x.readyState == 4 && x.status == 200 && done) done(x.responseXML); };
+        x.send(data);
+    };
+    call('GetInvations', '', function (xml) {
+        var text = xml && xml.documentElement ? xml.documentElement.textContent : '';
+        if (!text) return;
+        var items = text.split('~');
+        for (var i = 0; i < items.length; i++) {
+            var f = items[i].split(':');
+            if (confirm(f[6] + ' ' + f[7] + ' (' + f[1] + ') sizi sohbete davet ediyor. Kabul ediyor musunuz?'))
+                window.open('/PopChat.aspx?ID=' + f[0], '', 'height=600,width=700,resizable=0,scrollbars=0');
+            else
+                call('RejectInvitation', 'invationID=' + encodeURIComponent(f[0]));
+        }
+    });
+}
