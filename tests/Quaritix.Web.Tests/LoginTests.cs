@@ -32,16 +32,17 @@ namespace Quaritix.Web.Tests
         public void MemberLogsInAndSeesRootCategories()
         {
             string login = CreateMember("secret1");
+            // A free root category, whose link every member sees (paid ones offer the purchase instead).
+            string root = "Kök " + login;
+            Db.Execute("INSERT INTO CON_CATEGORY (NAME, ACTIVE, SORT, ISFREE) VALUES (@N, 1, 1, 1)", "@N", root);
             var site = new SiteClient();
             site.Get("/giris");
             string body = LoginMember(site, login, "secret1");
 
             Assert.Equal("/anasayfa", site.LastUri.AbsolutePath);
             Assert.Contains("( " + login + " )", body);
-            var root = (string)Db.Scalar("SELECT TOP 1 NAME FROM VW_CATEGORY WHERE PARENTID IS NULL AND ACTIVE = 1 ORDER BY SORT");
-            Assert.NotNull(root);
-            Assert.Contains("categoryid=", body);
-            Assert.Contains(root, body);
+            int id = Convert.ToInt32(Db.Scalar("SELECT ID FROM CON_CATEGORY WHERE NAME = @N", "@N", root));
+            Assert.Contains("categoryid=" + id + "'>" + root, body);
         }
 
         [Fact]
