@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Quaritix.Web.Tests.TestData;
 
 namespace Quaritix.Web.Tests
 {
@@ -18,25 +19,6 @@ namespace Quaritix.Web.Tests
         // A 1x1 PNG, uploaded as cover image and author photo.
         static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
 
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
-
-        static int Int(string sql, params object[] p) { return Convert.ToInt32(Db.Scalar(sql, p)); }
-
-        static SiteClient Admin()
-        {
-            var site = new SiteClient();
-            site.Get("/Admin/Login.aspx");
-            site.PostBack(F("txtLoginName", "admin", "txtPassword", "admin123", "imgLogin.x", "5", "imgLogin.y", "5"));
-            Assert.Equal("/Admin/Default.aspx", site.LastUri.AbsolutePath);
-            return site;
-        }
 
         // The posted name of the control with this id in the last table row that shows text (null
         // when the row has no such visible control); filters above the list may show it too.
@@ -87,7 +69,7 @@ namespace Quaritix.Web.Tests
         public void CategoryTreeIsBuiltReorderedPublishedAndDeleted()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             // Root, two children and a grandchild through the category popup.
             site.Get("/Admin/CategoryUpdate.aspx");
             site.PostBack(F("txtCategoryName", "Kök " + u, "txtDesc", "d", "txtKanunNo", "1", "drpStatus", "1", "chkIsfree", "on", "btnSave", "Kaydet"));
@@ -145,7 +127,7 @@ namespace Quaritix.Web.Tests
         public void CategoryNeedsNameAndARootPriceUnlessFree()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/CategoryUpdate.aspx");
             site.PostBack(F("txtCategoryName", "", "txtDesc", "d", "txtKanunNo", "1", "drpStatus", "1", "chkIsfree", "on", "btnSave", "Kaydet"));
             site.Get("/Admin/CategoryUpdate.aspx");
@@ -164,7 +146,7 @@ namespace Quaritix.Web.Tests
             int root = Category("Mevzuat " + u, null);
             int leaf = Category("Madde " + u, root);
             int other = Category("Diğer " + u, root, "İlgili madde " + u);
-            var site = Admin();
+            var site = LoggedInAdmin();
 
             // Written in the editor under the leaf category.
             site.Get("/Admin/ContentUpdate.aspx?categoryId=" + leaf);
@@ -204,7 +186,7 @@ namespace Quaritix.Web.Tests
             string u = U();
             int root = Category("Üst " + u, null);
             int leaf = Category("Dolu " + u, root, "Var olan " + u);
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/ContentUpdate.aspx?categoryId=" + root);
             site.PostBack(F("radDescription", "Üste " + u, "btnSave", "Kaydet"));
             site.Get("/Admin/ContentUpdate.aspx?categoryId=" + leaf);
@@ -222,7 +204,7 @@ namespace Quaritix.Web.Tests
             Guid article = Guid.NewGuid();
             Db.Execute("INSERT INTO ART_ARTICLE (ID, MEMBERID, SUBJECT, DESCRIPTION, DATE, SEOURL) VALUES (@I, @M, @S, 'metin', GETDATE(), 'x')", "@I", article, "@M", member, "@S", "Makale " + u);
             Db.Execute("INSERT INTO ART_ARTICLECOMMENT (ARTICLEID, MEMBERID, DATE, DESCRIPTION) VALUES (@A, @M, GETDATE(), @D)", "@A", article, "@M", member, "@D", "Görüş " + u);
-            var site = Admin();
+            var site = LoggedInAdmin();
 
             string list = site.Get("/Admin/ArticleList.aspx");
             Click(site, In(list, "Makale " + u, "btnApprove"));
@@ -257,7 +239,7 @@ namespace Quaritix.Web.Tests
         {
             string u = U();
             int leaf = Category("Dergi maddesi " + u, Category("Dergi kökü " + u, null), "Madde " + u);
-            var site = Admin();
+            var site = LoggedInAdmin();
 
             site.Get("/Admin/MagazineUpdate.aspx");
             site.PostFile(F("ddlYear", "2019", "ddlMonth", "07", "txtNumber", "S" + u, "rdPrice", "12", "chcActive", "on", "btnSave", "Kaydet"), "flMagazine", "k.png", Png);
@@ -325,7 +307,7 @@ namespace Quaritix.Web.Tests
         public void MagazineNeedsYearMonthAndNumber()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/MagazineUpdate.aspx");
             site.PostBack(F("ddlYear", "-1", "ddlMonth", "03", "txtNumber", "Y" + u, "btnSave", "Kaydet"));
             site.PostBack(F("ddlYear", "2018", "ddlMonth", "-1", "txtNumber", "Y" + u, "btnSave", "Kaydet"));
@@ -345,7 +327,7 @@ namespace Quaritix.Web.Tests
         public void CitiesAndDistrictsAreAddedEditedFilteredReorderedAndDeleted()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             foreach (string name in new[] { "Şehir1" + u, "Şehir2" + u })
             {
                 site.Get("/Admin/CityUpdate.aspx");
@@ -395,7 +377,7 @@ namespace Quaritix.Web.Tests
         [Fact]
         public void CityAndDistrictNeedNames()
         {
-            var site = Admin();
+            var site = LoggedInAdmin();
             int cities = Int("SELECT COUNT(*) FROM SYS_CITY"), districts = Int("SELECT COUNT(*) FROM SYS_CITYDISTRICT");
             site.Get("/Admin/CityUpdate.aspx");
             site.PostBack(F("txtCityName", "", "chbStatus", "on", "btnSave", "Kaydet"));
@@ -410,7 +392,7 @@ namespace Quaritix.Web.Tests
         public void DealersAreAddedEditedFilteredReorderedAndDeleted()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             foreach (string name in new[] { "Bayi1" + u, "Bayi2" + u })
             {
                 site.Get("/Admin/BranchUpdate.aspx");
@@ -438,7 +420,7 @@ namespace Quaritix.Web.Tests
         public void DealerNeedsNamePhoneFaxZoneAndAValidEmail()
         {
             string u = U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/BranchUpdate.aspx");
             site.PostBack(F("txtBrancheName", "Eksik" + u, "txtPhone", "1", "txtFax", "", "txtZone", "Ege", "btnSave", "Kaydet"));
             site.PostBack(F("txtBrancheName", "Eksik" + u, "txtPhone", "1", "txtFax", "2", "txtZone", "", "btnSave", "Kaydet"));

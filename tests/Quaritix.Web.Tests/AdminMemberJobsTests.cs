@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Quaritix.Web.Tests.TestData;
 
 namespace Quaritix.Web.Tests
 {
@@ -19,25 +20,6 @@ namespace Quaritix.Web.Tests
         // A 1x1 GIF, uploaded as member picture.
         static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
 
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
-
-        static int Int(string sql, params object[] p) { return Convert.ToInt32(Db.Scalar(sql, p)); }
-
-        static SiteClient Admin()
-        {
-            var site = new SiteClient(Environment.GetEnvironmentVariable("QSITE") ?? "http://127.0.0.1:8080");
-            site.Get("/Admin/Login.aspx");
-            site.PostBack(F("txtLoginName", "admin", "txtPassword", "admin123", "imgLogin.x", "5", "imgLogin.y", "5"));
-            Assert.Equal("/Admin/Default.aspx", site.LastUri.AbsolutePath);
-            return site;
-        }
 
         // The posted name of control id after the last text on the page, in its repeater row
         // (LinkButtons give their __doPostBack target), or null when that row shows no such control.
@@ -92,7 +74,7 @@ namespace Quaritix.Web.Tests
         public void MemberIsAddedWithActivationMailEditedAndGivenMemberships()
         {
             string u = "m" + U(), mail = u + "@quaritix.local";
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/MemberUpdate.aspx");
             site.PostBack(F("ddlCity", "6"), "ddlCity");
             string saved = site.PostBack(F("txtName", "Ad", "txtSurname", "Soyad", "txtLoginName", u, "txtCompanyName", "Firma", "txtMail", mail,
@@ -129,7 +111,7 @@ namespace Quaritix.Web.Tests
         public void MemberFormAndMembershipsCheckRequiredFieldsDatesAndOverlaps()
         {
             string u = "m" + U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/MemberUpdate.aspx");
             site.PostBack(F("ddlCity", "6"), "ddlCity");
             var member = F("txtName", "", "txtSurname", "Soyad", "txtLoginName", u, "txtCompanyName", "Firma", "txtMail", u + "@quaritix.local",
@@ -166,7 +148,7 @@ namespace Quaritix.Web.Tests
             string name = "N" + U();
             int a = Member(name, "Beta"), b = Member(name, "Alfa");
             string la = Login(a);
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/MemberList.aspx");
             string today = DateTime.Today.ToString("yyyy-MM-dd"), tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
             string list = site.PostBack(F("txtName", name, "txtStartDate", today, "txtEndDate", tomorrow, "btnList", "Listele"));
@@ -202,7 +184,7 @@ namespace Quaritix.Web.Tests
         public void PictureIsUploadedApprovedAndDeletedAndGroupIsAdded()
         {
             int id = Member();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/ImageUpload.aspx?MEMBERID=" + id);
             Assert.Contains("PopupClosed()", site.PostFile(F("btnimgSave", "Yükle"), "imgUpload", "p.gif", Gif));
             string picture = Db.Scalar("SELECT PICTUREID FROM SYS_MEMBER WHERE ID = @I", "@I", id).ToString();
@@ -227,7 +209,7 @@ namespace Quaritix.Web.Tests
         public void DemoRequestIsAddedListedMarkedPrintedAndDeleted()
         {
             string surname = "S" + U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/DemoMemberUpdate.aspx");
             Assert.DoesNotContain("PopupClosed()", site.PostBack(F("txtAd", "Demo", "txtSoyad", surname, "txtMail", "", "txtTelefon", "5551234", "btnKaydet", "Kaydet")));
             Assert.Contains("PopupClosed()", site.PostBack(F("txtAd", "Demo", "txtSoyad", surname, "txtMail", "d@quaritix.local", "txtTelefon", "5551234", "btnKaydet", "Kaydet")));
@@ -254,7 +236,7 @@ namespace Quaritix.Web.Tests
         {
             string subject = "Sayfa " + U();
             Db.Execute("INSERT INTO CRM_CMS (ACTIVE, CMSCATEGORYID, METAURL, SUBJECT, DESCRIPTION) VALUES (1, 1, @U, @S, 'x')", "@U", "cms" + U(), "@S", subject);
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/CmsList.aspx");
             // The subject shows once in the filter box, and once more for a listed page.
             Assert.Single(Regex.Matches(site.PostBack(F("txtFilterCms", subject, "ddlCmsActive", "0", "btnList", "Listele")), subject));
@@ -267,7 +249,7 @@ namespace Quaritix.Web.Tests
         [Fact]
         public void EditedParameterIsUsedByTheOrderStatusMail()
         {
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/ParameterList.aspx");
             string pid = Regex.Match(site.PostBack(F("txtParameterName", "AdminEmail", "btnList", "Listele")), @"ParameterUpdate\.aspx\?ParameterId=(\d+)").Groups[1].Value;
             site.Get("/Admin/ParameterUpdate.aspx?ParameterId=" + pid);
@@ -294,7 +276,7 @@ namespace Quaritix.Web.Tests
         {
             string code = "O" + U(), mail = U() + "@quaritix.local";
             int order = Order(code, mail);
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/OrderList.aspx");
             string list = site.PostBack(F("txtOrderCode", code, "btnList", "Listele"));
             string detail = site.PostBack(null, In(list, code, "lnkDetail"));
@@ -321,7 +303,7 @@ namespace Quaritix.Web.Tests
             string firm = "Firma " + U(), mail = U() + "@quaritix.local";
             Db.Execute("INSERT INTO SYS_FORMS (FORMTYPE, FIRMNAME, PERSON, EMAIL, SUGGESTION, ACTIVE) VALUES (2, @F, 'Kişi', @E, 'Sorum var', 0)", "@F", firm, "@E", mail);
             int form = Int("SELECT ID FROM SYS_FORMS WHERE FIRMNAME = @F", "@F", firm);
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/contactForms.aspx?formTypes=2");
             Assert.Contains("FormReply.aspx?FormID=" + form + "'", site.PostBack(F("ddlStatus", "0", "btnList", "Listele")));
 
@@ -342,7 +324,7 @@ namespace Quaritix.Web.Tests
         {
             int a = Member(), b = Member(), other = Member();
             string subject = "Duyuru " + U();
-            var site = Admin();
+            var site = LoggedInAdmin();
             site.Get("/Admin/SendAdminMessage.aspx");
             site.PostBack(F("txtUserName", Login(a) + "; " + Login(b), "txtSubject", subject, "rdMessage", "<p>Merhaba</p>", "btnGonder", "Gönder"));
             foreach (int m in new[] { a, b })

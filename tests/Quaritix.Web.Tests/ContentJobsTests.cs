@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Xunit;
+using static Quaritix.Web.Tests.TestData;
 
 namespace Quaritix.Web.Tests
 {
@@ -48,17 +49,6 @@ namespace Quaritix.Web.Tests
         const string Leaf = "/CategoryDetail.aspx?categoryidlast=10501&parentid=10500&categoryid=10499";
         const string LeafText = "Bu Kanunun amac";
         static readonly int Year = DateTime.Now.Year;
-
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
-
-        static int Int(string sql, params object[] p) { return Convert.ToInt32(Db.Scalar(sql, p)); }
 
         static int Content(int category) { return Int("SELECT ID FROM CON_CONTENT WHERE CATEGORYID = @C", "@C", category); }
 

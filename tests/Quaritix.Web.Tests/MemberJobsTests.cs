@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 using Quaritix.DataLayer;
 using Xunit;
+using static Quaritix.Web.Tests.TestData;
 
 namespace Quaritix.Web.Tests
 {
@@ -17,13 +18,6 @@ namespace Quaritix.Web.Tests
         const string Site = "http://127.0.0.1:8080";
 
         static string Uniq(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10); }
-
-        static Dictionary<string, string> F(params string[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i + 1 < kv.Length; i += 2) d[kv[i]] = kv[i + 1];
-            return d;
-        }
 
         /// <summary>
         /// Posts the last page back as an UpdatePanel (async) postback of control, pressed as a button or
