@@ -8,9 +8,12 @@ namespace Telerik.Web.UI
 {
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class RadTabStrip : WebControl
+    public class RadTabStrip : WebControl, IPostBackEventHandler
     {
         public RadTabStrip() : base(HtmlTextWriterTag.Div) { }
+
+        // The RadMultiPage whose page views the tabs without NavigateUrl switch (by tab index).
+        public string MultiPageID { get; set; }
 
         // The tabs, declared in markup as <Tabs><telerik:RadTab ... /></Tabs>.
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -26,6 +29,8 @@ namespace Telerik.Web.UI
                     continue;
                 if (!string.IsNullOrEmpty(tab.NavigateUrl))
                     writer.AddAttribute(HtmlTextWriterAttribute.Href, ResolveClientUrl(tab.NavigateUrl));
+                else if (!string.IsNullOrEmpty(MultiPageID))
+                    writer.AddAttribute(HtmlTextWriterAttribute.Href, Page.ClientScript.GetPostBackClientHyperlink(this, Tabs.IndexOf(tab).ToString(), true));
                 if (tab.Selected)
                     writer.AddAttribute(HtmlTextWriterAttribute.Class, "selected");
                 writer.RenderBeginTag(HtmlTextWriterTag.A);
@@ -33,6 +38,17 @@ namespace Telerik.Web.UI
                 writer.RenderEndTag();
                 writer.Write(" ");
             }
+        }
+
+        // A tab link posted back: that tab is selected and the multipage shows the page view of its index.
+        public void RaisePostBackEvent(string eventArgument)
+        {
+            int index = int.Parse(eventArgument);
+            for (int i = 0; i < Tabs.Count; i++)
+                Tabs[i].Selected = i == index;
+            RadMultiPage multiPage = NamingContainer.FindControl(MultiPageID) as RadMultiPage;
+            if (multiPage != null)
+                multiPage.SelectedIndex = index;
         }
 
         // The tabs' values are kept across postbacks.

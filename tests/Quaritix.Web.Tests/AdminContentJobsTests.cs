@@ -230,6 +230,10 @@ namespace Quaritix.Web.Tests
             site.PostBack(F("txtSubject", "Düzeltilmiş " + u, "btnSave", "Kaydet"));
             Assert.Equal("Düzeltilmiş " + u, (string)Db.Scalar("SELECT SUBJECT FROM ART_ARTICLE WHERE ID = @I", "@I", article));
             Assert.Contains("PopupClosed()", site.LastBody);
+
+            // Its comments tab (the third) switches the page view and lists the article's comments.
+            Assert.DoesNotContain("Görüş " + u, site.Get("/Admin/ArticleUpdate.aspx?ArticleID=" + article));
+            Assert.Contains("Görüş " + u, site.PostBack(F(), "rtDetail", "2"));
         }
 
         // ---- D7 magazines ----

@@ -11,7 +11,7 @@
         <asp:ScriptManager ID="scrptmngr" runat="server" />
         <asp:UpdatePanel ID="up" runat="server">
             <ContentTemplate>
-                <telerik:RadTabStrip ID="rtDetail" runat="server">
+                <telerik:RadTabStrip ID="rtDetail" runat="server" MultiPageID="rmDetail">
                     <Tabs>
                         <telerik:RadTab Text="Makale" />
                         <telerik:RadTab Text="İlgili Mevzuatlar" />
