@@ -62,7 +62,7 @@ namespace Quaritix
                 item.ARTICLEID = ARTICLEID;
                 item.MEMBERID = MEMBER.ID;
                 item.DATE = DateTime.Now;
-                item.DESCRIPTION = txtComment.Text.Replace(Environment.NewLine, "<br/>").Replace(Convert.ToString('\r'), "<br/>");
+                item.DESCRIPTION = txtComment.Text.Replace("\r\n", "<br/>").Replace(Environment.NewLine, "<br/>").Replace(Convert.ToString('\r'), "<br/>");
 
                 DALArticleComment.Update(item);
 

@@ -137,7 +137,7 @@ namespace Quaritix
             }
             // The text is HTML-encoded first, then line breaks become "<br/>", so only these tags
             // reach the stored description.
-            string description = HttpUtility.HtmlEncode(txtDescription.Text).Replace(Environment.NewLine, "<br/>").Replace(Convert.ToString('\r'), "<br/>");
+            string description = HttpUtility.HtmlEncode(txtDescription.Text).Replace("\r\n", "<br/>").Replace(Environment.NewLine, "<br/>").Replace(Convert.ToString('\r'), "<br/>");
             if (root.SUBJECT != txtSubject.Text || root.DESCRIPTION != description)
             {
                 // A changed subject or description clears approval so the article goes back for

@@ -10,6 +10,7 @@
     <form id="form1" runat="server">
         <asp:ScriptManager ID="sm" runat="server" />
         <h2>Üye Girişi</h2>
+        <asp:UpdatePanel ID="up" runat="server"><ContentTemplate>
         <table>
             <tr>
                 <td>Kullanıcı adı</td>
@@ -28,6 +29,7 @@
                 <td><asp:Button ID="btnLogin" runat="server" Text="Giriş" OnClick="btnLogin_Click" /></td>
             </tr>
         </table>
+        </ContentTemplate></asp:UpdatePanel>
         <p>
             <a href="/kayit">Üye ol</a> |
             <a href="/sifremiunuttum">Şifremi unuttum</a> |

@@ -26,11 +26,10 @@ namespace Quaritix
             {
                 Guid messageId = Guid.Parse(Request.QueryString["MessageId"]);
 
-                btnReply2.Attributes.Add("onclick", string.Format("OpenPopUp('{0}');", messageId.ToString()));
-
                 VW_MSG_MEMBERMESSAGE message = DALMemberMessage.GetMessage(messageId);
                 if (message != null)
                 {
+                    btnReply2.Attributes.Add("onclick", string.Format("OpenPopUp('{0}', {1});", messageId.ToString(), message.MEMBERTO == MEMBER.ID ? message.MEMBERFROM : message.MEMBERTO));
                     if (message.MEMBERTO == MEMBER.ID)
                     {
                         if (message.MFROMPICTURE.HasValue)

@@ -28,6 +28,7 @@
         <asp:Repeater ID="rptSentMessages" runat="server" OnItemCommand="rptMessageList_ItemCommand">
             <ItemTemplate>
                 <tr>
+                    <td><asp:CheckBox ID="chbItemSelect" runat="server" /></td>
                     <td><a href='/MessageDetail.aspx?MessageId=<%# Eval("MESSAGEID") %>'><%# HttpUtility.HtmlEncode(Eval("SUBJECT")) %></a></td>
                     <td><%# HttpUtility.HtmlEncode(Eval("MTONAME") + " " + Eval("MTOSURNAME")) %></td>
                     <td><%# Eval("DATE", "{0:dd.MM.yyyy HH:mm}") %></td>

@@ -35,6 +35,7 @@ namespace Quaritix
                     MEMBER member = DALMember.GetByActivationCode(activationCode);
 
                     member.PASSWORD = DataLayer.Functions.MD5(txtPassword.Text);
+                    member.EMAILACTIVATED = true;
 
                     DALMember.Update(member);
 
@@ -45,6 +46,7 @@ namespace Quaritix
                     MEMBER.NAME = member.NAME;
                     MEMBER.SURNAME = member.SURNAME;
                     MEMBER.ISADMIN = false;
+                    MEMBER.LOGINNAME = member.LOGINNAME;
                     // BasePage logs out a member that has no entry in the online list, as Login adds one.
                     ONLINEMEMBERLIST.Add(new OnlineMemberList { MEMBERID = member.ID, SessionId = Session.SessionID, LastActivity = DateTime.Now });
 

@@ -16,6 +16,7 @@
         <ul class="breadcrumb"><asp:Literal ID="ltrMenu" runat="server" /><li><a href="/dergiler">Dergiler</a></li></ul>
         <asp:HiddenField ID="hdnParent" runat="server" />
         <div class="leftmenu"><asp:Literal ID="LeftMenu" runat="server" /></div>
+        <asp:UpdatePanel ID="up" runat="server"><ContentTemplate>
         <div class="search">
             <p>Başlıkta ara: <asp:TextBox ID="txtSubjectSearch" runat="server" />
                 <asp:Button ID="btnMagazineSubjectSearch" runat="server" Text="Ara" OnClick="btnMagazineSubjectSearch_Click" /></p>
@@ -29,6 +30,7 @@
             <p>Yazara göre: <asp:DropDownList ID="drpWriters" runat="server" />
                 <asp:Button ID="btnMagazineSearch" runat="server" Text="Ara" OnClick="btnMagazineSearch_Click" /></p>
         </div>
+        </ContentTemplate></asp:UpdatePanel>
         <uc:UCFooter ID="Footer1" runat="server" />
         <uc:UCFooterJs ID="UCFooterJS1" runat="server" />
     </form>

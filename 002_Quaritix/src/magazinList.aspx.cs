@@ -140,8 +140,7 @@ namespace Quaritix
             if (!string.IsNullOrEmpty(txtSubjectSearch.Text))
             {
                 this.Session["aranan"] = txtSubjectSearch.Text.Trim();
-                // The title search sets "kategoriMgz" = 2 and the content search sets "kategori" =
-                // 1, so the two searches use different session keys.
+                // The title search sets "kategoriMgz" = 2 and the content search sets it to 1.
                 this.Session["kategoriMgz"] = 2;
                 Response.Redirect("MagazineResults.aspx?a=" + txtSubjectSearch.Text);
             }
@@ -159,7 +158,7 @@ namespace Quaritix
             { if (!string.IsNullOrEmpty(txtContentSearch.Text))
                 {
                     this.Session["aranan"] = txtContentSearch.Text.Trim();
-                    this.Session["kategori"] = 1;
+                    this.Session["kategoriMgz"] = 1;
                     this.Session["aranaOperator"] = rdBtn.SelectedItem.Value;
                     Response.Redirect("MagazineResults.aspx?a=" + txtContentSearch.Text+ "&arananOperator="+rdBtn.SelectedItem.Value);
                 }

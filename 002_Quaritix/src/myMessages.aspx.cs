@@ -56,11 +56,21 @@ namespace Quaritix
 
         protected void btnInboxDelete_Click(object sender, EventArgs e)
         {
-
+            DeleteSelected(rptInboxMessages);
         }
         protected void btnSentDelete_Click(object sender, EventArgs e)
         {
+            DeleteSelected(rptSentMessages);
+        }
 
+        // Deletes the ticked rows of the list the way each row's own "Sil" does.
+        private void DeleteSelected(Repeater rpt)
+        {
+            var ticked = rpt.Items.Cast<RepeaterItem>().Select(item => item.FindControl("ucMessage") ?? item)
+                .Where(row => ((CheckBox)row.FindControl("chbItemSelect")).Checked)
+                .Select(row => ((LinkButton)row.FindControl("lbDelete")).CommandArgument).ToList();
+            foreach (string id in ticked)
+                rptMessageList_ItemCommand(rpt, new RepeaterCommandEventArgs(null, null, new CommandEventArgs("Delete", id)));
         }
     }
 }

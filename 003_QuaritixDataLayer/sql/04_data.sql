@@ -10,7 +10,7 @@ INSERT INTO dbo.SYS_PARAMETER (CODE, VALUE, DESCRIPTION) VALUES
 ('SearchProductCount', '24', 'Arama sonuç sayfası boyutu'),
 ('ContentCount', '20', 'Yönetim kategori listesi sayfa boyutu'),
 ('ConversationMsgCount', '20', 'Sohbette gösterilen son mesaj sayısı'),
-('ConversationInvitationCount', '3', 'Sohbet daveti en fazla tekrar sayısı'),
+('ConversationInvitationCount', '20', 'Sohbet daveti en fazla tekrar sayısı'),
 ('ProductImageXSWidth', '40', 'Resim XS genişlik'), ('ProductImageXSHeight', '40', 'Resim XS yükseklik'),
 ('ProductImageSWidth', '80', 'Resim S genişlik'), ('ProductImageSHeight', '80', 'Resim S yükseklik'),
 ('ProductImageMWidth', '160', 'Resim M genişlik'), ('ProductImageMHeight', '160', 'Resim M yükseklik'),

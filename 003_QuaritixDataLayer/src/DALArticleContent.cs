@@ -59,6 +59,11 @@ namespace Quaritix.DataLayer
             return ctx.ARTICLECONTENT.Where(p => p.ARTICLEID == articleID).ToList();
         }
 
+        public static List<ARTICLECONTENT> GetByContentID(int contentID)
+        {
+            return ctx.ARTICLECONTENT.Where(p => p.CONTENTID == contentID).ToList();
+        }
+
         /// <summary>
         /// Returns the first match when the pair of article and content occurs more than once.
         /// </summary>

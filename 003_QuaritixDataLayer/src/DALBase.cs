@@ -13,8 +13,9 @@ namespace Quaritix.DataLayer
         private static B2CMEntities sharedCtx;
 
         /// <summary>
-        /// One context per user session, kept in Session["#CTX#"] (Global.Session_End disposes it);
-        /// without a session, one shared static context. Created on first use.
+        /// One context per request, so each request reads the current rows; the newest is also kept
+        /// in Session["#CTX#"] (Global.Session_End disposes it). Without a session, one shared static
+        /// context. Created on first use.
         /// </summary>
         protected static B2CMEntities ctx
         {
@@ -23,10 +24,11 @@ namespace Quaritix.DataLayer
                 HttpContext http = HttpContext.Current;
                 if (http != null && http.Session != null)
                 {
-                    B2CMEntities sessionCtx = http.Session[SessionKey] as B2CMEntities;
+                    B2CMEntities sessionCtx = http.Items[SessionKey] as B2CMEntities;
                     if (sessionCtx == null)
                     {
                         sessionCtx = new B2CMEntities();
+                        http.Items[SessionKey] = sessionCtx;
                         http.Session[SessionKey] = sessionCtx;
                     }
                     return sessionCtx;
@@ -48,6 +50,7 @@ namespace Quaritix.DataLayer
             HttpContext http = HttpContext.Current;
             if (http != null && http.Session != null)
             {
+                http.Items.Remove(SessionKey);
                 http.Session.Remove(SessionKey);
             }
             else

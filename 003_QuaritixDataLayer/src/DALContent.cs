@@ -144,7 +144,7 @@ public class DALContent : DALBase
             CON_CONTENTINDEX o= (from p in ctx.CON_CONTENTINDEX where p.ID == item.ID select p).FirstOrDefault();
             if (o != null)
             {
-                o = item;
+                ctx.ApplyCurrentValues(o.EntityKey.EntitySetName, item);
                 ctx.SaveChanges();
             }
             else

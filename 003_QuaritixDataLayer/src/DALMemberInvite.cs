@@ -23,7 +23,7 @@ namespace Quaritix.DataLayer
             var cn = ctx.MEMBERINVITE.Where(p => p.MEMEBERID == item.MEMEBERID && p.INVITEDMEMBERID == item.INVITEDMEMBERID).FirstOrDefault();
             if (cn != null)
             {
-                cn = item;
+                ctx.ApplyCurrentValues(cn.EntityKey.EntitySetName, item);
                 ctx.SaveChanges();
             }
             else

@@ -29,11 +29,11 @@ namespace Telerik.Web.UI
             base.AddAttributesToRender(writer);
         }
 
-        // The leading newline keeps a newline at the start of Content (browsers drop the first one).
+        // Written past the writer's indenting, so the browser posts back exactly Content; the leading
+        // newline keeps a newline at the start of Content (browsers drop the first one).
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            writer.WriteLine();
-            writer.Write(HttpUtility.HtmlEncode(Content));
+            writer.InnerWriter.Write("\n" + HttpUtility.HtmlEncode(Content));
         }
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)

@@ -11,22 +11,23 @@ namespace Telerik.Web.UI
     {
         public RadNumericTextBox() : base(HtmlTextWriterTag.Input) { }
 
-        // The text of the box, kept in view state; posted back by the browser.
+        // The text of the box in the page's culture (as the real control gives it), read from and
+        // written to Value.
         public string Text
         {
-            get { return (string)ViewState["Text"] ?? string.Empty; }
-            set { ViewState["Text"] = value; }
-        }
-
-        // The number in Text, or null when Text is empty or not a number.
-        public double? Value
-        {
-            get
+            get { return Value.HasValue ? Value.Value.ToString(CultureInfo.CurrentCulture) : string.Empty; }
+            set
             {
                 double d;
-                return double.TryParse(Text, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : (double?)null;
+                Value = double.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out d) ? d : (double?)null;
             }
-            set { Text = value.HasValue ? value.Value.ToString(CultureInfo.InvariantCulture) : string.Empty; }
+        }
+
+        // The number, kept in view state; null when the box is empty.
+        public double? Value
+        {
+            get { return (double?)ViewState["Value"]; }
+            set { ViewState["Value"] = value; }
         }
 
         // Value as an object for data binding; null or DBNull clears it.
@@ -41,13 +42,15 @@ namespace Telerik.Web.UI
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "number");
             writer.AddAttribute("step", "any");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, Text);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, Value.HasValue ? Value.Value.ToString(CultureInfo.InvariantCulture) : string.Empty);
             base.AddAttributesToRender(writer);
         }
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
-            Text = postCollection[postDataKey];
+            // The browser posts the number in invariant form.
+            double d;
+            Value = double.TryParse(postCollection[postDataKey], NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : (double?)null;
             return false;
         }
 

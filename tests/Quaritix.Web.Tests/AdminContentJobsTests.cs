@@ -105,14 +105,15 @@ namespace Quaritix.Web.Tests
             Assert.Equal(2, Int("SELECT SORT FROM CON_CATEGORY WHERE ID = @I", "@I", a1));
             Assert.Equal(1, Int("SELECT SORT FROM CON_CATEGORY WHERE ID = @I", "@I", a2));
 
-            // Publishing (İş Kanunu articles, two levels under 10499): a hidden content is put on the
-            // front page.
-            int article = Category("Madde " + u, Category("Bölüm " + u, 10499), "b");
-            Db.Execute("UPDATE CON_CONTENT SET ISSHOW = 0 WHERE CATEGORYID = @C", "@C", article);
+            // Publishing (İş Kanunu articles, two levels under 10499): a new content, written in the
+            // editor, is put on the front page.
+            int article = Category("Madde " + u, Category("Bölüm " + u, 10499));
+            site.Get("/Admin/ContentUpdate.aspx?categoryId=" + article);
+            site.PostBack(F("radDescription", "Yayın " + u, "chkStatus", "on", "btnSave", "Kaydet"));
             site.Get("/Admin/CategoryList.aspx");
             list = site.PostBack(F("drpIsShow", "0", "btnList", "Listele"));
             site.PostBack(F(In(list, "Madde " + u, "chkIsShow"), "on", "btnnSaveIsShow", "Önyüze Kaydet"));
-            Assert.Equal(1, Int("SELECT COUNT(*) FROM CON_CONTENT WHERE CATEGORYID = @C AND ISSHOW = 1", "@C", article));
+            Assert.Contains("Yayın " + u, site.Get("/MevzuatLastContent.aspx?categoryid=" + article));
 
             // Delete is a soft delete.
             site.Get("/Admin/CategoryList.aspx");
@@ -163,6 +164,14 @@ namespace Quaritix.Web.Tests
             site.PostBack(F("btnSaveContent", "Kaydet"));
             Assert.Equal(1, Int("SELECT COUNT(*) FROM CON_CONTENTRELATED WHERE CONTENTID = @C AND RELATEDCONTENTID = @R", "@C", content, "@R", otherContent));
 
+            // A member's article linked to the content is listed on the fourth tab and unlinked there.
+            Guid article = Guid.NewGuid();
+            Db.Execute("INSERT INTO ART_ARTICLE (ID, MEMBERID, SUBJECT, DESCRIPTION, DATE, SEOURL) VALUES (@I, @M, 'Makale', 'metin', GETDATE(), 'x')", "@I", article, "@M", Member());
+            Db.Execute("INSERT INTO ART_ARTICLECONTENT (ARTICLEID, CONTENTID) VALUES (@A, @C)", "@A", article, "@C", content);
+            site.Get("/Admin/ContentUpdate.aspx?contentid=" + content + "&tab=3");
+            site.PostBack(null, In(site.LastBody, article.ToString(), "lnkDelete"));
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM ART_ARTICLECONTENT WHERE ARTICLEID = @A", "@A", article));
+
             // Found by the content search.
             site.Get("/Admin/ContentList.aspx");
             Assert.Contains("Madde " + u, site.PostBack(F("txtContent", "Yeni madde " + u, "btnList", "Listele")));
@@ -192,6 +201,12 @@ namespace Quaritix.Web.Tests
             site.Get("/Admin/ContentUpdate.aspx?categoryId=" + leaf);
             site.PostBack(F("radDescription", "İkinci " + u, "btnSave", "Kaydet"));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM CON_CONTENT WHERE BODY IN (@A, @B)", "@A", "Üste " + u, "@B", "İkinci " + u));
+            // The editor, left empty, posts back nothing and is refused with its message.
+            int empty = Category("Boş " + u, root);
+            site.Get("/Admin/ContentUpdate.aspx?categoryId=" + empty);
+            Assert.Contains("ShowMessage('ERROR','İ&#231;erik alanı alanı boş olamaz')",
+                site.PostBack(F("ucHeader1$scrptmngr", "UpdatePanel1|btnSave", "__ASYNCPOST", "true", "btnSave", "Kaydet")));
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM CON_CONTENT WHERE CATEGORYID = @C", "@C", empty));
         }
 
         // ---- D6 member articles ----
@@ -212,6 +227,7 @@ namespace Quaritix.Web.Tests
             list = site.PostBack(F("drpStatus", "1", "btnList", "Listele"));
             Click(site, In(list, "Makale " + u, "btnDelete"));
             Assert.False((bool)Db.Scalar("SELECT ISAPPROVED FROM ART_ARTICLE WHERE ID = @I", "@I", article));
+            Assert.DoesNotContain("Makale " + u, site.LastBody);   // the list of approved ones reads the withdrawal
 
             // The article list's approval toggle (UCArticleContent).
             site.Get("/Admin/ContentArticleList.aspx");

@@ -105,6 +105,10 @@ namespace Quaritix.Web.Tests
             site.Get("/Admin/MembershipUpdate.aspx?MEMBERSHIPID=" + ms);
             Assert.Contains("PopupClosed();", site.PostBack(F("txtDescription", "düzenlendi", "btnSave", "Kaydet")));
             Assert.Equal("düzenlendi", Db.Scalar("SELECT DESCRIPTION FROM SYS_MEMBERSHIP WHERE ID = @I", "@I", ms));
+            // "Sil" on the member's page removes the category membership.
+            site.Get("/Admin/MemberUpdate.aspx?ID=" + id + "&tab=1");
+            site.PostBack(null, Regex.Match(site.LastBody, @"__doPostBack\((?:'|&#39;)(rptList\$ctl00\$lnkDelete)").Groups[1].Value);
+            Assert.Equal(0, Int("SELECT COUNT(*) FROM SYS_MEMBERSHIP WHERE MEMBERID = @I", "@I", id));
         }
 
         [Fact]
@@ -138,8 +142,8 @@ namespace Quaritix.Web.Tests
             // Magazine subscriptions on the member's page: an overlapping range and a reversed one are refused.
             site.Get("/Admin/MemberUpdate.aspx?ID=" + id + "&tab=1");
             foreach (var dates in new[] { new[] { "2030-01-01", "2030-12-31" }, new[] { "2030-12-01", "2031-11-30" }, new[] { "2033-02-01", "2033-01-01" } })
-                site.PostBack(F("txtStartDate", dates[0], "txtEndDate", dates[1], "txtMagazinePrice", "100", "btnMembershipStatus", "Kaydet"));
-            Assert.Equal(1, Int("SELECT COUNT(*) FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @I", "@I", id));
+                site.PostBack(F("txtStartDate", dates[0], "txtEndDate", dates[1], "txtMagazinePrice", "60.5", "btnMembershipStatus", "Kaydet"));
+            Assert.Equal(60.5m, Convert.ToDecimal(Db.Scalar("SELECT PRICE FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @I", "@I", id)));
         }
 
         [Fact]

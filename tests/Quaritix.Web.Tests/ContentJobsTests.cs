@@ -265,6 +265,10 @@ namespace Quaritix.Web.Tests
             site.PostBack(F("txtSubjectSearch", u, "btnMagazineSubjectSearch", "Ara"));
             Assert.Equal("/MagazineResults.aspx", site.LastUri.AbsolutePath);
             Assert.Contains("MagazineContent.aspx?ID=" + article + "&", site.LastBody);
+            // A text search after the title search in the same session searches the text.
+            site.Get("/dergiler");
+            site.PostBack(F("txtContentSearch", "Metin " + u, "btnMagazineContentSearch", "Ara"));
+            Assert.Contains("MagazineContent.aspx?ID=" + article + "&", site.LastBody);
             site.Get("/dergiler");
             site.PostBack(F("drpWriters", author.ToString(), "btnMagazineSearch", "Ara"));
             Assert.Contains("MagazineContent.aspx?ID=" + article + "&", site.LastBody);
@@ -300,12 +304,15 @@ namespace Quaritix.Web.Tests
             author.PostBack(F("drpCategorySub2", "10501"), "drpCategorySub2");
             author.PostBack(F("btnAddContent", "İçerik ekle"));
             Assert.Contains("Madde 1 - Amaç ve kapsam", author.LastBody);
-            author.PostBack(F("txtSubject", "Makale " + u, "txtDescription", "Metin " + u, "btnSave", "Kaydet"));
+            author.PostBack(F("txtSubject", "Makale " + u, "txtDescription", "Metin " + u + "\r\nikinci", "btnSave", "Kaydet"));
             Assert.Equal("/makalelerim", author.LastUri.AbsolutePath);
             Assert.Contains("Makale " + u, author.LastBody);
             string article = Db.Scalar("SELECT ID FROM ART_ARTICLE WHERE SUBJECT = @S", "@S", "Makale " + u).ToString();
             Assert.Equal(1, Int("SELECT COUNT(*) FROM ART_ARTICLECONTENT WHERE ARTICLEID = @A AND CONTENTID = @C", "@A", new Guid(article), "@C", Content(10501)));
+            Assert.Equal("Metin " + u + "<br/>ikinci", Db.Scalar("SELECT DESCRIPTION FROM ART_ARTICLE WHERE ID = @A", "@A", new Guid(article)));   // one break stays one
+            Assert.Contains("onay bekliyor", author.LastBody);
             Db.Execute("UPDATE ART_ARTICLE SET ISAPPROVED = 1 WHERE ID = @A", "@A", new Guid(article));
+            Assert.Contains("onaylı", author.Get("/makalelerim"));   // the author's open session sees the approval
 
             var site = Member(out reader);
             Assert.Contains("Metin " + u, site.Get("/ArticleDetail.aspx?ID=" + article));
@@ -317,8 +324,9 @@ namespace Quaritix.Web.Tests
             Assert.Matches("value=\"5\"[^>]*checked", site.Get("/ArticleDetail.aspx?ID=" + article));   // the member's vote shows again
 
             site.Get("/ArticleComment.aspx?ArticleID=" + article);
-            site.PostBack(F("txtComment", "Görüş " + u, "btnSave", "Kaydet"));
+            site.PostBack(F("txtComment", "Görüş " + u + "\r\nikinci", "btnSave", "Kaydet"));
             Assert.Contains("CloseModal(", site.LastBody);
+            Assert.Equal("Görüş " + u + "<br/>ikinci", Db.Scalar("SELECT DESCRIPTION FROM ART_ARTICLECOMMENT WHERE ARTICLEID = @A", "@A", new Guid(article)));
             Db.Execute("UPDATE ART_ARTICLECOMMENT SET ISAPPROVED = 1 WHERE ARTICLEID = @A", "@A", new Guid(article));
             Assert.Contains("Görüş " + u, site.Get("/ArticleDetail.aspx?ID=" + article));
             Assert.Contains("Görüş " + u, site.Get("/makaleyorumlarım"));

@@ -51,7 +51,10 @@ namespace Quaritix.Web.Tests
             string login = CreateMember("secret1");
             var site = new SiteClient();
             site.Get("/giris");
-            LoginMember(site, login, "wrong");
+            // An async postback of the login form's UpdatePanel shows the message.
+            string reply = site.PostBack(new Dictionary<string, string> { { "txtLoginName", login }, { "txtPassword", "wrong" }, { "btnLogin", "Giriş" },
+                { "sm", "up|btnLogin" }, { "__ASYNCPOST", "true" } });
+            Assert.Contains("ShowMessage('Warning','Kullanıcı adı veya Şifre yanlış girilmiştir.')", reply);
 
             Assert.Equal("/giris", site.LastUri.AbsolutePath);
             site.Get("/anasayfa");

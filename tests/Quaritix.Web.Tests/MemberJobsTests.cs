@@ -92,7 +92,7 @@ namespace Quaritix.Web.Tests
         }
 
         [Fact]
-        public void W1_RegisterQueuesActivationMailAndMemberLogsIn()
+        public void W1_RegisterQueuesActivationMailWhoseLinkActivatesTheMember()
         {
             var site = new SiteClient();
             string login = Uniq("r"), mail = login + "@quaritix.local";
@@ -103,7 +103,21 @@ namespace Quaritix.Web.Tests
             string mailBody = (string)Scalar("SELECT BODY FROM SYS_MAILQUEUE WHERE [TO] = @M AND MAILCODE = 'Activationcode' AND ISSENT = 0", "@M", mail);
             Assert.Contains("ResetPassword.aspx?CODE=" + code, mailBody);
             Assert.Contains(login, mailBody);
-            LoggedIn(login, "pw123");
+
+            SetParameter("EmailActivationRequired", "1");
+            try
+            {
+                var member = new SiteClient();
+                member.Get("/giris");
+                AssertMessage(Async(member, "sm", "up", "btnLogin", F("txtLoginName", login, "txtPassword", "pw123")), "Warning",
+                    "Üyeliğiniz henüz aktifleştirilmemiş. Aktifleştirmek için size gönderilen aktivasyon koduna tıklayabilirsiniz.");
+                // The mailed link sets a password, activates the member and logs them in.
+                member.Get("/ResetPassword.aspx?CODE=" + code);
+                member.PostBack(F("txtPassword", "pw456", "txtConfirmPassword", "pw456"), "btnSave");
+                Assert.Contains("( " + login + " )", member.Get("/anasayfa"));
+                LoggedIn(login, "pw456");
+            }
+            finally { SetParameter("EmailActivationRequired", "0"); }
         }
 
         [Fact]
@@ -325,6 +339,11 @@ namespace Quaritix.Web.Tests
             sa.PostBack(F(delete + ".x", "1", delete + ".y", "1"));
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MEM_MEMBERFRIEND WHERE MEMBERID IN (@A, @B) AND FRIENDMEMBERID IN (@A, @B)", "@A", Id(a), "@B", Id(b))));
             Assert.DoesNotContain(nameB, sa.Get("/arkadaslarim"));
+
+            // Asked again after the removal, the request reaches the other member once more.
+            sa.Get("/PopProfile.aspx?LoginName=" + b);
+            sa.PostBack(F("btnAddToFriends", "x"));
+            Assert.Contains(nameA, sb.Get("/FriendInvites.aspx"));
         }
 
         [Fact]
@@ -362,6 +381,7 @@ namespace Quaritix.Web.Tests
             string detail = sb.Get("/MessageDetail.aspx?MessageId=" + id);
             Assert.Contains(subject, detail);
             Assert.Contains("Merhaba", detail);
+            Assert.Contains("OpenPopUp(&#39;" + id + "&#39;, " + Id(a) + ")", detail);   // the reply popup gets both ids
             Assert.Equal(true, Scalar("SELECT ISREAD FROM MSG_MEMBERMESSAGE WHERE ID = @I", "@I", new Guid(id)));
             Assert.Contains(subject, sa.Get("/mesajlarim"));
 
@@ -374,6 +394,13 @@ namespace Quaritix.Web.Tests
             sb.PostBack(null, Target(sb, subject, "lbDelete"));
             Assert.Equal(false, Scalar("SELECT INBOX FROM MSG_MEMBERMESSAGE WHERE ID = @I", "@I", new Guid(id)));
             Assert.DoesNotContain("MessageId=" + id, sb.LastBody);
+
+            // "Seçilenleri Sil" deletes the ticked messages of the inbox.
+            Guid reply = (Guid)Scalar("SELECT ID FROM MSG_MEMBERMESSAGE WHERE REFMESSAGE = @I", "@I", new Guid(id));
+            sa.Get("/mesajlarim");
+            sa.PostBack(F("rptInboxMessages$ctl00$ucMessage$chbItemSelect", "on", "btnInboxDelete", "x"));
+            Assert.Equal(false, Scalar("SELECT INBOX FROM MSG_MEMBERMESSAGE WHERE ID = @I", "@I", reply));
+            Assert.DoesNotContain("MessageId=" + reply, sa.LastBody);
         }
 
         [Fact]
@@ -387,6 +414,9 @@ namespace Quaritix.Web.Tests
 
             string invite = "/PopChat.aspx?name=" + nameB + "&surname=" + HttpUtility.UrlEncode("Üye");
             string id = SiteClient.Field(sa.Get(invite), "hdnConversationID");
+            Assert.Contains(id + ":" + a + ":", Chat(sb, "GetInvations"));
+            // Still open at the invitee's next poll, 15 s (five of PopChat's 3 s status polls) later.
+            for (int i = 0; i < 5; i++) Assert.Equal("Invited", Chat(sa, "GetInvationStatus", "invationID=" + id));
             Assert.Contains(id + ":" + a + ":", Chat(sb, "GetInvations"));
             Assert.Equal("Invited", Chat(sa, "GetInvationStatus", "invationID=" + id));
             Assert.Equal(id, SiteClient.Field(sb.Get("/PopChat.aspx?ID=" + id), "hdnConversationID"));

@@ -21,6 +21,14 @@ namespace Quaritix.Web.Tests
         /// <summary>An int scalar of a query with @name, value parameters.</summary>
         public static int Int(string sql, params object[] p) { return Convert.ToInt32(Db.Scalar(sql, p)); }
 
+        /// <summary>Sets a parameter on Admin/ParameterUpdate, which also clears the site's parameter cache.</summary>
+        public static void SetParameter(string code, string value)
+        {
+            var site = LoggedInAdmin();
+            site.Get("/Admin/ParameterUpdate.aspx?ParameterId=" + Int("SELECT ID FROM SYS_PARAMETER WHERE CODE = @C", "@C", code));
+            Assert.Contains("PopupClosed()", site.PostBack(F("txtParameterValue", value, "btnSave", "Kaydet")));
+        }
+
         /// <summary>A client logged in as the seeded admin.</summary>
         public static SiteClient LoggedInAdmin()
         {

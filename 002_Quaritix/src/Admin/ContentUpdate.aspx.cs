@@ -355,7 +355,8 @@ namespace Quaritix.Admin
 
         private void LoadContentArticle()
         {
-
+            rptList.DataSource = DALArticleContent.GetByContentID(CONTENTID);
+            rptList.DataBind();
         }
 
         private void LoadContentInfo()
@@ -807,12 +808,13 @@ namespace Quaritix.Admin
             {
                 CATEGORYID = selectedCategoryID;
 
-                // A new item gets SORT one past the current maximum; an existing item keeps its
-                // SORT.
+                // A new item gets SORT one past the current maximum and is not shown until it is
+                // published on CategoryList; an existing item keeps both.
                 var content = CONTENTID > 0 ? DALContent.GET(CONTENTID) : new CONTENT();
                 if (CONTENTID <= 0)
                 {
                     content.SORT = DALContent.GETMaxSort() + 1;
+                    content.ISSHOW = false;
                 }
                 content.ACTIVE = chkStatus.Checked;
                 content.BODY = radDescription.Content;

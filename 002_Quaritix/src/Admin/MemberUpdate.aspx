@@ -104,7 +104,7 @@
                                         <td><%# Eval("PRICE") %></td>
                                         <td>
                                             <a href="#" onclick="ShowModal('MembershipUpdate.aspx?MEMBERSHIPID=<%# Eval("ID") %>', 600, 400, 'Üyelik'); return false;">Düzenle</a>
-                                            <asp:LinkButton ID="lnkDelete" runat="server" CommandName="delete" CommandArgument='<%# Eval("ID") %>' OnClientClick="return confirm('Üyelik silinsin mi?');" Text="Sil" />
+                                            <asp:LinkButton ID="lnkDelete" runat="server" CommandName="delete" CommandArgument='<%# Eval("CATEGORYID") %>' OnClientClick="return confirm('Üyelik silinsin mi?');" Text="Sil" />
                                         </td>
                                     </tr>
                                 </ItemTemplate>

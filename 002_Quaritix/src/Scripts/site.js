@@ -39,9 +39,9 @@ function ListProductList() {
 }
 
 // Login: id is the member's id, the forced new-password popup opens; MessageDetail: id is the
-// message's GUID, the reply popup opens.
-function OpenPopUp(id) {
-    if (/^[0-9a-f]{8}-/i.test(String(id))) return ShowModal('/SendMessage.aspx?RefMessageId=' + id, 600, 400, 'Mesaj');
+// message's GUID and memberId the other member of that message, the reply popup opens.
+function OpenPopUp(id, memberId) {
+    if (/^[0-9a-f]{8}-/i.test(String(id))) return ShowModal('/SendMessage.aspx?RefMessageId=' + id + '&MemberId=' + memberId, 600, 400, 'Mesaj');
     return ShowModal('/newPassword.aspx', 500, 350, 'Şifre');
 }
 
