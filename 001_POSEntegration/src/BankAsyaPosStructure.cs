@@ -3,7 +3,6 @@ using System.Xml;
 using System.Net;
 using System.IO;
 using System.Configuration;
-using ePayment;
 
 namespace POSEntegration
 {
@@ -29,6 +28,12 @@ namespace POSEntegration
         /// <returns>(en) BankResult result | (tr) Bankadan dönen sonuç</returns>
         public BankResult PosRegularPayment(CreditCard card, Customer customer, Address address, decimal totalPrice, int installment, string orderId, string currencyType)
         {
+            return BankAsyaRequest("Sale", card, totalPrice, installment, orderId, currencyType);
+        }
+        // Sends an ePaymentMsg of the given action type to BankAsyaHost and maps its reply. A cancel
+        // and a capture carry no card.
+        private BankResult BankAsyaRequest(string actionType, CreditCard card, decimal totalPrice, int installment, string orderId, string currencyType)
+        {
 
             BankResult bankResult = new BankResult();
             string xml = "";
@@ -38,7 +43,7 @@ namespace POSEntegration
             // This template holds every element and attribute that the lookups below expect.
             // Removing any of them makes SelectSingleNode return null, and the attribute
             // assignment then throws.
-            doc.LoadXml("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><ePaymentMsg VersionInfo=\"2.0\" TT=\"Request\" RM=\"Direct\" CT=\"Money\"><Operation ActionType=\"Sale\"><OpData><MerchantInfo MerchantId=\"\" MerchantPassword=\"\" /><ActionInfo><TrnxCommon TrnxID=\"\" Protocol=\"156\"><AmountInfo Amount=\"0\" Currency=\"792\" /></TrnxCommon><PaymentTypeInfo><InstallmentInfo NumberOfInstallments=\"0\" /></PaymentTypeInfo></ActionInfo><PANInfo PAN=\"\" ExpiryDate=\"\" CVV2=\"\" BrandID=\"\" /><OrderInfo><OrderLine>0</OrderLine></OrderInfo><OrgTrnxInfo /><CustomData></CustomData></OpData></Operation></ePaymentMsg>");
+            doc.LoadXml("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><ePaymentMsg VersionInfo=\"2.0\" TT=\"Request\" RM=\"Direct\" CT=\"Money\"><Operation ActionType=\"" + actionType + "\"><OpData><MerchantInfo MerchantId=\"\" MerchantPassword=\"\" /><ActionInfo><TrnxCommon TrnxID=\"\" Protocol=\"156\"><AmountInfo Amount=\"0\" Currency=\"792\" /></TrnxCommon><PaymentTypeInfo><InstallmentInfo NumberOfInstallments=\"0\" /></PaymentTypeInfo></ActionInfo><PANInfo PAN=\"\" ExpiryDate=\"\" CVV2=\"\" BrandID=\"\" /><OrderInfo><OrderLine>0</OrderLine></OrderInfo><OrgTrnxInfo /><CustomData></CustomData></OpData></Operation></ePaymentMsg>");
 
             node = doc.SelectSingleNode("//ePaymentMsg/Operation/OpData/MerchantInfo");
             node.Attributes["MerchantId"].Value = ConfigurationManager.AppSettings.Get("BankAsyaMerchantId");
@@ -120,7 +125,7 @@ namespace POSEntegration
                 if (card.CardType == "1") node.Attributes["BrandID"].Value = "VISA";
                 if (card.CardType == "2") node.Attributes["BrandID"].Value = "MASTER";
             }
-            else
+            else if (actionType == "Sale" || actionType == "PreAuth")
             {
                 bankResult.returnMessage = "Kredi Kartı Bilgileri Gönderilmedi!.";
                 bankResult.isPaymentAccepted = false;
@@ -128,7 +133,8 @@ namespace POSEntegration
             }
 
             // Checks run in a fixed order: currency, then card number, expiry and CV2, with no
-            // card returning early. The first failure ends the method before any request is sent.
+            // card returning early for a sale or pre-authorisation. The first failure ends the
+            // method before any request is sent.
             xml = doc.OuterXml;
             string Url = "";
 
@@ -145,6 +151,7 @@ namespace POSEntegration
             Stream GelenVeri = webresponse.GetResponseStream();
             StreamReader reader = new StreamReader(GelenVeri);
             string responseFromServer = reader.ReadToEnd();
+            webresponse.Close();
 
             string result = responseFromServer;
 
@@ -188,8 +195,8 @@ namespace POSEntegration
             return bankResult;
         }
         /// <summary>
-        /// (en) Bank Asya POS Cancel Payment Method, returns an empty result
-        /// (tr) Bank Asya POS İptal Ödeme Methodu, boş sonuç döner
+        /// (en) Bank Asya POS Cancel Payment Method
+        /// (tr) Bank Asya POS İptal Ödeme Methodu
         /// </summary>
         /// <param name="card">(en) Client's credit card | (tr) Müşterinin kredi kartı</param>
         /// <param name="customer">(en) Client | (tr) Müşteri Bilgileri</param>
@@ -201,8 +208,8 @@ namespace POSEntegration
         /// <returns>(en) BankResult result | (tr) Bankadan dönen sonuç</returns>
         public BankResult PosCancelPayment(CreditCard card, Customer customer, Address address, decimal totalPrice, int installment, string orderId, string currencyType, string authCode, string hostLogKey)
         {
-            // Nothing is sent to the bank; callers get a default BankResult.
-            return new BankResult();
+            // The cancel refers to the original order by its order id.
+            return BankAsyaRequest("Void", null, totalPrice, installment, orderId, currencyType);
         }
         /// <summary>
         /// (en) Bank Asya POS Pre-Authorization Payment Method
@@ -219,28 +226,11 @@ namespace POSEntegration
         public BankResult PosPreAuthPayment(CreditCard card, Customer customer, Address address, decimal totalPrice, int installment, string orderId, string currencyType)
         {
             BankResult bankResult = new BankResult();
-            cc5payment pos = new cc5payment();
-            pos.host = ConfigurationManager.AppSettings.Get("YapiKrediHost");
-            pos.name = ConfigurationManager.AppSettings.Get("YapiKrediPosName");
-            pos.password = ConfigurationManager.AppSettings.Get("YapiKrediPassword");
-            pos.clientid = ConfigurationManager.AppSettings.Get("YapiKrediClientId");
-            // orderresult 0 is set on every request, before processorder runs.
-            pos.orderresult = 0;
-            // The subtotal uses the current culture's default decimal format, not a fixed format
-            // like the other methods.
-            pos.subtotal = totalPrice.ToString();
-            pos.chargetype = "PreAuth";
-
-            // Taksit is left unset when the installment count is 1 or less.
-            if (installment > 1)
-            {
-                pos.taksit = installment.ToString();
-            }
             // The order id and currency are checked before any card data is read, and an empty
             // value of either returns without contacting the bank.
             if (!string.IsNullOrEmpty(orderId))
             {
-                pos.oid = orderId;
+                return BankAsyaRequest("PreAuth", card, totalPrice, installment, orderId, currencyType);
             }
             else
             {
@@ -248,214 +238,6 @@ namespace POSEntegration
                 bankResult.isPaymentAccepted = false;
                 return bankResult;
             }
-            if (!string.IsNullOrEmpty(currencyType))
-            {
-                pos.currency = currencyType;
-            }
-            else
-            {
-                bankResult.returnMessage = "Para Birimi Gönderilmedi!";
-                bankResult.isPaymentAccepted = false;
-                return bankResult;
-            }
-            if (card != null)
-            {
-                if (!string.IsNullOrEmpty(card.CardNumber))
-                {
-                    pos.cardnumber = card.CardNumber;
-                }
-                else
-                {
-                    bankResult.returnMessage = "Kart Numarası Gönderilmedi!";
-                    bankResult.isPaymentAccepted = false;
-                }
-                if (!string.IsNullOrEmpty(card.ExpirationMonth))
-                {
-                    pos.expmonth = card.ExpirationMonth;
-                }
-                else
-                {
-                    bankResult.returnMessage = "Kredi Kartı Son Kullanım Ayı Gönderilmedi!";
-                    bankResult.isPaymentAccepted = false;
-                }
-                if (!string.IsNullOrEmpty(card.ExpirationYear))
-                {
-                    pos.expyear = card.ExpirationYear;
-                }
-                else
-                {
-                    bankResult.returnMessage = "Kredi Kartı Son Kullanım Yılı Gönderilmedi!";
-                    bankResult.isPaymentAccepted = false;
-                }
-                if (!string.IsNullOrEmpty(card.CV2))
-                {
-                    pos.cv2 = card.CV2;
-                }
-                else
-                {
-                    bankResult.returnMessage = "Güvenlik Kodu Gönderilmedi!";
-                    bankResult.isPaymentAccepted = false;
-                }
-            }
-            else
-            {
-                bankResult.returnMessage = "Kredi Kartı Bilgileri Gönderilmedi!.";
-                bankResult.isPaymentAccepted = false;
-                return bankResult;
-            }
-            // Customer and address are optional; each field is copied only when present, so empty
-            // values are never sent.
-            if (customer != null)
-            {
-                if (customer.CustomerId > 0)
-                {
-                    pos.userid = customer.CustomerId.ToString();
-                }
-                if (!string.IsNullOrEmpty(customer.EMail))
-                {
-                    pos.email = customer.EMail;
-                }
-                if (!string.IsNullOrEmpty(customer.Ip))
-                {
-                    pos.ip = customer.Ip;
-                }
-                if (!string.IsNullOrEmpty(customer.Phone))
-                {
-                    pos.phone = customer.Phone;
-                }
-            }
-
-            if (address != null)
-            {
-                // Fields starting with b are copied to the b* fields and those starting with s to
-                // the s* fields.
-                if (!string.IsNullOrEmpty(address.bAddress1))
-                {
-                    pos.baddr1 = address.bAddress1;
-                }
-                if (!string.IsNullOrEmpty(address.bAddress2))
-                {
-                    pos.baddr2 = address.bAddress2;
-                }
-                if (!string.IsNullOrEmpty(address.bCity))
-                {
-                    pos.bcity = address.bCity;
-                }
-                if (!string.IsNullOrEmpty(address.bZipCode))
-                {
-                    pos.bzip = address.bZipCode;
-                }
-                if (!string.IsNullOrEmpty(address.bState))
-                {
-                    pos.bstate = address.bState;
-                }
-                if (!string.IsNullOrEmpty(address.sAddress1))
-                {
-                    pos.saddr1 = address.sAddress1;
-                }
-                if (!string.IsNullOrEmpty(address.sAddress2))
-                {
-                    pos.saddr2 = address.sAddress2;
-                }
-                if (!string.IsNullOrEmpty(address.sCity))
-                {
-                    pos.scity = address.sCity;
-                }
-                if (!string.IsNullOrEmpty(address.sZipCode))
-                {
-                    pos.szip = address.sZipCode;
-                }
-                if (!string.IsNullOrEmpty(address.sState))
-                {
-                    pos.sstate = address.sState;
-                }
-            }
-            // processorder sends the request. Its return value, together with appr and
-            // procreturncode, decides the result below.
-            string processOrder = pos.processorder();
-            string xAppr = pos.appr;
-            string xErrorCode = pos.procreturncode;
-            // The branches are checked in order: Approved, Declined and Error first, then any
-            // non-"00" return code, then "0" for a failure to connect. Only the first branch
-            // accepts the payment.
-            if (processOrder == "1" && xAppr == "Approved")
-            {
-                // On approval the bank's errmsg still takes priority over the fixed message when
-                // it is present.
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM BASARILI BIR SEKILDE GONDERILDI VE ONAYLANDI!";
-                }
-                bankResult.isPaymentAccepted = true;
-                // The code and transid are kept only on approval, for use by a later capture.
-                bankResult.preAuthCode = pos.code;
-                bankResult.transId = pos.transid;
-            }
-            else if (processOrder == "1" && xAppr == "Declined")
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM BASARILI BIR SEKILDE GONDERILDI FAKAT ONAY ALAMADI !";
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            else if (processOrder == "1" && xAppr == "Error")
-            {
-
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "HATALI ISLEM!";
-                }
-                bankResult.isPaymentAccepted = false;
-
-            }
-            else if (processOrder == "1" && xErrorCode != "00")
-            {
-
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "HATALI ISLEM!";
-                }
-                bankResult.isPaymentAccepted = false;
-
-            }
-            else if (processOrder == "0")
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM GONDERILEMEDI,BANKAYA BAGLANTI KURULAMADI!";
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            else
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            return bankResult;
         }
         /// <summary>
         /// (en) Bank Asya POS Post-Authorization Payment Method
@@ -469,22 +251,11 @@ namespace POSEntegration
         {
 
             BankResult bankResult = new BankResult();
-            cc5payment pos = new cc5payment();
-            pos.host = ConfigurationManager.AppSettings.Get("YapiKrediHost");
-            pos.name = ConfigurationManager.AppSettings.Get("YapiKrediPosName");
-            pos.password = ConfigurationManager.AppSettings.Get("YapiKrediPassword");
-            pos.clientid = ConfigurationManager.AppSettings.Get("YapiKrediClientId");
-            pos.orderresult = 0; 
-            pos.subtotal = totalPrice.ToString();
-            pos.chargetype = "PostAuth";
-            // The currency is fixed here, and the currencyType argument is ignored.
-            pos.currency = "949";
-
             // The auth code argument is sent as the order id, and an empty value is rejected
-            // before any request. hostLogKey and installment are not used.
+            // before any request. hostLogKey is not used.
             if (!string.IsNullOrEmpty(authCode))
             {
-                pos.oid = authCode;
+                return BankAsyaRequest("PostAuth", null, totalPrice, installment, authCode, currencyType);
             }
             else
             {
@@ -492,85 +263,6 @@ namespace POSEntegration
                 bankResult.isPaymentAccepted = false;
                 return bankResult;
             }
-
-            string processOrder = pos.processorder();
-            string xAppr = pos.appr;
-            string xErrorCode = pos.procreturncode;
-            if (processOrder == "1" && xAppr == "Approved")
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM BASARILI BIR SEKILDE GONDERILDI VE ONAYLANDI!";
-                }
-                bankResult.isPaymentAccepted = true;
-                // No auth code is stored on approval; only the transaction id is kept.
-                bankResult.transId = pos.transid;
-            }
-            else if (processOrder == "1" && xAppr == "Declined")
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM BASARILI BIR SEKILDE GONDERILDI FAKAT ONAY ALAMADI !";
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            else if (processOrder == "1" && xAppr == "Error")
-            {
-
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "HATALI ISLEM!";
-                }
-                bankResult.isPaymentAccepted = false;
-
-            }
-            else if (processOrder == "1" && xErrorCode != "00")
-            {
-
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "HATALI ISLEM!";
-                }
-                bankResult.isPaymentAccepted = false;
-
-            }
-            else if (processOrder == "0")
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                else
-                {
-                    bankResult.returnMessage = "ISLEM GONDERILEMEDI,BANKAYA BAGLANTI KURULAMADI!";
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            else
-            {
-                if (!string.IsNullOrEmpty(pos.errmsg))
-                {
-                    bankResult.returnMessage = pos.errmsg;
-                }
-                bankResult.isPaymentAccepted = false;
-            }
-            return bankResult;
         }
         #endregion
     }

@@ -54,13 +54,13 @@ namespace POSEntegration
             string email = customer.EMail;
             string orderid = orderId;
             string cardnmbr = card.CardNumber;
-            // The month and year strings are joined as given, with no trimming or reformatting.
-            string cardexp = card.ExpirationMonth + card.ExpirationYear;
+            // Month and two-digit year, as in the pre-authorisation: "07" and "2027" give "0727".
+            string cardexp = card.ExpirationMonth + card.ExpirationYear.Substring(2, 2);
             string cardcvv2 = card.CV2;
-            // Removes both separators, so the amount is sent as a digit string in minor units. The
-            // decimal keeps its scale, so 12.50m becomes "12.50" and then "1250". Under a
-            // comma-decimal culture "12,50" also becomes "1250".
-            string intAmount = totalPrice.ToString().Replace(",", "").Replace(".", "");
+            // "#0.00" always gives two decimals, so with both separators removed the amount is
+            // sent in minor units: 45.5m becomes "45.50" and then "4550", under a comma-decimal
+            // culture too.
+            string intAmount = totalPrice.ToString("#0.00").Replace(",", "").Replace(".", "");
             string txntype = "sales";
             string currencycode = "949";
             string cardHolderPresentCode = "0";
@@ -135,6 +135,7 @@ namespace POSEntegration
                 dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
 
                 Console.WriteLine(responseFromServer);
                 string sResult = responseFromServer;
@@ -311,6 +312,7 @@ namespace POSEntegration
                 dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
 
                 Console.WriteLine(responseFromServer);
                 string sResult = responseFromServer;
@@ -422,11 +424,11 @@ namespace POSEntegration
             string email = customer.EMail;
             string orderid = orderId;
             string cardnmbr = card.CardNumber;
-            string cardexp = card.ExpirationMonth + card.ExpirationYear;
+            string cardexp = card.ExpirationMonth + card.ExpirationYear.Substring(2, 2);
             string cardcvv2 = card.CV2;
             // Both separators are removed, as in the sale. The same string goes into both the hash
             // and <Amount>, so the two always match each other.
-            string intAmount = totalPrice.ToString().Replace(",", "").Replace(".", "");
+            string intAmount = totalPrice.ToString("#0.00").Replace(",", "").Replace(".", "");
             string txntype = "void";
             string currencycode = "949";
             string cardHolderPresentCode = "0";
@@ -489,6 +491,7 @@ namespace POSEntegration
                 dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
 
                 Console.WriteLine(responseFromServer);
                 string sResult = responseFromServer;
@@ -621,6 +624,7 @@ namespace POSEntegration
                 dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
+                response.Close();
 
                 Console.WriteLine(responseFromServer);
                 string sResult = responseFromServer;

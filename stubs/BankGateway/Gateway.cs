@@ -80,7 +80,9 @@ namespace BankGateway
             {
                 LastRequest = ReadRequest(context.Request);
                 reply = Answer(LastRequest).ToString(SaveOptions.DisableFormatting);
-                Console.WriteLine("{0} {1}: {2} answered", context.Request.HttpMethod, context.Request.Url.AbsolutePath, LastRequest.Name);
+                // Bank Asya's action type and merchant id are logged with the request's name.
+                Console.WriteLine("{0} {1}: {2} {3}answered", context.Request.HttpMethod, context.Request.Url.AbsolutePath, LastRequest.Name,
+                    string.Concat(LastRequest.Descendants().Attributes().Where(a => a.Name == "ActionType" || a.Name == "MerchantId").Select(a => a + " ")));
             }
             catch (Exception e)
             {

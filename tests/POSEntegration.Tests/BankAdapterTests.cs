@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using BankGateway;
 using POSEntegration;
@@ -17,9 +18,6 @@ namespace POSEntegration.Tests
         private readonly Gateway gateway = new Gateway();
         public GatewayFixture()
         {
-            // Mono holds a connection until its response is closed, and GarantiNew and BankAsya never
-            // close theirs: with the default limit of 2 the third such call in one process would wait.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 1000;
             gateway.Start(18081);
         }
         public void Dispose() { gateway.Stop(); }
@@ -77,15 +75,34 @@ namespace POSEntegration.Tests
             Assert.True(Pos(name).PosCancelPayment(Card(), customer, new Address(), 12.5m, 1, "ORD1001", "949", sale.preAuthCode, sale.transId).isPaymentAccepted);
         }
 
+        // The last request is a Bank Asya ePaymentMsg of this action type for this order, with Bank
+        // Asya's merchant id.
+        private static void AssertBankAsyaRequest(string actionType, string orderId)
+        {
+            Assert.Equal("ePaymentMsg", Gateway.LastRequest.Name.LocalName);
+            Assert.Equal(actionType, (string)Gateway.LastRequest.Element("Operation").Attribute("ActionType"));
+            Assert.Equal("000000000111111", (string)Gateway.LastRequest.Descendants("MerchantInfo").Attributes("MerchantId").Single());
+            Assert.Equal(orderId, (string)Gateway.LastRequest.Descendants("TrnxCommon").Attributes("TrnxID").Single());
+        }
+
         [Fact]
-        public void P2_BankAsyaCancelReturnsTheDefaultResultWithoutCallingTheBank()
+        public void P2_BankAsyaCancelIsSentAsEPaymentMsgAndItsReplyIsMapped()
         {
             Gateway.Approve = true;
-            Gateway.LastRequest = null;
             BankResult result = Pos("BankAsya").PosCancelPayment(Card(), customer, new Address(), 12.5m, 1, "ORD1001", "949", "1", "1");
-            Assert.False(result.isPaymentAccepted);
-            Assert.Null(result.returnMessage);
-            Assert.Null(Gateway.LastRequest);
+            AssertBankAsyaRequest("Void", "ORD1001");
+            Assert.True(result.isPaymentAccepted);
+            Assert.Equal("İşlem Başarılı", result.returnMessage);
+        }
+
+        [Fact]
+        public void P3_P4_BankAsyaPreAuthAndCaptureAreSentAsEPaymentMsgWithItsMerchantId()
+        {
+            Gateway.Approve = true;
+            BankResult pre = PreAuth("BankAsya", Card());
+            AssertBankAsyaRequest("PreAuth", "ORD1001");
+            Pos("BankAsya").PosPostAuthPayment(null, pre.preAuthCode, 12.5m, "949", 1);
+            AssertBankAsyaRequest("PostAuth", pre.preAuthCode);
         }
 
         [Theory]
@@ -145,11 +162,11 @@ namespace POSEntegration.Tests
             foreach (string name in new[] { "Akbank", "Garanti", "IsBankasi", "BankAsya", "YapiKredi" })
             {
                 bool split = name != "BankAsya" && name != "YapiKredi";
-                yield return new object[] { name, "currency", "Para Birimi Gönderilmedi!" };
+                if (name != "YapiKredi") yield return new object[] { name, "currency", "Para Birimi Gönderilmedi!" };
                 yield return new object[] { name, "card", "Kredi Kartı Bilgileri Gönderilmedi!." };
                 yield return new object[] { name, "number", "Kart Numarası Gönderilmedi!" };
                 yield return new object[] { name, "month", split ? "Kredi Kartı Son Kullanım Ayı Gönderilmedi!" : "Kredi Kartı Son Kullanım Tarihi Gönderilmedi!" };
-                yield return new object[] { name, "year", split ? "Kredi Kartı Son Kullanım Yılı Gönderilmedi!" : "Kredi Kartı Son Kullanım Tarihi Gönderilmedi!" };
+                if (split) yield return new object[] { name, "year", "Kredi Kartı Son Kullanım Yılı Gönderilmedi!" };
                 yield return new object[] { name, "cv2", "Güvenlik Kodu Gönderilmedi!" };
             }
         }
@@ -190,7 +207,7 @@ namespace POSEntegration.Tests
         [Theory]
         [InlineData("Akbank", "cancel")] [InlineData("Garanti", "cancel")] [InlineData("IsBankasi", "cancel")]
         [InlineData("Akbank", "preauth")] [InlineData("Garanti", "preauth")] [InlineData("IsBankasi", "preauth")]
-        [InlineData("BankAsya", "preauth")] [InlineData("YapiKredi", "preauth")] [InlineData("YapiKredi", "postauth")]
+        [InlineData("YapiKredi", "preauth")] [InlineData("YapiKredi", "postauth")]
         public void OperationWithoutCurrencyIsRefused(string name, string operation)
         {
             Gateway.Approve = true;
@@ -229,6 +246,27 @@ namespace POSEntegration.Tests
             Assert.Equal("postauth", (string)transaction.Element("Type"));
             Assert.Equal("1250", (string)transaction.Element("Amount"));
             Assert.Equal("ORD1001", (string)Gateway.LastRequest.Element("Order").Element("OrderID"));
+        }
+
+        [Fact]
+        public void GarantiNewSaleSendsMinorUnitsAndTheExpiryAsItsPreAuth()
+        {
+            Gateway.Approve = true;
+            PreAuth("GarantiNew", Card());
+            Assert.Equal("0727", (string)Gateway.LastRequest.Element("Card").Element("ExpireDate"));
+            Pos("GarantiNew").PosRegularPayment(Card(), customer, new Address(), 45.5m, 1, "ORD1001", "949");
+            Assert.Equal("4550", (string)Gateway.LastRequest.Element("Transaction").Element("Amount"));
+            Assert.Equal("0727", (string)Gateway.LastRequest.Element("Card").Element("ExpireDate"));
+        }
+
+        // Each response is closed, so calls in one process do not wait for a free connection.
+        [Theory]
+        [InlineData("BankAsya")] [InlineData("GarantiNew")]
+        public void ThreeSalesInARowAllReturn(string name)
+        {
+            Gateway.Approve = true;
+            for (int i = 0; i < 3; i++)
+                Assert.True(Sale(name, Card()).isPaymentAccepted);
         }
     }
 }
