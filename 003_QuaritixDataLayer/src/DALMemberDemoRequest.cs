@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Data.Entity.Core.Objects;
 
 namespace Quaritix.DataLayer
 {
@@ -32,6 +33,8 @@ namespace Quaritix.DataLayer
         /// </summary>
         public static List<VW_DEMOREQUEST> GetFilteredList(string name, string surname, int? cityId, bool? isPasswordGiven, DateTime? startDate,DateTime? endDate)
         {
+            // OverwriteChanges: rows read again in the request that marked them show the marks.
+            ctx.VW_DEMOREQUEST.MergeOption = MergeOption.OverwriteChanges;
             var list = ctx.VW_DEMOREQUEST
                 .Where(p =>
                    (string.IsNullOrEmpty(name) || p.NAME.ToLower().Contains(name.ToLower())) &&

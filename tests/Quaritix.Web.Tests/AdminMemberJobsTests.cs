@@ -224,7 +224,7 @@ namespace Quaritix.Web.Tests
             Assert.Contains("5551234", site.PostBack(F("btnAd", "Ad")));
             site.PostBack(F("rptList$ctl00$chcPassGiven", "on", "btnApprove", "x"));
             Assert.Equal(true, Db.Scalar("SELECT PASSWORGIVEN FROM MEM_DEMOREQUEST WHERE SURNAME = @S", "@S", surname));
-            Assert.Matches("(?s)<table.*<td>" + surname + "</td><td>d@quaritix.local</td>", Click(site, "btnSave"));
+            Assert.Matches("(?s)<table.*<td>" + surname + "</td><td>d@quaritix.local</td>.*?<td>Verildi</td>", Click(site, "btnSave"));
             Assert.Equal("/Admin/PrintPage.aspx", site.LastUri.AbsolutePath);
 
             site.Get("/Admin/DemoRequestList.aspx");
