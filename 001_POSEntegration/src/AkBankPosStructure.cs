@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using ePayment;
 
 namespace POSEntegration
@@ -193,10 +194,9 @@ namespace POSEntegration
                 }
               }
           
-            // decimal.ToString() uses the current culture. For example, 12.50m becomes "12,50"
-            // under a culture that uses a comma for decimals, and "12.50" under the invariant
-            // culture.
-            akOdeme.subtotal =totalPrice.ToString();
+            // The amount is formatted with the invariant culture, so 12.50m is sent as "12.50"
+            // whatever the server's culture is.
+            akOdeme.subtotal =totalPrice.ToString(CultureInfo.InvariantCulture);
             akOdeme.chargetype = "Auth";
           
             // The order id is optional for a sale. When it is empty, oid is left unset.
@@ -333,7 +333,7 @@ namespace POSEntegration
             akOdeme.orderresult = 0;
             // The amount is set before validation, so it is sent as given. The same culture rule
             // applies as for the sale.
-            akOdeme.subtotal = totalPrice.ToString();
+            akOdeme.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             akOdeme.chargetype = "Void";
 
             #region NULL KONTROLLER
@@ -569,7 +569,7 @@ namespace POSEntegration
             akOdeme.password = ConfigurationManager.AppSettings["AkbankPassword"];
             akOdeme.clientid = ConfigurationManager.AppSettings["AkbankClientId"];
             akOdeme.orderresult = 0;
-            akOdeme.subtotal = totalPrice.ToString();
+            akOdeme.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             akOdeme.chargetype = "PreAuth";
             #region NULL KONTROLLER
 
@@ -860,10 +860,10 @@ namespace POSEntegration
             akOdeme.password = ConfigurationManager.AppSettings["AkbankPassword"];
             akOdeme.clientid = ConfigurationManager.AppSettings["AkbankClientId"];
             akOdeme.orderresult = 0;
-            akOdeme.subtotal = totalPrice.ToString();
+            akOdeme.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             akOdeme.chargetype = "PostAuth";
-            // The currency is fixed in this method. The currencyType parameter is not used.
-            akOdeme.currency = "949";
+            // The currency is taken from the currencyType argument, defaulting to "949" when empty.
+            akOdeme.currency = string.IsNullOrEmpty(currencyType) ? "949" : currencyType;
 
               // The value given as authCode is sent as oid, so the caller must pass the identifier
               // the bank expects there. An empty value fails with the order id message.
