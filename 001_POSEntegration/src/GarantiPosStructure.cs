@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using POSEntegration;
 using ePayment;
 
@@ -163,10 +164,9 @@ namespace POSEntegration
                 }
             }
 
-            // decimal.ToString() uses the current thread culture. For example, 12.50 becomes
-            // "12,50" under a culture with a comma decimal separator, so the text sent depends on
-            // the server's culture settings.
-            cc5.subtotal = totalPrice.ToString();
+            // The amount is formatted with the invariant culture, so 12.50 is always sent as
+            // "12.50" whatever the server's culture settings are.
+            cc5.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             cc5.chargetype = "Auth";
 
             // An empty order id is left unset here. A sale may go out without an oid, unlike
@@ -277,7 +277,7 @@ namespace POSEntegration
             cc5.orderresult = 0;
             // The amount and installment are passed on as given. This method does not check them
             // against the original transaction.
-            cc5.subtotal = totalPrice.ToString();
+            cc5.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             cc5.chargetype = "Void";
             if (installment > 1)
             {
@@ -462,7 +462,7 @@ namespace POSEntegration
             cc5.password = ConfigurationManager.AppSettings.Get("GarantiPassword");
             cc5.clientid = ConfigurationManager.AppSettings.Get("GarantiClientId");
             cc5.orderresult = 0;
-            cc5.subtotal = totalPrice.ToString();
+            cc5.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             cc5.chargetype = "PreAuth";
             if (installment > 1)
             {
@@ -695,11 +695,11 @@ namespace POSEntegration
             cc5.password = ConfigurationManager.AppSettings.Get("GarantiPassword");
             cc5.clientid = ConfigurationManager.AppSettings.Get("GarantiClientId");
             cc5.orderresult = 0;
-            // Same culture-dependent decimal formatting as in the other methods.
-            cc5.subtotal = totalPrice.ToString();
+            // Same invariant-culture decimal formatting as in the other methods.
+            cc5.subtotal = totalPrice.ToString(CultureInfo.InvariantCulture);
             cc5.chargetype = "PostAuth";
-            // The currency is fixed here rather than taken from the currencyType argument.
-            cc5.currency = "949";
+            // The currency is taken from the currencyType argument, defaulting to "949" when empty.
+            cc5.currency = string.IsNullOrEmpty(currencyType) ? "949" : currencyType;
             // The value passed in authCode is sent as the oid of the capture. That is why an empty
             // authCode is reported with the order id message.
             if (!string.IsNullOrEmpty(authCode))
