@@ -170,9 +170,9 @@ namespace POSEntegration
                 }
             }
 
-            // decimal.ToString() follows the current thread culture. For example, 12.50m becomes
-            // "12,50" under a comma-decimal culture and "12.50" under the invariant culture.
-            islem.subtotal = totalPrice.ToString();
+            // The amount is formatted with the invariant culture. For example, 12.50m becomes
+            // "12.50" whatever the current thread culture is.
+            islem.subtotal = totalPrice.ToString(System.Globalization.CultureInfo.InvariantCulture);
             islem.chargetype = "Auth";
             // An empty orderId leaves oid unset here; unlike the other methods, the sale still
             // goes out.
@@ -393,8 +393,8 @@ namespace POSEntegration
                 }
             }
 
-            // The amount is formatted with the current culture, as in the sale.
-            islem.subtotal = totalPrice.ToString();
+            // The amount is formatted with the invariant culture, as in the sale.
+            islem.subtotal = totalPrice.ToString(System.Globalization.CultureInfo.InvariantCulture);
             islem.chargetype = "Void";
 
             string sonuc;
@@ -649,8 +649,8 @@ namespace POSEntegration
                     islem.sstate = address.sState;
                 }
             }
-            // The amount string follows the current culture, as in the other methods.
-            islem.subtotal = totalPrice.ToString();
+            // The amount string uses the invariant culture, as in the other methods.
+            islem.subtotal = totalPrice.ToString(System.Globalization.CultureInfo.InvariantCulture);
             islem.chargetype = "PreAuth";
 
             string sonuc;
@@ -773,10 +773,10 @@ namespace POSEntegration
 
             // FIELDS REQUIRED
             // Payment type
-            islem.subtotal = totalPrice.ToString();
+            islem.subtotal = totalPrice.ToString(System.Globalization.CultureInfo.InvariantCulture);
             islem.chargetype = "PostAuth";
-            // This currency value is fixed and does not depend on any argument.
-            islem.currency = "949";
+            // currencyType is sent when given; otherwise this fixed currency value is used.
+            islem.currency = string.IsNullOrEmpty(currencyType) ? "949" : currencyType;
 
             // An empty authCode returns without sending. The message text refers to the order id
             // because authCode fills oid.
