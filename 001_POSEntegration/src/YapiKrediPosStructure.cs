@@ -59,9 +59,9 @@ namespace POSEntegration
                 return bankResult;
             }
             // The format is two-digit year then month, e.g. year "2025" and month "07" give
-            // "2507". The year needs at least four characters or Substring throws. The month is
-            // used as given, so "7" yields "257".
-            cardExpiredate = string.Format("{0}{1}", card.ExpirationYear.Substring(2, 2), card.ExpirationMonth);
+            // "2507". The last two characters of the year are used, so "25" also works. The month
+            // is padded to two digits, so "7" yields "2507".
+            cardExpiredate = string.Format("{0}{1}", card.ExpirationYear.Substring(card.ExpirationYear.Length - 2, 2), card.ExpirationMonth.PadLeft(2, '0'));
             if (string.IsNullOrEmpty(card.CV2))
             {
                 bankResult.returnMessage = "Güvenlik Kodu Gönderilmedi!";
