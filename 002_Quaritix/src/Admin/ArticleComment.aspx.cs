@@ -92,7 +92,7 @@ namespace Quaritix.Admin
                 if (hdnDescription != null && lblDescription != null)
                 {
                     string s = StripTagsRegexCompiled(hdnDescription.Value);
-                    lblDescription.Text = s.Length > 100 ? s.Substring(0, 100) + "..." : s;
+                    lblDescription.Text = HttpUtility.HtmlEncode(s.Length > 100 ? s.Substring(0, 100) + "..." : s);
                 }
             }
         }
