@@ -264,6 +264,7 @@ namespace Quaritix.Admin
                 SetDrp(Convert.ToInt32(hdnParentID.Value));
                 hdnParentID.Value = "";
             }
+            PageNumber = 0;
             FillList();
         }
 
