@@ -233,6 +233,7 @@ namespace Quaritix.Admin
 
         protected void btnList_Click(object sender, EventArgs e)
         {
+            PageNumber = 0;
             FillList();
         }
 
