@@ -14,10 +14,26 @@ namespace Quaritix.Admin
     public partial class DemoRequestList : BasePage
     {
         /// <summary>
-        /// Static field, so one list is shared by every request and every user of this page, and
-        /// the last list or sort by anyone is what ExportExcel1 writes.
+        /// Kept in the current user's session, so the last list or sort by that user is what
+        /// ExportExcel1 writes.
         /// </summary>
-        public static List<VW_DEMOREQUEST> excelSource = new List<VW_DEMOREQUEST>();
+        public static List<VW_DEMOREQUEST> excelSource
+        {
+            get
+            {
+                var list = HttpContext.Current.Session["DemoRequestList.excelSource"] as List<VW_DEMOREQUEST>;
+                if (list == null)
+                {
+                    list = new List<VW_DEMOREQUEST>();
+                    HttpContext.Current.Session["DemoRequestList.excelSource"] = list;
+                }
+                return list;
+            }
+            set
+            {
+                HttpContext.Current.Session["DemoRequestList.excelSource"] = value;
+            }
+        }
 
         /// <summary>
         /// ISADMINSITE is set before base.OnInit so the base page sees it during its own init.
