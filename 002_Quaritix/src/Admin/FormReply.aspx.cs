@@ -65,13 +65,14 @@ namespace Quaritix.Admin
                 {
                    // active datafield update
                     newForm = DALForms.Get(FormID);
-                    if (newForm.ID > 0)
+                    if (newForm != null && newForm.ID > 0)
                     {
                         newForm.ACTIVE = true;
                         DALForms.Update(newForm);
                     }
                    // queue reply mail
-                    DALMailQueue.GetMailforMailQueueContacUsReply(newForm.EMAIL,newForm.SUGGESTION, newReply.ANSWER, newForm.PERSON, newForm.FORMTYPE);
+                    if (newForm != null)
+                        DALMailQueue.GetMailforMailQueueContacUsReply(newForm.EMAIL,newForm.SUGGESTION, newReply.ANSWER, newForm.PERSON, newForm.FORMTYPE);
                 }
                 MessageAdd(BasePage.MessageType.Success, "Mesaj Başarı ile Gönderildi");
             }
