@@ -102,7 +102,8 @@ namespace Quaritix.Admin
                     // The copy just written to disk is read back as the source for every resized
                     // version, so all sizes derive from the saved original rather than the upload
                     // stream.
-                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(new System.IO.StreamReader(path + guid + ".jpg").BaseStream);
+                    System.IO.StreamReader imageReader = new System.IO.StreamReader(path + guid + ".jpg");
+                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(imageReader.BaseStream);
                     Size BaseSize = image.Size;
 
                     #region DıvRatio Calculations
@@ -185,6 +186,15 @@ namespace Quaritix.Admin
                     LnewImage.Save(string.Format("{0}{1}", path, guid + "_l.jpg"), ImageFormat.Jpeg);
                     XLnewImage.Save(string.Format("{0}{1}", path, guid + "_xl.jpg"), ImageFormat.Jpeg);
                     tumbnewImage.Save(string.Format("{0}{1}", path, guid + "_tumb.jpg"), ImageFormat.Jpeg);
+
+                    XSnewImage.Dispose();
+                    SnewImage.Dispose();
+                    MnewImage.Dispose();
+                    LnewImage.Dispose();
+                    XLnewImage.Dispose();
+                    tumbnewImage.Dispose();
+                    image.Dispose();
+                    imageReader.Dispose();
 
                     // The success message and popup-closing script are only registered when a file
                     // was actually saved.
