@@ -457,9 +457,9 @@ namespace Quaritix.Admin
 
                         #region Yazarlar
 
-                            // Existing author rows are cleared only when WR holds at least one
-                            // writer. When WR is empty, the stored authors stay as they are.
-                            if (WR.Count > 0)
+                            // Existing author rows are cleared and then rebuilt from WR, so an
+                            // empty WR leaves the article with no stored authors.
+                            if (MAGAZINEARTICLEID > 0)
                             {
                                 DALMagazineArticleAuthor.DeleteByArticleID(MAGAZINEARTICLEID);
                             }
