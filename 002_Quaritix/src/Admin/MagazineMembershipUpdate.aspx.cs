@@ -101,7 +101,7 @@ namespace Quaritix.Admin
                 {
                     MEMBER s = DALMember.Get(m.MEMBERID.Value);
                     lblMemberName.Text = s.NAME + " " + s.SURNAME;
-                    drpYear.SelectedItem.Text = m.YEAR.Value.ToString();
+                    drpYear.SelectedIndex = drpYear.Items.IndexOf(drpYear.Items.FindByValue(m.YEAR.Value.ToString()));
                     ltrPrice.Text = m.PRICE.ToString();
                 }
                 else
