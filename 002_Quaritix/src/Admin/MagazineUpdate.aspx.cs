@@ -298,7 +298,7 @@ namespace Quaritix.Admin
             }
             ddlMonth.Items.Insert(0, new ListItem("Ay", "-1"));
             
-            string[] years = new string[DateTime.Now.Year - 1918];
+            string[] years = new string[DateTime.Now.Year - 1949];
             
             int j = 0;
             for (int i = DateTime.Now.Year; i >= 1950; i--)
