@@ -42,10 +42,9 @@ namespace Quaritix.Admin
                 isApproved = (memberList.FirstOrDefault().ISPICTUREAPPROVED.HasValue ? memberList.FirstOrDefault().ISPICTUREAPPROVED.Value : false);
                 pictureId = (memberList.FirstOrDefault().PICTUREID.HasValue ? memberList.FirstOrDefault().PICTUREID.HasValue.ToString() : string.Empty);
             }
-            // The repeater is rebound only when that list has a first entry with a picture. When
-            // the list is empty it keeps the items from its earlier binding, so the last approved
-            // or deleted picture stays on screen.
-            if (!string.IsNullOrEmpty(pictureId))
+            // The repeater is rebound when that list has a first entry with a picture, or when
+            // the list is empty, so items from its earlier binding do not stay on screen.
+            if (!string.IsNullOrEmpty(pictureId) || memberList.Count == 0)
             {
                 rptImageList.DataSource = memberList;
                 rptImageList.DataBind();
