@@ -110,15 +110,19 @@ namespace Quaritix.Admin
             {
                 foreach (SYS_MEMBERMAGAZINE mm in membershipMagazines)
                 {
-                    // Flags an overlap only when an endpoint of the new range falls inside an
-                    // existing range; a new range that fully encloses an existing one passes this
-                    // loop.
+                    // Flags an overlap when an endpoint of the new range falls inside an
+                    // existing range, or when the new range fully encloses an existing one.
                     if (txtStartDate.SelectedDate >=mm.STARTDATE && txtStartDate.SelectedDate <=mm.ENDDATE)
                     {
                         this.MessageAdd(MessageType.Error,"Bu aralıkta devam eden üyelik bulunmaktadır.");
                         isValid = false;
                     }
                     else if (txtEndDate.SelectedDate <=mm.ENDDATE && txtEndDate.SelectedDate >=mm.STARTDATE)
+                    {
+                        this.MessageAdd(MessageType.Error,"Bu aralıkta devam eden üyelik bulunmaktadır.");
+                        isValid = false;
+                    }
+                    else if (txtStartDate.SelectedDate <=mm.STARTDATE && txtEndDate.SelectedDate >=mm.ENDDATE)
                     {
                         this.MessageAdd(MessageType.Error,"Bu aralıkta devam eden üyelik bulunmaktadır.");
                         isValid = false;
