@@ -126,17 +126,17 @@ namespace Quaritix.Admin
                 if (!string.IsNullOrEmpty(member.TELEPHONE)) FillPhone(radTelephonePre, radTelephone, member.TELEPHONE);
                 FillBirthDate(member.BIRTHDATE);
                 rblGender.SelectedValue = member.GENDER.ToString();
-                CITYDISTRICT cityItem = new CITYDISTRICT();
+                CITYDISTRICT cityItem = null;
                 if (member.CITYDISTRICTID.HasValue)
                 {
                     cityItem = DALCityDistrict.GetByDistrictID(member.CITYDISTRICTID.Value);
-                    ddlCityDistrict.SelectedValue = member.CITYDISTRICTID.ToString();
                 }
                 if (cityItem != null) ddlCity.SelectedValue = cityItem.CITYID.ToString();
                 chkDemo.Checked = member.ISDEMO.HasValue?member.ISDEMO.Value : false;
 
                 ddlCity_SelectedIndexChanged(null, null);
                 ddlCityDistrict.Items.Insert(0, new ListItem("Seçiniz", "-1"));
+                if (cityItem != null) ddlCityDistrict.SelectedValue = member.CITYDISTRICTID.ToString();
 
                 foreach (ListItem item in drpBranchGroup.Items)
                 {
@@ -451,18 +451,24 @@ namespace Quaritix.Admin
                     member.TELEPHONE = string.Format("{0}-{1}", radTelephonePre.Text, radTelephone.Text);
 
                 member.SURNAME            = txtSurname.Text;
-                member.ACTIVATIONCODE     = activationcode;
-                member.EMAILACTIVATED     = false;
-                member.MEMBERDATE         = DateTime.Now;
-                member.LASTLOGINDATE      = DateTime.Now;
-                member.ISPICTUREAPPROVED  = false;
+                if (MEMBERID == 0 || (!string.IsNullOrEmpty(txtPassword.Text) && txtConfirmPassword.Text == txtPassword.Text))
+                {
+                    member.ACTIVATIONCODE     = activationcode;
+                    member.EMAILACTIVATED     = false;
+                }
+                if (MEMBERID == 0)
+                {
+                    member.MEMBERDATE         = DateTime.Now;
+                    member.LASTLOGINDATE      = DateTime.Now;
+                    member.ISPICTUREAPPROVED  = false;
+                }
                 member.ISACTIVE = chkAktive.Checked;
 
 
                 MEMBERID = DALMember.Update(member);
 
 
-                if (chkProtocol.Checked)
+                if (chkProtocol.Checked && !(member.ISPROTOCOL.HasValue && member.ISPROTOCOL.Value))
                 {
                     SYS_MEMBERMAGAZINE mm = new SYS_MEMBERMAGAZINE();
                     mm.MEMBERID = member.ID;
@@ -474,7 +480,7 @@ namespace Quaritix.Admin
                     DALMember.Update(member);
                     DALMemberMagazine.Update(mm);
                 }
-                else
+                else if (!chkProtocol.Checked)
                 {
                     if (member.ISPROTOCOL.HasValue && member.ISPROTOCOL.Value)
                     {
@@ -575,6 +581,11 @@ namespace Quaritix.Admin
                         valid = false;
                     }
                     else if (txtEndDate.SelectedDate <= memberMagazine.ENDDATE && txtEndDate.SelectedDate >= memberMagazine.STARTDATE)
+                    {
+                        MessageAdd(MessageType.Warning, "Bu aralıkta devam eden üyelik bulunmaktadır.");
+                        valid = false;
+                    }
+                    else if (txtStartDate.SelectedDate <= memberMagazine.STARTDATE && txtEndDate.SelectedDate >= memberMagazine.ENDDATE)
                     {
                         MessageAdd(MessageType.Warning, "Bu aralıkta devam eden üyelik bulunmaktadır.");
                         valid = false;
