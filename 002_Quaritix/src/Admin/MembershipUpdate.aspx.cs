@@ -190,7 +190,19 @@ namespace Quaritix.Admin
             {
                 // MEMBERSHIPID is passed so the overlap check can leave out the record being
                 // edited; when true, it means overlap exists despite the variable name.
-                bool isValid = DALMembership.IsMembershipOverlap(MEMBERID, Convert.ToInt32(drpRootCategory.SelectedValue)
+                int memberId = MEMBERID;
+                int categoryId;
+                if (MEMBERSHIPID > 0)
+                {
+                    MEMBERSHIP existing = DALMembership.Get(MEMBERSHIPID);
+                    memberId = existing.MEMBERID;
+                    categoryId = existing.CATEGORYID;
+                }
+                else
+                {
+                    categoryId = Convert.ToInt32(drpRootCategory.SelectedValue);
+                }
+                bool isValid = DALMembership.IsMembershipOverlap(memberId, categoryId
                     , txtStartDate.SelectedDate.Value, txtEndDate.SelectedDate.Value, MEMBERSHIPID);
 
                 if (isValid)
