@@ -94,6 +94,10 @@ namespace Quaritix.Admin
             {
                 fullname = txtMusteriAd.Text;
             }
+            if (!string.IsNullOrEmpty(txtTCKimlik.Text))
+            {
+                citizenNumber = txtTCKimlik.Text;
+            }
            
 
             var list = DALOrder.GetOrders(tStatusId, orderCode, fullname, citizenNumber,buyType);
