@@ -22,6 +22,8 @@ namespace Quaritix.Admin
         {
 
             DataSet ds = (DataSet)source;
+            if (ds == null)
+                return;
 
             grd.DataSource = ds.Tables[0];
             grd.PagerSettings.Visible = false;
