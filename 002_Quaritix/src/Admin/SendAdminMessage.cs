@@ -63,7 +63,8 @@ namespace Quaritix.Admin
                     foreach (string c in arrUser)
                     {
                         MEMBER member = DALMember.GetByLoginName(c.Trim());
-                        list.Add(member);
+                        if (member != null)
+                            list.Add(member);
                     }
 
                     foreach (MEMBER member in list)
