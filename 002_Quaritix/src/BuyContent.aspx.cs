@@ -90,7 +90,7 @@ namespace Quaritix
 
         protected override void Render(HtmlTextWriter writer)
         {
-            if (!string.IsNullOrEmpty(Request.QueryString["ID"]))
+            if (!Page.IsPostBack && !string.IsNullOrEmpty(Request.QueryString["ID"]))
             {
                 int categoryID = int.Parse(Request.QueryString["ID"]);
                 int? ID = DALCategory.GetRootIDByCategoryID(categoryID);
