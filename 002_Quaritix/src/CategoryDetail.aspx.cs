@@ -291,6 +291,7 @@ namespace Quaritix
             #endregion
 
 
+            parentList = new List<PRC_GETCATEGORYROUTETABLE_Result>();
             if (!string.IsNullOrEmpty(Request.QueryString["categoryidlast"]) || _isontherule == true)
             {
                 //sol menüden bu kısım çalışıyor 
@@ -310,6 +311,7 @@ namespace Quaritix
                 PARENTCATEGORYID = Convert.ToInt32(Request.QueryString["parentid"]);
             }
 
+            ArananKey = null;
             if (!string.IsNullOrEmpty(Request.QueryString["arananKey"]))
             {
                 ArananKey = Request.QueryString["arananKey"].ToString();
@@ -334,6 +336,7 @@ namespace Quaritix
             }
             return MainText;
         }
+        [ThreadStatic]
         public static List<PRC_GETCATEGORYROUTETABLE_Result> parentList = new List<PRC_GETCATEGORYROUTETABLE_Result>();
 
         private void LoadCategories()
