@@ -79,7 +79,7 @@ namespace Quaritix
                     }
 
                     htmlContext.Append(" <table class=\"Grid\" cellpadding=\"0\" cellspacing=\"0\" border=\"0\" id=\"resizeTable\">");
-                    htmlContext.Append(" <div class=\"cl\"></div><div class=\"article-text\">" + ct.BODY);
+                    htmlContext.Append(" <div class=\"cl\"></div><div class=\"article-text\">" + (ct != null ? ct.BODY : ""));
                     htmlContext.Append("<div class=\"writters\"><b>Yazarlar : </b>" + yaz + "</div>");
                     htmlContext.Append("</div></div></td></tr></table>");
                     #endregion
