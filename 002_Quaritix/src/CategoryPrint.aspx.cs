@@ -54,7 +54,7 @@ namespace Quaritix
                  
                     if (MB != null || bIsDemo)
                     {
-                        ltrContent.Text = cm.BODY.ToString();
+                        if (cm != null) ltrContent.Text = cm.BODY.ToString();
                     }
              
             }
