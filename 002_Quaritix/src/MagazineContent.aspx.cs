@@ -78,6 +78,7 @@ namespace Quaritix
             if (ID > 0)
             {
                 var ma = DALMagazineArticle.Get(ID);
+                if (ma == null) return;
 
                 int m;
                 // Counted once per session per article: a second visit in the same session finds
