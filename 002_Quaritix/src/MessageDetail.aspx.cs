@@ -41,9 +41,10 @@ namespace Quaritix
                             imgMemberPicture.ImageUrl = "Images/MemberImages/nopicture0_s.jpg";
                         }
 
-                        lblNameSurname.Text = String.Format("{0} {1}", message.MFROMNAME, message.MFROMSURNAME);
-                        lblSubject.Text = message.SUBJECT;
-                        lblMessage.Text = message.DESCRIPTION;
+                        lblNameSurname.Text = Server.HtmlEncode(String.Format("{0} {1}", message.MFROMNAME, message.MFROMSURNAME));
+                        lblSubject.Text = Server.HtmlEncode(message.SUBJECT);
+                        // Site messages from the "quaritix" account are written in the admin's HTML editor.
+                        lblMessage.Text = message.MEMBERFROM == DALMember.GetByLoginName("quaritix").ID ? message.DESCRIPTION : Server.HtmlEncode(message.DESCRIPTION);
                         lblDate.Text = message.DATE.ToString();
                         //Message is readed
                         DALMemberMessage.UpdateMessageReadStatus(messageId);
@@ -51,9 +52,16 @@ namespace Quaritix
 
                     else if (message.MEMBERFROM == MEMBER.ID)
                     {
-                        imgMemberPicture.ImageUrl = message.MTOPICTURE.ToString();
+                        if (message.MTOPICTURE.HasValue)
+                        {
+                            imgMemberPicture.ImageUrl = String.Format("Images/MemberImages/{0}_s.jpg", message.MTOPICTURE.ToString());
+                        }
+                        else
+                        {
+                            imgMemberPicture.ImageUrl = "Images/MemberImages/nopicture0_s.jpg";
+                        }
 
-                        lblNameSurname.Text = String.Format("{0} {1}", message.MTONAME, message.MTOSURNAME);
+                        lblNameSurname.Text = Server.HtmlEncode(String.Format("{0} {1}", message.MTONAME, message.MTOSURNAME));
                         lblSubject.Text = message.SUBJECT;
                         lblMessage.Text = message.DESCRIPTION;
                         lblDate.Text = message.DATE.ToString();
