@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -257,6 +258,7 @@ namespace Quaritix
             mailText = mailText.Replace("ç", "c");
             mailText = mailText.Replace("ö", "o");
             mailText = mailText.Replace("İ", "i");
+            mailText = mailText.Replace("ı", "i");
             return mailText;
         }
         /// <summary>
@@ -271,10 +273,15 @@ namespace Quaritix
                 MEMBER mbr = DALMember.Get(MEMBER.ID);
                 if (mbr.ISDEMO.HasValue && mbr.ISDEMO.Value)
                     return;
-                // The date is built as "dd.MM.yyyy" text and parsed by Convert.ToDateTime using
-                // the current culture. An impossible day for the month, such as 31.02, makes this
-                // throw.
-                mbr.BIRTHDATE = Convert.ToDateTime(string.Format("{0}.{1}.{2}", ddlDay.SelectedValue, ddlMonth.SelectedValue, ddlYear.SelectedValue));
+                // The date is built as "dd.MM.yyyy" text and parsed with that exact format. An
+                // impossible day for the month, such as 31.02, shows an error and saves nothing.
+                DateTime birthDate;
+                if (!DateTime.TryParseExact(string.Format("{0}.{1}.{2}", ddlDay.SelectedValue, ddlMonth.SelectedValue, ddlYear.SelectedValue), "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out birthDate))
+                {
+                    MessageAdd(MessageType.Error, "Doğum tarihi giriniz.!");
+                    return;
+                }
+                mbr.BIRTHDATE = birthDate;
                 mbr.CITYDISTRICTID = Convert.ToInt32(ddlCityDistrict.SelectedValue);
                 mbr.EMAIL = MailReplace(txtMail.Text);
                 mbr.GENDER = Convert.ToInt32(rblGender.SelectedValue);
