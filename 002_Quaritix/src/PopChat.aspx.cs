@@ -41,8 +41,8 @@ namespace Quaritix
                     Application[t.ID.ToString()] = member.ID;
                     hdnConversationID.Value = t.ID.ToString();
                     imgUser.ImageUrl = "/Images/MemberImages/" + member.PICTUREID + "_s.jpg";
-                    lblLoginName.Text = member.NAME + " " + member.sURNAME;
-                    lblLocation.Text = member.LOCATION;
+                    lblLoginName.Text = Server.HtmlEncode(member.NAME + " " + member.sURNAME);
+                    lblLocation.Text = Server.HtmlEncode(member.LOCATION);
                     lblGenderName.Text = member.GERNDERNAME;
                     lblAge.Text = member.AGE.HasValue ? member.AGE.Value.ToString() : "";
                 }
@@ -50,7 +50,7 @@ namespace Quaritix
             else if (!String.IsNullOrEmpty(Request.QueryString["ID"]))
             {
                 INVITATION coninvite = DALInvitation.Get(Guid.Parse(Request.QueryString["ID"]));
-                if (coninvite != null)
+                if (coninvite != null && coninvite.INVITEDMEMBERID == MEMBER.ID)
                 {
                     VW_ONLINEMEMBERS member = DALOnlineMember.GetByID(coninvite.MEMBERID);
                     if (member != null)
@@ -63,8 +63,8 @@ namespace Quaritix
                                 {ID = coninvite.ID, MEMBERFROM = coninvite.MEMBERID, MEMBERTO = coninvite.INVITEDMEMBERID, STATUS = 1});
 
                         imgUser.ImageUrl = "/Images/MemberImages/" + member.PICTUREID + "_s.jpg";
-                        lblLoginName.Text = member.NAME + " " + member.sURNAME;
-                        lblLocation.Text = member.LOCATION;
+                        lblLoginName.Text = Server.HtmlEncode(member.NAME + " " + member.sURNAME);
+                        lblLocation.Text = Server.HtmlEncode(member.LOCATION);
                         lblGenderName.Text = member.GERNDERNAME;
                         if (member.AGE.HasValue)
                             lblAge.Text = member.AGE.Value.ToString();
