@@ -35,6 +35,7 @@ namespace Quaritix
                     MEMBER member = DALMember.GetByActivationCode(activationCode);
 
                     member.PASSWORD = DataLayer.Functions.MD5(txtPassword.Text);
+                    member.ACTIVATIONCODE = Guid.NewGuid();
                     member.EMAILACTIVATED = true;
 
                     DALMember.Update(member);
