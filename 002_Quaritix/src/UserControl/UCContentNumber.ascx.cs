@@ -10,12 +10,6 @@ namespace Quaritix.UserControl
 {
     public partial class UCContentNumber : System.Web.UI.UserControl
     {
-        /// <summary>
-        /// Static counter shared by all instances and requests; it picks which mainroot entry each
-        /// control instance shows and is never reset here, so it grows across requests.
-        /// </summary>
-        public static int control = 0;
-
         public class Number
         {
             public string NUMBER
@@ -42,9 +36,12 @@ namespace Quaritix.UserControl
                 // Assumes both session lists are present; a missing entry would throw here.
                 if (ıtems.Count > 0 && mainroot.Count > 0)
                 {
-                    rptConContent.DataSource = ıtems.Where(x => x.PUREROOT == mainroot[control].PUREROOT).OrderBy(x => x.CATEGORYID).ToList();
+                    // Each instance in this request shows the next mainroot entry; UCRelatedContent
+                    // starts the count at 0 before binding its items.
+                    int index = Context.Items["UCContentNumberIndex"] as int? ?? 0;
+                    Context.Items["UCContentNumberIndex"] = index + 1;
+                    rptConContent.DataSource = ıtems.Where(x => x.PUREROOT == mainroot[index].PUREROOT).OrderBy(x => x.CATEGORYID).ToList();
                     rptConContent.DataBind();
-                    control++;
                 }
             }
         }

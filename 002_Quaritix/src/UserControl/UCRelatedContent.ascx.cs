@@ -117,7 +117,7 @@ namespace Quaritix.UserControl
                     MainRoot.Add(r);
                 }
             }
-            UCContentNumber.control = 0;
+            Context.Items["UCContentNumberIndex"] = 0;
             rptContent.DataSource = rrrLi;
             rptContent.DataBind();
         }
