@@ -80,7 +80,7 @@ namespace Quaritix.UserControl
                         rc = new RelatedContent();
                         rc.CONTENTID = cr.RELATEDCONTENTID;
                         rc.ROOT = DALCategory.GetRootByCategoryID(DALContent.GET(cr.RELATEDCONTENTID).CATEGORYID);
-                        PRC_GETCONTENTMAINCATEGORYID_Result cat = DALCategory.GetMainCategoryIDByContentID(cr.CONTENTID);
+                        PRC_GETCONTENTMAINCATEGORYID_Result cat = DALCategory.GetMainCategoryIDByContentID(cr.RELATEDCONTENTID);
                         rc.CATEGORYID = cat.ParentId.HasValue ? cat.ParentId.Value : 0;
                         int index = rc.ROOT.LastIndexOf(" > ");
                         rc.ROOT = rc.ROOT.Substring(index + 2);
