@@ -17,7 +17,7 @@ namespace Quaritix.UserControl
                     lnkFriendAddCount.Text = DALMember.getMemberFriendInviteCount(MEMBER.ID) + " kişi eklemek istiyor.";
                     lnkFriendAddCount.Visible = true;
                     rnt1.Visible = true;
-                    ltrUser.Text = MEMBER.NAME + " " + MEMBER.SURNAME + " ( " + MEMBER.LOGINNAME + " )";
+                    ltrUser.Text = HttpUtility.HtmlEncode(MEMBER.NAME + " " + MEMBER.SURNAME + " ( " + MEMBER.LOGINNAME + " )");
                     ltrUser.Visible = true;
                     lnkMessageCount.Visible = true;
                     lnkMessageCount.Text = DALMemberMessage.GetInboxMessagesCount(MEMBER.ID) + " adet mesajınız bulunmaktadır.";
