@@ -102,10 +102,8 @@ namespace Quaritix
                         "<li><a href=\"MagazinDetail.aspx?magazinid=" + item.ID + "\"><img class='kapakimg' src='../Images/MagazineImages/{0}'/><span class='kapakspan'>{1}</span><span class='cl'></span></a>",
                         item.PICTUREID.HasValue ? item.PICTUREID.Value + "_s.jpg" : "quaritixkapak_s.jpg", Functions.ShowMonthName(item.MONTH));
 
-                    // Called with an issue ID as the year; it adds a nested list only if some
-                    // issue's year equals that ID, otherwise just "</li>", which closes the
-                    // issue's entry.
-                    MenuCategory(item.ID);
+                    // Closes the issue's entry.
+                    sbMenu.Append("</li>");
                 }
                 sbMenu.Append("</ul></li>");
             }
