@@ -347,7 +347,7 @@ namespace Quaritix.DataLayer
                 string redirectUrl = string.Empty;
                 if (!Request.Url.ToString().Contains("www."))
                 {
-                    redirectUrl = Request.Url.ToString().Replace("http://", "http://www.");
+                    redirectUrl = Request.Url.ToString().Replace(Request.Url.Scheme + "://", Request.Url.Scheme + "://www.");
                     Response.Redirect(redirectUrl);
                 }
 
