@@ -75,9 +75,9 @@ namespace Quaritix.DataLayer
 
             if (result != null)
             {
-                // Only the local variable is reassigned here; the tracked entity is left unchanged
+                // The passed item's values are copied onto the tracked entity
                 // before SaveChanges.
-                result = item;
+                ctx.CMS.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
