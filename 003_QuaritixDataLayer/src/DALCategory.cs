@@ -186,8 +186,8 @@ namespace Quaritix.DataLayer
 					            (SELECT COUNT(ID) FROM dbo.CON_CATEGORY CC WHERE CC.PARENTID=ct.ID) AS CHILDCOUNT,
 					            (ISNULL((SELECT [PRICE] FROM dbo.CON_CATEGORY WHERE ID = ct.ID AND PARENTID IS NULL),(SELECT [PRICE] FROM dbo.CON_CATEGORY WHERE ID = ct.PARENTID))) AS PRICE,
 					            (ISNULL((SELECT ISFREE FROM dbo.CON_CATEGORY WHERE ID = ct.ID AND PARENTID IS NULL),(SELECT ISFREE FROM dbo.CON_CATEGORY WHERE ID = ct.PARENTID))) AS ISFREE,
-					            (SELECT Top 1 CT.ISSHOW FROM dbo.CON_CONTENT CT WHERE CT.CATEGORYID=ct.ID) AS ISSHOW,
-                            ROW_NUMBER() OVER (ORDER BY CATEGORYID  DESC) rownum
+					            (SELECT Top 1 CN.ISSHOW FROM dbo.CON_CONTENT CN WHERE CN.CATEGORYID=ct.ID) AS ISSHOW,
+                            ROW_NUMBER() OVER (ORDER BY CATEGORYID  DESC, c.ID DESC) rownum
                           from CON_CONTENT  c
                           inner join CON_CATEGORY ct on  c.CATEGORYID=ct.ID 
                             where c.CATEGORYID in 
@@ -209,7 +209,7 @@ namespace Quaritix.DataLayer
 
             // This closes the derived table, so every filter on the inner rows must come before
             // this line.
-            pro += ")AS ACPL WHERE  ACPL.rownum >@SKIP";
+            pro += ")AS ACPL WHERE  ACPL.rownum >@SKIP ORDER BY ACPL.rownum";
 
             cmd.CommandText = pro;
             cmd.Connection = conn;
@@ -306,7 +306,7 @@ namespace Quaritix.DataLayer
             CATEGORY retVal = ctx.CATEGORY.Where(p => p.ID == item.ID).FirstOrDefault<CATEGORY>();
             if (retVal != null)
             {
-                retVal = item;
+                ctx.CATEGORY.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
@@ -352,24 +352,20 @@ namespace Quaritix.DataLayer
             }
             return returnResult;
         }
-        public static List<string> retvalt = new List<string>();
         public static List<string> GetRootByCategoryIDTesstt(int categoryID)
         {
-            string returnResult = string.Empty;
-
             List<string> retval=new List<string>();
 
             CATEGORY category = Get(categoryID);
             if (category != null)
             {
-                returnResult = category.NAME;
-                retvalt.Add(category.NAME);
+                retval.Add(category.NAME);
                 if (category.PARENTID.HasValue)
                 {
-                    returnResult = GetRootByCategoryIDTesstt(category.PARENTID.Value) + " > " + returnResult;
+                    retval.AddRange(GetRootByCategoryIDTesstt(category.PARENTID.Value));
                 }
             }
-            return  retval = retvalt;
+            return retval;
         }
 
         public static List<string> retvalNumner = new List<string>();
