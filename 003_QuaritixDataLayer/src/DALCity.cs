@@ -21,14 +21,15 @@ namespace Quaritix.DataLayer
         }
 
         /// <summary>
-        /// Null or empty filters are skipped. countryId is never used, so cities from every country
-        /// are returned.
+        /// Null or empty filters are skipped. countryId, when given, limits the result to cities of
+        /// that country.
         /// </summary>
         public static List<CITY> GetFilteredList(string cityName, int? countryId, bool? status)
         {
             List<CITY> result;
             result = (from p in ctx.CITY
                       where ((!string.IsNullOrEmpty(cityName) ? p.NAME.ToUpper().Contains(cityName.ToUpper()) : true) &&
+                                 (countryId.HasValue ? p.COUNTRYID == countryId : true) &&
                                  (status.HasValue ? p.STATUS == status : true))
                       orderby p.SORT
                       select p).ToList();
@@ -66,11 +67,10 @@ namespace Quaritix.DataLayer
             post = (from p in ctx.CITY
                     where p.ID == item.ID
                     select p).FirstOrDefault();
-            // Assigning item to the local variable leaves the tracked row unchanged, as in
-            // DALMail.Update.
+            // The values of item are copied onto the tracked row before saving.
             if (post != null)
             {
-                post = item;
+                ctx.CITY.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
