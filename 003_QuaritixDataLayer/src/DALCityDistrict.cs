@@ -43,7 +43,7 @@ namespace Quaritix.DataLayer
             CITYDISTRICT dbItem = ctx.CITYDISTRICT.Where(p => p.ID == item.ID).FirstOrDefault();
             if (dbItem != null)
             {
-                dbItem = item;
+                ctx.CITYDISTRICT.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
