@@ -34,7 +34,7 @@ namespace Quaritix.DataLayer
 
         /// <summary>
         /// Returns the item's ID, which is store-generated after an insert. For an existing ID the
-        /// tracked row is not updated from item.
+        /// tracked row is updated from item.
         /// </summary>
         public static int Update(SYS_FORM item)
         {
@@ -44,7 +44,7 @@ namespace Quaritix.DataLayer
                     select p).FirstOrDefault();
             if (post != null)
             {
-                post = item;
+                ctx.SYS_FORM.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
