@@ -10,7 +10,7 @@ namespace Quaritix.DataLayer
             SYS_FORMSREPLY dbItem = ctx.SYS_FORMSREPLY.Where(p => p.ID == item.ID).FirstOrDefault();
             if (dbItem != null)
             {
-                dbItem = item;
+                ctx.SYS_FORMSREPLY.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
