@@ -17,8 +17,10 @@ namespace Quaritix.DataLayer
             MEMBERFRIEND friend = ctx.MEMBERFRIEND.Where(x => x.MEMBERID == MemberID && x.FRIENDMEMBERID == FriendID).FirstOrDefault();
             MEMBERFRIEND opfriend = ctx.MEMBERFRIEND.Where(x => x.MEMBERID == FriendID && x.FRIENDMEMBERID == MemberID).FirstOrDefault();
 
-            ctx.MEMBERFRIEND.DeleteObject(friend);
-            ctx.MEMBERFRIEND.DeleteObject(opfriend);
+            if (friend != null)
+                ctx.MEMBERFRIEND.DeleteObject(friend);
+            if (opfriend != null)
+                ctx.MEMBERFRIEND.DeleteObject(opfriend);
             if (ctx.SaveChanges() > 0)
                 return true;
             else
