@@ -21,7 +21,7 @@ public class DALMember : DALBase
                  && ( ! startDate.HasValue || p.LASTLOGINDATE >= startDate.Value )
                  && ( ! endDate.HasValue || p.LASTLOGINDATE <= endDate.Value )                 
                  && ( ! isProtocol.HasValue || p.ISPROTOCOL == isProtocol.Value )
-                 && ( ! isDemo.HasValue || p.ISDEMO == true )
+                 && ( ! isDemo.HasValue || p.ISDEMO == isDemo.Value )
                  && ( ! IsActive.HasValue || p.ISACTIVE == IsActive.Value )                
                  && ( string . IsNullOrEmpty ( cityName ) || p . SEHIR . ToLower ( ) . Equals ( cityName . ToLower ( ) ) )
                  && ( string . IsNullOrEmpty ( firmName ) || p . COMPANYNAME . ToLower ( ) . Contains ( firmName . ToLower ( ) ) )
@@ -154,7 +154,7 @@ return ctx . MEMBER . Where ( p => p . LOGINNAME == username && p . PASSWORD == 
 public static int Update ( MEMBER item ) { 
  MEMBER b = ctx . MEMBER . Where ( p => p . ID == item . ID ) . FirstOrDefault ( ) ;
  if ( b != null )
- { b = item ;
+ { ctx . MEMBER . ApplyCurrentValues ( item ) ;
  ctx . SaveChanges ( ) ; }
  else {
  ctx . MEMBER . AddObject ( item ) ;
@@ -252,7 +252,7 @@ public static int Update ( MEMBER item ) {
 DECLARE @CONTENTS NVARCHAR(MAX) 
   (SELECT @CONTENTS=COALESCE(@CONTENTS+' - ','')+ cc.NAME
   FROM [SYS_MEMBER] m
-  LEFT JOIN SYS_MEMBERMAGAZINE MM on mm.MEMBERID = M.ID
+  LEFT JOIN (SELECT DISTINCT MEMBERID FROM SYS_MEMBERMAGAZINE) MM on mm.MEMBERID = M.ID
   LEFT JOIN SYS_BRANCHES b ON m.[BRANCHID] = b.ID
   LEFT JOIN SYS_CITYDISTRICT cd on cd.ID=m.[CITYDISTRICTID]
   LEFT JOIN SYS_CITY c on cd.CITYID = c.ID
