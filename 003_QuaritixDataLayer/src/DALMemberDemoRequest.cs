@@ -15,7 +15,7 @@ namespace Quaritix.DataLayer
             var cn = ctx.MEM_DEMOREQUEST.Where(p => p.ID == item.ID).FirstOrDefault();
             if (cn != null)
             {
-                cn = item;
+                ctx.MEM_DEMOREQUEST.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
