@@ -31,9 +31,8 @@ namespace Quaritix.DataLayer
             if (result != null)
             {
 
-                // Reassigns the local reference only, so the tracked group's values are not
-                // replaced by the item's.
-                result = item;
+                // Copies the item's values onto the tracked group.
+                result = ctx.MEMBERGROUP.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
