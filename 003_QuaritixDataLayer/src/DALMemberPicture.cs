@@ -48,8 +48,10 @@ namespace Quaritix.DataLayer
 
         public static void Delete(Guid ID)
         {
-            // A null result from FirstOrDefault is passed on to DeleteObject.
+            // A null result from FirstOrDefault means there is nothing to delete.
             MEMBERPICTURE MEMBERPICTURE = ctx.MEMBERPICTURE.Where(p => p.ID == ID).FirstOrDefault();
+            if (MEMBERPICTURE == null)
+                return;
             ctx.MEMBERPICTURE.DeleteObject(MEMBERPICTURE);
             ctx.SaveChanges();
         }
