@@ -29,7 +29,7 @@ namespace Quaritix.DataLayer
 
             if (o != null)
             {
-                o = item;
+                ctx.ORDERDETAIL.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
