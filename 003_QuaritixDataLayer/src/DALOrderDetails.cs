@@ -14,7 +14,7 @@ namespace Quaritix.DataLayer
             ORDERDETAIL dbItem = ctx.ORDERDETAIL.Where(p => p.ID == item.ID).FirstOrDefault();
             if (dbItem != null)
             {
-                dbItem = item;
+                ctx.ORDERDETAIL.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
