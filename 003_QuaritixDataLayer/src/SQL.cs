@@ -10,16 +10,26 @@ namespace Quaritix.DataLayer
     public class SQL
     {
         /// <summary>
-        /// This parameter table is static, so it is shared by every request and thread. Parameters
-        /// added by one request can be consumed by another request's RunDataset, RunDataTable or
+        /// This parameter table is kept per thread. Parameters added on one thread are consumed
+        /// only by that thread's RunDataset, RunDataTable or
         /// RunSQL.
         /// </summary>
+        [ThreadStatic]
         protected static Hashtable _parameters = new Hashtable();
+
+        private static Hashtable GetParameters()
+        {
+            if (_parameters == null)
+            {
+                _parameters = new Hashtable();
+            }
+            return _parameters;
+        }
 
         public static void AddParameter(string name,object value)
         {
            // Hashtable.Add throws if the same name is added twice before the table is cleared.
-           _parameters.Add(name, new SqlParameter(name,value));
+           GetParameters().Add(name, new SqlParameter(name,value));
         }
 
         /// <summary>
@@ -43,7 +53,7 @@ namespace Quaritix.DataLayer
                 SqlCommand cmd = new SqlCommand(sql, cn);
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
 
-                foreach (DictionaryEntry de in _parameters)
+                foreach (DictionaryEntry de in GetParameters())
                 {
                     cmd.Parameters.Add(de.Value as SqlParameter);
                 }
@@ -78,7 +88,7 @@ namespace Quaritix.DataLayer
                 }
                 SqlCommand cmd = new SqlCommand(sql, cn);
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
-                foreach (DictionaryEntry de in _parameters)
+                foreach (DictionaryEntry de in GetParameters())
                 {
                     cmd.Parameters.Add(de.Value as SqlParameter);
                 }
@@ -214,14 +224,14 @@ namespace Quaritix.DataLayer
         }
 
         /// <summary>
-        /// This uses the shared _parameters. Unlike RunNonQuery, it rethrows errors after closing
+        /// This uses the thread's _parameters. Unlike RunNonQuery, it rethrows errors after closing
         /// the connection and clearing the parameters.
         /// </summary>
         public static void RunSQL(string sql)
         {
             SqlConnection cn = new SqlConnection(System.Configuration.ConfigurationSettings.AppSettings["DefaultConnection"]);
             SqlCommand cmd = new SqlCommand(sql, cn);
-            foreach (DictionaryEntry de in _parameters)
+            foreach (DictionaryEntry de in GetParameters())
             {
                 cmd.Parameters.Add(de.Value as SqlParameter);
             }
