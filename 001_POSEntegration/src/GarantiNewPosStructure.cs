@@ -55,7 +55,7 @@ namespace POSEntegration
             string orderid = orderId;
             string cardnmbr = card.CardNumber;
             // Month and two-digit year, as in the pre-authorisation: "07" and "2027" give "0727".
-            string cardexp = card.ExpirationMonth + card.ExpirationYear.Substring(2, 2);
+            string cardexp = card.ExpirationMonth.PadLeft(2, '0') + card.ExpirationYear.Substring(card.ExpirationYear.Length - 2, 2);
             string cardcvv2 = card.CV2;
             // "#0.00" always gives two decimals, so with both separators removed the amount is
             // sent in minor units: 45.5m becomes "45.50" and then "4550", under a comma-decimal
@@ -242,10 +242,9 @@ namespace POSEntegration
             string email = customer.EMail;
             string orderid = orderId;
             string cardnmbr = card.CardNumber;
-            // Takes the last two digits of a four-digit year, so month "05" with year "2027" gives
-            // "0527". A year string shorter than four characters throws here, outside the try
-            // block.
-            string cardexp = card.ExpirationMonth + card.ExpirationYear.Substring(2, 2);
+            // Takes the last two digits of the year and pads the month to two, so month "5" with
+            // year "2027" or "27" gives "0527".
+            string cardexp = card.ExpirationMonth.PadLeft(2, '0') + card.ExpirationYear.Substring(card.ExpirationYear.Length - 2, 2);
             string cardcvv2 = card.CV2;
             // The "#0.00" format always produces two decimals, so 12.5m gives "12.50" (or
             // "12,50"), which becomes "1250". 0.5m gives "0.50", which becomes "050".
@@ -424,7 +423,7 @@ namespace POSEntegration
             string email = customer.EMail;
             string orderid = orderId;
             string cardnmbr = card.CardNumber;
-            string cardexp = card.ExpirationMonth + card.ExpirationYear.Substring(2, 2);
+            string cardexp = card.ExpirationMonth.PadLeft(2, '0') + card.ExpirationYear.Substring(card.ExpirationYear.Length - 2, 2);
             string cardcvv2 = card.CV2;
             // Both separators are removed, as in the sale. The same string goes into both the hash
             // and <Amount>, so the two always match each other.
