@@ -126,7 +126,7 @@ public class DALContent : DALBase
             CONTENT o= (from p in ctx.CONTENT where p.ID == item.ID select p).FirstOrDefault();
             if (o != null)
             {
-                o = item;
+                ctx.CONTENT.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else

@@ -131,9 +131,8 @@ namespace Quaritix.DataLayer
             MAGAZINEARTICLE MA = ctx.MAGAZINEARTICLE.Where(p => p.ID == item.ID).FirstOrDefault();
             if (MA != null)
             {
-                // This rebinds only the local variable; the tracked entity MA keeps its loaded
-                // values.
-                MA = item;
+                // The item's values are copied onto the tracked entity MA.
+                ctx.MAGAZINEARTICLE.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else

@@ -39,7 +39,7 @@ namespace Quaritix.DataLayer
             MAGAZINEARTICLECONTENT o = (from p in ctx.MAGAZINEARTICLECONTENT where p.ID == item.ID select p).FirstOrDefault();
             if (o != null)
             {
-                o = item;
+                ctx.MAGAZINEARTICLECONTENT.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else

@@ -23,11 +23,10 @@ namespace Quaritix.DataLayer
             user = (from p in ctx.MAIL
                     where p.ID == item.ID
                     select p).FirstOrDefault();
-            // Reassigning the local variable does not copy the item's values onto the tracked row,
-            // so SaveChanges writes only changes already made to tracked entities.
+            // The item's values are copied onto the tracked row before saving.
             if (user != null)
             {
-                user = item;
+                ctx.MAIL.ApplyCurrentValues(item);
                 ctx.SaveChanges();
             }
             else
