@@ -42,6 +42,7 @@ namespace Quaritix
             str = str.Replace("ç", "c");
             str = str.Replace("ö", "o");
             str = str.Replace("İ", "i");
+            str = str.Replace("ı", "i");
             return str;
         }
         protected void btnUpdate_Click(object sender, EventArgs e)

@@ -46,6 +46,7 @@ namespace Quaritix
             text2 = text2.Replace("ç", "c");
             text2 = text2.Replace("ö", "o");
             text2 = text2.Replace("İ", "i");
+            text2 = text2.Replace("ı", "i");
 
             return text2;
         }

@@ -104,6 +104,7 @@ namespace Quaritix.Admin
             x = x.Replace("ç", "c");
             x = x.Replace("ö", "o");
             x = x.Replace("İ", "i");
+            x = x.Replace("ı", "i");
             return x;
         }
         protected bool Validation()

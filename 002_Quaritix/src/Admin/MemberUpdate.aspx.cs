@@ -48,6 +48,7 @@ namespace Quaritix.Admin
             sayi = sayi.Replace("ç",  "c");
             sayi = sayi.Replace("ö",  "o");
             sayi = sayi.Replace("İ",  "i");
+            sayi = sayi.Replace("ı",  "i");
             return sayi;
         }
 
