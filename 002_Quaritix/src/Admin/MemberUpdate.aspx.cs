@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
@@ -411,7 +412,14 @@ namespace Quaritix.Admin
 
                 if (Convert.ToInt32(ddlDay.SelectedValue) != -1 && Convert.ToInt32(ddlMonth.SelectedValue) != -1 && Convert.ToInt32(ddlYear.SelectedValue) != -1)
                 {
-                    member.BIRTHDATE = Convert.ToDateTime(string.Format("{0}.{1}.{2}", ddlDay.SelectedValue, ddlMonth.SelectedValue, ddlYear.SelectedValue));
+                    // An impossible day for the month, such as 31.02, shows an error and saves nothing.
+                    DateTime birthDate;
+                    if (!DateTime.TryParseExact(string.Format("{0}.{1}.{2}", ddlDay.SelectedValue, ddlMonth.SelectedValue, ddlYear.SelectedValue), "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out birthDate))
+                    {
+                        MessageAdd(MessageType.Warning, "Doğum tarihi giriniz.!");
+                        return;
+                    }
+                    member.BIRTHDATE = birthDate;
                 }
                 if (MEMBERID == 0)
                 {
