@@ -460,7 +460,8 @@ namespace Quaritix
                 // The upload is written to disk first and then read back from that file to build
                 // the resized copies.
                 imgMember.SaveAs(string.Format("{0}{1}", a, key + ".jpg"));
-                Bitmap baseImage = new Bitmap(new StreamReader(a + key + ".jpg").BaseStream);
+                StreamReader baseImageReader = new StreamReader(a + key + ".jpg");
+                Bitmap baseImage = new Bitmap(baseImageReader.BaseStream);
                 Size _size = baseImage.Size;
                 // The scale factor for each size is the larger of width/maxWidth and
                 // height/maxHeight, so the whole image fits inside the box. For example, 800x600
@@ -528,6 +529,14 @@ namespace Quaritix
                 btmpb.Save(a + key + @"_l.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 btmpxl.Save(a + key + @"_xl.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 btmptumb.Save(a + key + @"_tumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                btmpsm.Dispose();
+                btmpss.Dispose();
+                btmps.Dispose();
+                btmpb.Dispose();
+                btmpxl.Dispose();
+                btmptumb.Dispose();
+                baseImage.Dispose();
+                baseImageReader.Dispose();
                 MessageAdd(MessageType.Success, "Resminiz kaydedilmiştir.");
 
                 memberImage.Visible = true;

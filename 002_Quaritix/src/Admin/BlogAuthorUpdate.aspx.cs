@@ -191,7 +191,8 @@ namespace Quaritix.Admin
                     // Each size is then saved next to it under the same guid with a suffix (_xs,
                     // _s, _m, _l, _xl, _tumb).
                     flImg.SaveAs(string.Format("{0}{1}", path, guid + ".jpg"));
-                    System.Drawing.Bitmap original = new System.Drawing.Bitmap(new System.IO.StreamReader(path + guid + ".jpg").BaseStream);
+                    System.IO.StreamReader originalReader = new System.IO.StreamReader(path + guid + ".jpg");
+                    System.Drawing.Bitmap original = new System.Drawing.Bitmap(originalReader.BaseStream);
                     System.Drawing.Size size = original.Size;
                     // Figure out the ratio
                     decimal ratioxs = (Convert.ToDecimal(size.Width) / xsw) > (Convert.ToDecimal(size.Height) / xsh) ? (Convert.ToDecimal(size.Width) / xsw) : (Convert.ToDecimal(size.Height) / xsh);
@@ -279,6 +280,14 @@ namespace Quaritix.Admin
                     objBitmap_l.Save(path + guid + "_l.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     objBitmap_xl.Save(path + guid + "_xl.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     objBitmap_tumb.Save(path + guid + "_tumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    objBitmap_xs.Dispose();
+                    objBitmap_s.Dispose();
+                    objBitmap_m.Dispose();
+                    objBitmap_l.Dispose();
+                    objBitmap_xl.Dispose();
+                    objBitmap_tumb.Dispose();
+                    original.Dispose();
+                    originalReader.Dispose();
 
                     img.ImageUrl = "/Images/MagazineAuthor/" + authors.PICTUREID + "_m.jpg";    
                 }

@@ -196,7 +196,8 @@ namespace Quaritix.Admin
 
                     flMagazine.SaveAs(string.Format("{0}{1}", uploadPath, pictId + ".jpg"));
 
-                    System.Drawing.Bitmap pbContentImage = new System.Drawing.Bitmap(new System.IO.StreamReader(uploadPath + pictId + ".jpg").BaseStream);
+                    System.IO.StreamReader pbContentImageReader = new System.IO.StreamReader(uploadPath + pictId + ".jpg");
+                    System.Drawing.Bitmap pbContentImage = new System.Drawing.Bitmap(pbContentImageReader.BaseStream);
 
 
                     System.Drawing.Size newPbContentImageSize = pbContentImage.Size;
@@ -272,6 +273,15 @@ namespace Quaritix.Admin
                     oThumbNail4.Save(uploadPath + pictId + "_l" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     oThumbNail5.Save(uploadPath + pictId + "_xl" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     oThumbNail6.Save(uploadPath + pictId + "_tumb" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    oThumbNail.Dispose();
+                    oThumbNail2.Dispose();
+                    oThumbNail3.Dispose();
+                    oThumbNail4.Dispose();
+                    oThumbNail5.Dispose();
+                    oThumbNail6.Dispose();
+                    pbContentImage.Dispose();
+                    pbContentImageReader.Dispose();
+                    image.Dispose();
 
                     imgMagazine.ImageUrl = "/Images/MagazineImages/" + m.PICTUREID + "_m" + ".jpg";
                     DALMagazine.Update(m);
