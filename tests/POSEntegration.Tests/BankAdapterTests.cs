@@ -259,6 +259,47 @@ namespace POSEntegration.Tests
             Assert.Equal("0727", (string)Gateway.LastRequest.Element("Card").Element("ExpireDate"));
         }
 
+        // A server under a culture with a decimal comma still sends "12.50", and a capture carries
+        // the currency it is given.
+        [Theory]
+        [InlineData("Akbank")] [InlineData("Garanti")] [InlineData("IsBankasi")]
+        public void Cc5AmountsUseADotUnderTurkishCultureAndCaptureKeepsItsCurrency(string name)
+        {
+            Gateway.Approve = true;
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                Sale(name, Card());
+                Assert.Equal("12.5", (string)Gateway.LastRequest.Element("Total"));
+                Pos(name).PosCancelPayment(Card(), customer, new Address(), 12.50m, 1, "ORD1001", "949", "", "");
+                Assert.Equal("12.50", (string)Gateway.LastRequest.Element("Total"));
+                PreAuth(name, Card());
+                Assert.Equal("12.5", (string)Gateway.LastRequest.Element("Total"));
+                Pos(name).PosPostAuthPayment("HL1", "ORD1001", 12.50m, "840", 1);
+                Assert.Equal("12.50", (string)Gateway.LastRequest.Element("Total"));
+                Assert.Equal("840", (string)Gateway.LastRequest.Element("Currency"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        // A one-digit month and a two-digit year make the same expiry as "07" and "2027".
+        [Fact]
+        public void ShortExpiryMonthAndYearAreSentInFull()
+        {
+            Gateway.Approve = true;
+            CreditCard card = Card();
+            card.ExpirationMonth = "7";
+            card.ExpirationYear = "27";
+            Assert.True(Sale("YapiKredi", card).isPaymentAccepted);
+            Assert.Equal("2707", (string)Gateway.LastRequest.Element("sale").Element("expDate"));
+            Assert.True(Sale("GarantiNew", card).isPaymentAccepted);
+            Assert.Equal("0727", (string)Gateway.LastRequest.Element("Card").Element("ExpireDate"));
+        }
+
         // Each response is closed, so calls in one process do not wait for a free connection.
         [Theory]
         [InlineData("BankAsya")] [InlineData("GarantiNew")]
