@@ -87,6 +87,20 @@ namespace Quaritix.DataLayer.Tests
         }
 
         [Fact]
+        public void Update_with_a_detached_item_saves_its_values()
+        {
+            var city = new CITY { NAME = Tag + "c", STATUS = true, SORT = 1, COUNTRYID = 1 };
+            DALCity.Update(city);
+            try
+            {
+                DALCity.Update(new CITY { ID = city.ID, NAME = Tag + "d", STATUS = true, SORT = 1, COUNTRYID = 1 });
+                DALBase.ResetContex();
+                Assert.Equal(Tag + "d", DALCity.Get(city.ID).NAME);
+            }
+            finally { DALCity.Delete(city.ID); }
+        }
+
+        [Fact]
         public void Subscriptions_count_only_while_they_run()
         {
             MEMBER m = NewMember(Tag + "s", true);

@@ -264,6 +264,15 @@ namespace Quaritix.Web.Tests
             site.Get("/Admin/MagazineUpdate.aspx");
             site.PostFile(F("ddlYear", "2019", "ddlMonth", "07", "txtNumber", "S" + u, "rdPrice", "12", "chcActive", "on", "btnSave", "Kaydet"), "flMagazine", "k.png", Png);
             int magazine = Int("SELECT ID FROM MGZ_MAGAZINE WHERE NUMBER = @N AND YEAR = 2019 AND MONTH = 7", "@N", "S" + u);
+            // A subscription of the second listed year keeps its year when it is opened and saved.
+            int subscriber = Int("SELECT ID FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", LoginTests.CreateMember("secret1"));
+            site.Get("/Admin/MagazineMembershipUpdate.aspx?MemberID=" + subscriber);
+            string year = Regex.Matches(Regex.Match(site.LastBody, "(?s)<select[^>]*drpYear.*?</select>").Value, "value=\"(\\d+)\"")[1].Groups[1].Value;
+            site.PostBack(F("drpYear", year, "btnSave", "Kaydet"));
+            int subscription = Int("SELECT ID FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @M", "@M", subscriber);
+            site.Get("/Admin/MagazineMembershipUpdate.aspx?MAGAZINEMEMBERSHIPID=" + subscription);
+            site.PostBack(F("btnSave", "Kaydet"));
+            Assert.Equal(int.Parse(year), Int("SELECT YEAR FROM SYS_MEMBERMAGAZINE WHERE ID = @I", "@I", subscription));
             string cover = Db.Scalar("SELECT PICTUREID FROM MGZ_MAGAZINE WHERE ID = @I", "@I", magazine).ToString();
             Assert.Equal(HttpStatusCode.OK, Head("/Images/MagazineImages/" + cover + "_m.jpg"));
 

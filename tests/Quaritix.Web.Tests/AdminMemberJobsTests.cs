@@ -76,16 +76,19 @@ namespace Quaritix.Web.Tests
             string u = "m" + U(), mail = u + "@quaritix.local";
             var site = LoggedInAdmin();
             site.Get("/Admin/MemberUpdate.aspx");
-            site.PostBack(F("ddlCity", "6"), "ddlCity");
+            string district = Regex.Match(site.PostBack(F("ddlCity", "6"), "ddlCity"), @"(?s)ddlCityDistrict.*?<option[^>]*value=""([1-9]\d*)""").Groups[1].Value;
             string saved = site.PostBack(F("txtName", "Ad", "txtSurname", "Soyad", "txtLoginName", u, "txtCompanyName", "Firma", "txtMail", mail,
-                "rblGender", "1", "txtPassword", "pw1234", "txtConfirmPassword", "pw1234", "chkAktive", "on", "btnSave", "Kaydet"));
+                "rblGender", "1", "txtPassword", "pw1234", "txtConfirmPassword", "pw1234", "chkAktive", "on", "ddlCityDistrict", district, "btnSave", "Kaydet"));
             int id = Int("SELECT ID FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", u);
             Assert.Contains("MemberUpdate.aspx?ID=" + id + "&amp;tab=1", saved);
             Assert.Equal(1, Mails("Activationcode", mail));
 
-            site.Get("/Admin/MemberUpdate.aspx?ID=" + id);
+            // Opened again it shows its district; saved without a new password it stays activated.
+            Db.Execute("UPDATE SYS_MEMBER SET EMAILACTIVATED = 1 WHERE ID = @I", "@I", id);
+            Assert.Matches("<option[^>]*selected[^>]*value=\"" + district + "\"", site.Get("/Admin/MemberUpdate.aspx?ID=" + id));
             site.PostBack(F("txtCompanyName", "Yeni Firma", "btnSave", "Kaydet"));
             Assert.Equal("Yeni Firma", Db.Scalar("SELECT COMPANYNAME FROM SYS_MEMBER WHERE ID = @I", "@I", id));
+            Assert.Equal(true, Db.Scalar("SELECT EMAILACTIVATED FROM SYS_MEMBER WHERE ID = @I", "@I", id));
 
             // Category membership, magazine subscription of the popup's year, then its dates edited.
             site.Get("/Admin/MembershipUpdate.aspx?MemberID=" + id);
@@ -109,6 +112,11 @@ namespace Quaritix.Web.Tests
             site.Get("/Admin/MemberUpdate.aspx?ID=" + id + "&tab=1");
             site.PostBack(null, Regex.Match(site.LastBody, @"__doPostBack\((?:'|&#39;)(rptList\$ctl00\$lnkDelete)").Groups[1].Value);
             Assert.Equal(0, Int("SELECT COUNT(*) FROM SYS_MEMBERSHIP WHERE MEMBERID = @I", "@I", id));
+            // The protocol box adds its free subscription once, however often the member is saved.
+            site.Get("/Admin/MemberUpdate.aspx?ID=" + id);
+            site.PostBack(F("chkProtocol", "on", "btnSave", "Kaydet"));
+            site.PostBack(F("chkProtocol", "on", "btnSave", "Kaydet"));
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @I AND PRICE = 0", "@I", id));
         }
 
         [Fact]
@@ -138,12 +146,19 @@ namespace Quaritix.Web.Tests
                 site.PostBack(ms);
             }
             Assert.Equal(1, Int("SELECT COUNT(*) FROM SYS_MEMBERSHIP WHERE MEMBERID = @I", "@I", id));
+            // Edited from its own link, a second membership may not be moved onto the first.
+            site.Get("/Admin/MembershipUpdate.aspx?MemberID=" + id);
+            site.PostBack(F("drpRootCategory", "10499", "txtPrice", "50", "txtStartDate", "2032-01-01", "txtEndDate", "2032-12-31", "btnSave", "Kaydet"));
+            site.Get("/Admin/MembershipUpdate.aspx?MEMBERSHIPID=" + Int("SELECT ID FROM SYS_MEMBERSHIP WHERE MEMBERID = @I AND ENDDATE > '2032-01-01'", "@I", id));
+            site.PostBack(F("txtStartDate", "2030-06-01", "txtEndDate", "2030-08-31", "btnSave", "Kaydet"));
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM SYS_MEMBERSHIP WHERE MEMBERID = @I AND ENDDATE > '2032-01-01'", "@I", id));
 
-            // Magazine subscriptions on the member's page: an overlapping range and a reversed one are refused.
+            // Magazine subscriptions on the member's page: an overlapping range, one enclosing it and a reversed one are refused.
             site.Get("/Admin/MemberUpdate.aspx?ID=" + id + "&tab=1");
-            foreach (var dates in new[] { new[] { "2030-01-01", "2030-12-31" }, new[] { "2030-12-01", "2031-11-30" }, new[] { "2033-02-01", "2033-01-01" } })
+            foreach (var dates in new[] { new[] { "2030-01-01", "2030-12-31" }, new[] { "2030-12-01", "2031-11-30" }, new[] { "2029-06-01", "2031-06-30" }, new[] { "2033-02-01", "2033-01-01" } })
                 site.PostBack(F("txtStartDate", dates[0], "txtEndDate", dates[1], "txtMagazinePrice", "60.5", "btnMembershipStatus", "Kaydet"));
             Assert.Equal(60.5m, Convert.ToDecimal(Db.Scalar("SELECT PRICE FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @I", "@I", id)));
+            Assert.Equal(1, Int("SELECT COUNT(*) FROM SYS_MEMBERMAGAZINE WHERE MEMBERID = @I", "@I", id));
         }
 
         [Fact]
@@ -280,9 +295,12 @@ namespace Quaritix.Web.Tests
         {
             string code = "O" + U(), mail = U() + "@quaritix.local";
             int order = Order(code, mail);
+            Db.Execute("UPDATE ORD_ORDER SET CITIZENSHIPNUMBER = '11111111111' WHERE ID = @I", "@I", order);
             var site = LoggedInAdmin();
             site.Get("/Admin/OrderList.aspx");
-            string list = site.PostBack(F("txtOrderCode", code, "btnList", "Listele"));
+            // Another citizenship number leaves the order out: its code shows only in the filter box.
+            Assert.Single(Regex.Matches(site.PostBack(F("txtOrderCode", code, "txtTCKimlik", "22222222222", "btnList", "Listele")), code));
+            string list = site.PostBack(F("txtOrderCode", code, "txtTCKimlik", "11111111111", "btnList", "Listele"));
             string detail = site.PostBack(null, In(list, code, "lnkDetail"));
             Assert.Equal("/Admin/OrderDetails.aspx", site.LastUri.AbsolutePath);
             Assert.Contains("İş Kanunu", detail);

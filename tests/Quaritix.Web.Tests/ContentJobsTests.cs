@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
 using System.Reflection;
 using Xunit;
 using static Quaritix.Web.Tests.TestData;
@@ -143,6 +145,11 @@ namespace Quaritix.Web.Tests
             Assert.Contains(LeafText, demo.Get("/CategoryPrint.aspx?ID=10501"));
             Assert.Contains("<div class=\"article-text\"><p>Bu Kanunun amac", demo.Get("/CategoryDetailWord.aspx?ID=10501"));
             Assert.DoesNotContain(LeafText, Member().Get("/CategoryPrint.aspx?ID=10501"));
+            // A category without a content of its own prints and exports empty.
+            demo.Get("/CategoryPrint.aspx?ID=10499");
+            Assert.Equal(HttpStatusCode.OK, demo.LastStatus);
+            demo.Get("/CategoryDetailWord.aspx?ID=10499");
+            Assert.Equal(HttpStatusCode.OK, demo.LastStatus);
 
             int id, content = Content(10501);
             var site = Member(out id, category: 10499);
@@ -199,6 +206,12 @@ namespace Quaritix.Web.Tests
             Assert.Equal(logged + 1, Int("SELECT COUNT(*) FROM SYS_ERRORLOG WHERE ERROR LIKE 'Banka: Garanti%'"));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM SYS_MEMBERSHIP WHERE MEMBERID = @M", "@M", id));
             Assert.Equal(0, Int("SELECT COUNT(*) FROM ORD_ORDER WHERE MEMBERID = @M", "@M", id));
+
+            // The category ticked from the link can be unticked again.
+            site.Get("/BuyContent.aspx?ID=10501");
+            string box = Regex.Match(site.LastBody, @"name=""(rptList\$ctl\d+\$chkItem)""[^>]*checked").Groups[1].Value;
+            Assert.NotEqual("", box);
+            Assert.DoesNotMatch(@"name=""" + Regex.Escape(box) + @"""[^>]*checked", site.PostBack(F(box, ""), box));
         }
 
         [Fact]
@@ -253,6 +266,9 @@ namespace Quaritix.Web.Tests
             Assert.Equal("/BuyMagazine.aspx", none.LastUri.AbsolutePath);
             Assert.Contains("?ID=" + Year + "&ContentID=" + article, none.LastUri.Query);
             Assert.Contains("Bu dergiyi görüntülemek için", none.LastBody);
+            // An article that is not there gives an empty page.
+            site.Get("/MagazineContent.aspx?ID=" + (article + 100000));
+            Assert.Equal(HttpStatusCode.OK, site.LastStatus);
         }
 
         [Fact]

@@ -204,6 +204,11 @@ namespace Quaritix.Web.Tests
             site.Get("/MyPage.aspx"); // the reset logged the member in
             Assert.Equal("/MyPage.aspx", site.LastUri.AbsolutePath);
             LoggedIn(login, "new1");
+            // The used link resets nothing again.
+            var other = new SiteClient();
+            other.Get("/" + link);
+            other.PostBack(F("txtPassword", "new9", "txtConfirmPassword", "new9"), "btnSave");
+            Assert.Equal(Functions.MD5("new1"), Password(login));
         }
 
         [Fact]
