@@ -204,7 +204,7 @@ namespace Quaritix.DataLayer
             {
                 if (Application["#CATEGORIES#"] == null)
                 {
-                    Application["#CATEGORIES#"] = DALCategory.GetAll11();
+                    Application["#CATEGORIES#"] = DALCategory.GetAllActiveWithAdo();
                 }
 
                 return Application["#CATEGORIES#"] as List<CATEGORY>;

@@ -110,7 +110,7 @@ namespace Quaritix.DataLayer
             return retVal.OrderBy(p => p.SORT).ToList<CATEGORY>();
         }
 
-        public static List<CATEGORY> GetAll11()
+        public static List<CATEGORY> GetAllActiveWithAdo()
         {
             List<CATEGORY> retVal = new List<CATEGORY>();
             CATEGORY tmp = new CATEGORY();
@@ -352,7 +352,7 @@ namespace Quaritix.DataLayer
             }
             return returnResult;
         }
-        public static List<string> GetRootByCategoryIDTesstt(int categoryID)
+        public static List<string> GetRootNameListByCategoryID(int categoryID)
         {
             List<string> retval=new List<string>();
 
@@ -362,13 +362,13 @@ namespace Quaritix.DataLayer
                 retval.Add(category.NAME);
                 if (category.PARENTID.HasValue)
                 {
-                    retval.AddRange(GetRootByCategoryIDTesstt(category.PARENTID.Value));
+                    retval.AddRange(GetRootNameListByCategoryID(category.PARENTID.Value));
                 }
             }
             return retval;
         }
 
-        public static List<string> retvalNumner = new List<string>();
+        public static List<string> kanunNoList = new List<string>();
         #region KanunNo
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace Quaritix.DataLayer
             return front;
         }
 
-        public static List<string> GetRootNumberByCategoryIDTestt(int categoryID)
+        public static List<string> GetKanunNoListByCategoryID(int categoryID)
         {
             string returnResult = string.Empty;
 
@@ -408,12 +408,12 @@ namespace Quaritix.DataLayer
             {
                 returnResult = category.KANUNNO;
                 // Only the requested category's KANUNNO is added. Parents are not visited.
-                retvalNumner.Add(category.KANUNNO);
+                kanunNoList.Add(category.KANUNNO);
             }
-            retval = retvalNumner;
+            retval = kanunNoList;
             // The static field is replaced after being read, so the next call starts from an empty
             // list while the caller keeps the returned one.
-            retvalNumner = new List<string>();
+            kanunNoList = new List<string>();
             return retval;
         }
         #endregion

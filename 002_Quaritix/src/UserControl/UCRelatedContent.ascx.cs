@@ -139,7 +139,7 @@ namespace Quaritix.UserControl
                     {
                         RelatedContent r = new RelatedContent();
                         r.CONTENTID = item.RELATEDCONTENTID;
-                        List<string> lr = DALCategory.GetRootByCategoryIDTesstt(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
+                        List<string> lr = DALCategory.GetRootNameListByCategoryID(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
                         if (lr != null && lr.Count > 0)
                         {
                             int ind = lr.Count - 3;
@@ -149,7 +149,7 @@ namespace Quaritix.UserControl
                                 r.PUREROOT = r.ROOT;
                             }
                         }
-                        List<string> lr2 = DALCategory.GetRootNumberByCategoryIDTestt(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
+                        List<string> lr2 = DALCategory.GetKanunNoListByCategoryID(DALContent.GET(item.RELATEDCONTENTID).CATEGORYID);
                         if (lr2 != null && lr2.Count > 0)
                         {
                             r.NUMBER = lr2[0].ToString();
