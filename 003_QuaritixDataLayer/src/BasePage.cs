@@ -503,7 +503,7 @@ namespace Quaritix.DataLayer
             // do not make the DALErrorLog.Update below, and later saves, fail again.
             if (err is System.Data.Entity.Core.UpdateException)
             {
-                DALBase.ResetContex();
+                DALBase.ResetContext();
             }
 
             detail.Append("URL: " + HttpContext.Current.Request.RawUrl + "\n");

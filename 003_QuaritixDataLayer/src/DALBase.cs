@@ -45,7 +45,7 @@ namespace Quaritix.DataLayer
         /// Drops the current context (the session's, or the shared one) so the next use of ctx
         /// creates a fresh one.
         /// </summary>
-        public static void ResetContex()
+        public static void ResetContext()
         {
             HttpContext http = HttpContext.Current;
             if (http != null && http.Session != null)

@@ -47,7 +47,7 @@ namespace Quaritix.DataLayer.Tests
         private static void DeleteMember(int id)
         {
             Sql("DELETE FROM SYS_MEMBER WHERE ID=@ID", "@ID", id);
-            DALBase.ResetContex();
+            DALBase.ResetContext();
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace Quaritix.DataLayer.Tests
             try
             {
                 DALCity.Update(new CITY { ID = city.ID, NAME = Tag + "d", STATUS = true, SORT = 1, COUNTRYID = 1 });
-                DALBase.ResetContex();
+                DALBase.ResetContext();
                 Assert.Equal(Tag + "d", DALCity.Get(city.ID).NAME);
             }
             finally { DALCity.Delete(city.ID); }
@@ -173,7 +173,7 @@ namespace Quaritix.DataLayer.Tests
             DALMailQueue.GetMailforMailQueuePasswordReset("Ali", "Veli", code, to);
             try
             {
-                DALBase.ResetContex();
+                DALBase.ResetContext();
                 MAILQUEUE q = DALMailQueue.Get(Convert.ToInt32(Sql("SELECT MAX(ID) FROM SYS_MAILQUEUE WHERE [TO]=@TO", "@TO", to)));
                 Assert.Equal("PasswordReset", q.MAILCODE);
                 Assert.False(q.ISSENT);
@@ -212,12 +212,12 @@ namespace Quaritix.DataLayer.Tests
             Assert.True(DALParameter.Update(p) > 0);
             try
             {
-                DALBase.ResetContex();
+                DALBase.ResetContext();
                 PARAMETER read = DALParameter.Get(Tag);
                 Assert.Equal(p.ID, read.ID);
                 Assert.Equal("değer 1", read.VALUE);
             }
-            finally { Sql("DELETE FROM SYS_PARAMETER WHERE CODE=@CODE", "@CODE", Tag); DALBase.ResetContex(); }
+            finally { Sql("DELETE FROM SYS_PARAMETER WHERE CODE=@CODE", "@CODE", Tag); DALBase.ResetContext(); }
         }
     }
 }
