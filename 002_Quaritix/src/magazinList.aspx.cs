@@ -49,7 +49,7 @@ namespace Quaritix
         private void Initialize()
         {
             LoadCategories();
-            List<MAGAZINEAUTHOR> autors = DALMagazineAuthor.GetAllAutors();
+            List<MAGAZINEAUTHOR> autors = DALMagazineAuthor.GetAllAuthors();
             foreach (MAGAZINEAUTHOR item in autors)
             {
                 ListItem lb = new ListItem() { Text = item.NAME + " " + item.SURNAME, Value = item.ID.ToString() };

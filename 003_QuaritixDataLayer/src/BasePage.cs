@@ -217,7 +217,7 @@ namespace Quaritix.DataLayer
             {
                 if (Application["#MagazineResults#"] == null)
                 {
-                    Application["#MagazineResults#"] = DALMagazineArticle.getWithAdo();
+                    Application["#MagazineResults#"] = DALMagazineArticle.GetMagazineResultsWithAdo();
                 }
 
                 return Application["#MagazineResults#"] as List<MagazineResult>;

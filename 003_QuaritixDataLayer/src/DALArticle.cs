@@ -87,12 +87,12 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// <param name="status"></param>
         /// <returns></returns>
         public static List<VW_ARTICLE> SearchArticle(string subject,
-            string descrition, string loginName, int status,
+            string description, string loginName, int status,
             DateTime? StartDate, DateTime? EndDate)
         {
             List<VW_ARTICLE> articles = ctx.VW_ARTICLE
                 .Where(p => (string.IsNullOrEmpty(subject) || p.SUBJECT.ToUpper().Contains(subject.ToUpper())) &&
-                (string.IsNullOrEmpty(descrition) || p.DESCRIPTION.ToUpper().Contains(descrition.ToUpper())) &&
+                (string.IsNullOrEmpty(description) || p.DESCRIPTION.ToUpper().Contains(description.ToUpper())) &&
                 (string.IsNullOrEmpty(loginName) || p.LOGINNAME.ToUpper().Contains(loginName.ToUpper())) &&
                 (status == 2 ? p.ISAPPROVED == null : status == 0 ? p.ISAPPROVED == false : p.ISAPPROVED == true) &&
                 (!StartDate.HasValue || p.DATE >= StartDate.Value) &&

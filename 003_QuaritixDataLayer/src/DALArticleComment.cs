@@ -52,20 +52,20 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// 搜博客评论
         /// </summary>
-        /// <param name="descrition"></param>
+        /// <param name="description"></param>
         /// <param name="loginName"></param>
         /// <param name="status"></param>
         /// <param name="StartDate"></param>
         /// <param name="EndDate"></param>
         /// <returns></returns>
-        public static List<VW_ARTICLECOMMENT> SearchArticleComment(string descrition, string loginName, int status, DateTime? StartDate, DateTime? EndDate)
+        public static List<VW_ARTICLECOMMENT> SearchArticleComment(string description, string loginName, int status, DateTime? StartDate, DateTime? EndDate)
         {
 
             // Status 2 means pending (null), 1 means approved, and any other value means rejected.
             // Empty text filters are ignored, and text matches ignore case because both sides go
             // through ToUpper. Results are sorted newest first.
             return (from p in ctx.VW_ARTICLECOMMENT 
-                    where (string.IsNullOrEmpty(descrition)||p.ARTCLECMMNTDSCRPTN.ToUpper().Contains(descrition.ToUpper())) && 
+                    where (string.IsNullOrEmpty(description)||p.ARTCLECMMNTDSCRPTN.ToUpper().Contains(description.ToUpper())) && 
                     (string.IsNullOrEmpty(loginName) || p.LOGINNAME.ToUpper().Contains(loginName.ToUpper()))
                     && (status == 2 ? p.ISAPPROVED == null : (status == 1 ? p.ISAPPROVED == true : p.ISAPPROVED == false))
                      && (StartDate == null || p.DATE >= StartDate) && (EndDate == null || p.DATE <= EndDate)

@@ -52,7 +52,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// Every issue, newest first, for the admin's issue drop-down.
         /// </summary>
-        public static List<VW_MAGAZINE> GetM()
+        public static List<VW_MAGAZINE> GetAllMagazineViews()
         {
             return ctx.VW_MAGAZINE.OrderByDescending(p => p.YEAR).ThenByDescending(p => p.MONTH).ToList();
         }

@@ -84,7 +84,7 @@ namespace Quaritix.DataLayer
             return ctx.VW_MAGAZINEARTICLE.Where(q => q.MAGAZINEID == MagazineID).OrderByDescending(p => p.SORT).ToList();
         }
 
-        public static List<MagazineResult> getWithAdo()
+        public static List<MagazineResult> GetMagazineResultsWithAdo()
         {
             List<MagazineResult> Result = new List<MagazineResult>();
             DataSet ds = new DataSet();

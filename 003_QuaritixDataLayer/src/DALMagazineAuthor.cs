@@ -72,7 +72,7 @@ namespace Quaritix.DataLayer
             return ctx.VW_AUTHOR.OrderBy(p => p.WRITER).ToList();
         }
 
-        public static List<MAGAZINEAUTHOR> GetAllAutors()
+        public static List<MAGAZINEAUTHOR> GetAllAuthors()
         {
             return ctx.MAGAZINEAUTHOR.OrderBy(p => p.NAME).ThenBy(p => p.SURNAME).ToList();
         }

@@ -71,7 +71,7 @@ namespace Quaritix.DataLayer
         }
 
 
-        public static void GetMailforMailQueueContacUs(SYS_FORM forms)
+        public static void GetMailforMailQueueContactUs(SYS_FORM forms)
         {
             //get Mail
 
@@ -117,7 +117,7 @@ namespace Quaritix.DataLayer
             }
         }
 
-        public static void GetMailforMailQueueContacUsReply(string email, string description, string descriptionReply, string fullname, int formType)
+        public static void GetMailforMailQueueContactUsReply(string email, string description, string descriptionReply, string fullname, int formType)
         {
             //get Mail
 

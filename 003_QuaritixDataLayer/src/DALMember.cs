@@ -240,7 +240,7 @@ public static int Update ( MEMBER item ) {
                 /// the only thing keeping the login name from ending the SQL string literal, so it
                 /// must stay ahead of both concatenations.
                 /// </summary>
-                public static DataSet GetFilteredProductListForExcel(string name,string surname,string loginname,string branchname,string lastlogin)
+                public static DataSet GetFilteredMemberListForExcel(string name,string surname,string loginname,string branchname,string lastlogin)
                 {
                  string safeLoginName = (loginname ?? string.Empty).Replace("'", "''");
                  // The first SELECT folds every category name of the member's memberships into

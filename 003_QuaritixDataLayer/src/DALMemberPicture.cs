@@ -59,7 +59,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// Counts the pictures that belong to the given member.
         /// </summary>
-        public static int GetImageCountByProductId(int MemberID)
+        public static int GetImageCountByMemberId(int MemberID)
         {
             return ctx.MEMBERPICTURE.Where(p => p.MEMBERID == MemberID).Count();
         }

@@ -72,7 +72,7 @@ namespace Quaritix.Admin
                     }
                    // queue reply mail
                     if (newForm != null)
-                        DALMailQueue.GetMailforMailQueueContacUsReply(newForm.EMAIL,newForm.SUGGESTION, newReply.ANSWER, newForm.PERSON, newForm.FORMTYPE);
+                        DALMailQueue.GetMailforMailQueueContactUsReply(newForm.EMAIL,newForm.SUGGESTION, newReply.ANSWER, newForm.PERSON, newForm.FORMTYPE);
                 }
                 MessageAdd(BasePage.MessageType.Success, "Mesaj Başarı ile Gönderildi");
             }

@@ -238,7 +238,7 @@ namespace Quaritix.Admin
 
                 private void FillDrop()
                 {
-                    List<VW_MAGAZINE> ListM = DALMagazine.GetM();
+                    List<VW_MAGAZINE> ListM = DALMagazine.GetAllMagazineViews();
                     foreach (VW_MAGAZINE x in ListM)
                     {
                         ListItem _item = new ListItem();

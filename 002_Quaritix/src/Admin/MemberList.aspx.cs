@@ -173,11 +173,11 @@ namespace Quaritix.Admin
                 // The name fields and the loc values stay empty, so each query filters by login
                 // name alone.
                 if (ds == null)
-                    ds = DALMember.GetFilteredProductListForExcel(memberFirstname, memberLastname, memberUsername, loc1, loc2);
+                    ds = DALMember.GetFilteredMemberListForExcel(memberFirstname, memberLastname, memberUsername, loc1, loc2);
 
                 else
                 {
-                    foreach (DataTable dtEkle in DALMember.GetFilteredProductListForExcel(memberFirstname, memberLastname, memberUsername, loc1, loc2).Tables)
+                    foreach (DataTable dtEkle in DALMember.GetFilteredMemberListForExcel(memberFirstname, memberLastname, memberUsername, loc1, loc2).Tables)
                     {
                         DataTable dt = dtEkle;
                         if (dt.Rows.Count != 0)
