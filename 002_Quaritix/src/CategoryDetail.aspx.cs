@@ -393,9 +393,9 @@ namespace Quaritix
                     ucRelatedContent.CONTENTID = _content.ID;
                     ph1.Controls.Add(ucRelatedContent);
 
-                    ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByCategorID(_content.ID).Count.ToString();
+                    ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByContentID(_content.ID).Count.ToString();
 
-                    ltrRelatedContentCountSpec.Text = DALContentRelated.GetRelatedContentByCategorSpecID(_content.ID).Count.ToString();
+                    ltrRelatedContentCountSpec.Text = DALContentRelated.GetSpecRelatedContentByContentID(_content.ID).Count.ToString();
                 }
 
             }
@@ -490,9 +490,9 @@ namespace Quaritix
                                 ucRelatedContentSpec.CONTENTID = _content.ID;
                                 ucRelatedContent.CONTENTID = _content.ID;
 
-                                ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByCategorID(_content.ID).Count.ToString();
+                                ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByContentID(_content.ID).Count.ToString();
 
-                                ltrRelatedContentCountSpec.Text = DALContentRelated.GetRelatedContentByCategorSpecID(_content.ID).Count.ToString();
+                                ltrRelatedContentCountSpec.Text = DALContentRelated.GetSpecRelatedContentByContentID(_content.ID).Count.ToString();
 
                                 ph1.Controls.Add(ucRelatedContent);
                                 phSpec.Controls.Add(ucRelatedContentSpec);
@@ -544,7 +544,7 @@ namespace Quaritix
 
                       
 
-                        ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByCategorID(_content.ID).Count.ToString();
+                        ltrRelatedContentCount.Text = DALContentRelated.GetRelatedContentByContentID(_content.ID).Count.ToString();
 
                         ph1.Controls.Add(ucRelatedContent);
 

@@ -72,7 +72,7 @@ namespace Quaritix
                     #region WORD HTML BODY
                     //1) Yazar bilgisinin çekilmesi
                     string yaz = "";
-                    List<VW_MAGAZINEWRITER> mw = DALMagazineArticleAuthor.GetAuthorsByMagazineId(ID);
+                    List<VW_MAGAZINEWRITER> mw = DALMagazineArticleAuthor.GetWritersByMagazineArticleId(ID);
                     foreach (var i in mw)
                     {
                         yaz = yaz + " '" + i.WRITER + "' ";

@@ -125,7 +125,7 @@ namespace Quaritix
                     ltrSubject.Text = ma.SUBJECT;
                     ltrContent.Text = HighlightText(ma.DESCRIPTION);
 
-                    var wl = DALMagazineArticleAuthor.GetAuthorsByMagazineId(ID);
+                    var wl = DALMagazineArticleAuthor.GetWritersByMagazineArticleId(ID);
 
                     foreach (var item in wl)
                     {

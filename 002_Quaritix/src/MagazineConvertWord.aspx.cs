@@ -58,7 +58,7 @@ namespace Quaritix
                 if (sysMemberMagazine != null || isDemo)
                 {
                     string writers = "";
-                    List<VW_MAGAZINEWRITER> list = DALMagazineArticleAuthor.GetAuthorsByMagazineId(ID);
+                    List<VW_MAGAZINEWRITER> list = DALMagazineArticleAuthor.GetWritersByMagazineArticleId(ID);
                     foreach (var item in list)
                     {
                         writers = writers + " '" + item.WRITER + "' ";

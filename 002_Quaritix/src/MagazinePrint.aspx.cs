@@ -70,7 +70,7 @@ namespace Quaritix
                 {
                     ltrSubject.Text = v.SUBJECT;
                     ltrContent.Text = v.DESCRIPTION;
-                    List<VW_MAGAZINEWRITER> vauthor = DALMagazineArticleAuthor.GetAuthorsByMagazineId(ID);
+                    List<VW_MAGAZINEWRITER> vauthor = DALMagazineArticleAuthor.GetWritersByMagazineArticleId(ID);
                     foreach (var item in vauthor)
                     {
                         // Each author is wrapped in single quotes and separated by spaces; the

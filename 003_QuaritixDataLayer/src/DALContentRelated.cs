@@ -10,7 +10,7 @@ namespace Quaritix.DataLayer
         /// Keeps related entries whose main category's parent route contains at least one category
         /// other than 34770.
         /// </summary>
-        public static List<CON_CONTENTRELATED> GetRelatedContentByCategorID(int ContentID)
+        public static List<CON_CONTENTRELATED> GetRelatedContentByContentID(int ContentID)
         {
             List<CON_CONTENTRELATED> result = new List<CON_CONTENTRELATED>();
 
@@ -36,7 +36,7 @@ namespace Quaritix.DataLayer
         /// Mirror of the method above: keeps only related entries whose parent route includes
         /// category 34770.
         /// </summary>
-        public static List<CON_CONTENTRELATED> GetRelatedContentByCategorSpecID(int ContentID)
+        public static List<CON_CONTENTRELATED> GetSpecRelatedContentByContentID(int ContentID)
         {
             List<CON_CONTENTRELATED> result = new List<CON_CONTENTRELATED>();
 

@@ -14,7 +14,7 @@ namespace Quaritix.DataLayer
         /// order they were linked. Built from VW_AUTHOR (one row per author) as new, untracked
         /// VW_MAGAZINEWRITER objects.
         /// </summary>
-        public static List<VW_MAGAZINEWRITER> GetAuthorsByMagazineId(int magazineArticleId)
+        public static List<VW_MAGAZINEWRITER> GetWritersByMagazineArticleId(int magazineArticleId)
         {
             return (from a in ctx.MAGAZINEARTICLEAUTHOR
                     from w in ctx.VW_AUTHOR
@@ -27,7 +27,7 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// How many times the author is linked to the article (0 when not linked).
         /// </summary>
-        public static int GetMagazineAuthors(int magazineArticleId, int magazineAuthorId)
+        public static int GetArticleAuthorLinkCount(int magazineArticleId, int magazineAuthorId)
         {
             return ctx.MAGAZINEARTICLEAUTHOR.Where(p => p.MAGAZINEARTICLEID == magazineArticleId && p.MAGAZINEAUTHORID == magazineAuthorId).Count();
         }

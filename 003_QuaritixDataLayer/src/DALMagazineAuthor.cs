@@ -82,7 +82,7 @@ namespace Quaritix.DataLayer
         /// </summary>
         public static List<VW_MAGAZINEWRITER> GetAuthorsByMagazineArticleID(int magazineArticleId)
         {
-            return DALMagazineArticleAuthor.GetAuthorsByMagazineId(magazineArticleId);
+            return DALMagazineArticleAuthor.GetWritersByMagazineArticleId(magazineArticleId);
         }
     }
 }

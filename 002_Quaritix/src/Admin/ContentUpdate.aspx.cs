@@ -381,7 +381,7 @@ namespace Quaritix.Admin
                 // RC is rebuilt from the database on each non-postback load of this tab and then
                 // kept in ViewState; adds and deletes change only ViewState until
                 // btnSaveContent_Click writes them.
-                foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByCategorID(CONTENTID))
+                foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByContentID(CONTENTID))
                 {
                     RelatedContent rc = new RelatedContent();
                     rc.CONTENTID = crelatedContent.RELATEDCONTENTID;
@@ -400,7 +400,7 @@ namespace Quaritix.Admin
 
                 // The second list reads through a different DAL query than the first, so the two
                 // lists hold separate sets of relations for the same CONTENTID.
-                foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByCategorSpecID(CONTENTID))
+                foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetSpecRelatedContentByContentID(CONTENTID))
                 {
                     RelatedContent rc = new RelatedContent();
                     rc.CONTENTID = crelatedContent.RELATEDCONTENTID;
@@ -676,7 +676,7 @@ namespace Quaritix.Admin
         {
             // Save is delete-all then reinsert: every stored relation from this query is removed,
             // then RC2 is written back, so RC2 becomes the whole stored set.
-            foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByCategorSpecID(CONTENTID))
+            foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetSpecRelatedContentByContentID(CONTENTID))
             {
                 DALContentRelated.Delete(crelatedContent.CONTENTID, crelatedContent.RELATEDCONTENTID);
             }
@@ -697,7 +697,7 @@ namespace Quaritix.Admin
         {
             // Same replace-all save for RC; relations removed in the UI disappear only at this
             // point.
-            foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByCategorID(CONTENTID))
+            foreach (CON_CONTENTRELATED crelatedContent in DALContentRelated.GetRelatedContentByContentID(CONTENTID))
             {
                 DALContentRelated.Delete(crelatedContent.CONTENTID, crelatedContent.RELATEDCONTENTID);
             }

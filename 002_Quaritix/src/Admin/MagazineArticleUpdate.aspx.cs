@@ -191,7 +191,7 @@ namespace Quaritix.Admin
                         }
 
                         VW_MAGAZINEWRITER w;
-                        foreach (VW_MAGAZINEWRITER o in DALMagazineArticleAuthor.GetAuthorsByMagazineId(MAGAZINEARTICLEID))
+                        foreach (VW_MAGAZINEWRITER o in DALMagazineArticleAuthor.GetWritersByMagazineArticleId(MAGAZINEARTICLEID))
                         {
                             w = new VW_MAGAZINEWRITER();
                             w.ID = o.ID;
@@ -468,7 +468,7 @@ namespace Quaritix.Admin
                         {
                                 // Writers already linked to this article are skipped, so a writer
                                 // that appears twice in WR is stored once.
-                                if (DALMagazineArticleAuthor.GetMagazineAuthors(MAGAZINEARTICLEID, writer.ID) <= 0)
+                                if (DALMagazineArticleAuthor.GetArticleAuthorLinkCount(MAGAZINEARTICLEID, writer.ID) <= 0)
                                 {
                                     DALMagazineArticleAuthor.Update(new MAGAZINEARTICLEAUTHOR()
                                     {

@@ -135,7 +135,7 @@ namespace Quaritix.UserControl
                 CONTENT c = DALContent.GET(CONTENTID);
                 if (c != null)
                 {
-                    foreach (CON_CONTENTRELATED item in DALContentRelated.GetRelatedContentByCategorID(CONTENTID))
+                    foreach (CON_CONTENTRELATED item in DALContentRelated.GetRelatedContentByContentID(CONTENTID))
                     {
                         RelatedContent r = new RelatedContent();
                         r.CONTENTID = item.RELATEDCONTENTID;

@@ -75,7 +75,7 @@ namespace Quaritix.UserControl
                 if (ct != null)
                 {
                     RelatedContent rc;
-                    foreach (CON_CONTENTRELATED cr in DALContentRelated.GetRelatedContentByCategorSpecID(CONTENTID))
+                    foreach (CON_CONTENTRELATED cr in DALContentRelated.GetSpecRelatedContentByContentID(CONTENTID))
                     {
                         rc = new RelatedContent();
                         rc.CONTENTID = cr.RELATEDCONTENTID;
