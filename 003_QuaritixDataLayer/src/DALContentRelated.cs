@@ -14,14 +14,13 @@ namespace Quaritix.DataLayer
         {
             List<CON_CONTENTRELATED> result = new List<CON_CONTENTRELATED>();
 
-            // Despite the variable name these are related content ids, not category ids; one route
-            // lookup runs per id.
-            List<int> categoryList = ctx.CON_CONTENTRELATED.Where(x => x.CONTENTID == ContentID).Select(x => x.RELATEDCONTENTID).ToList();
+            // One route lookup runs per related content id.
+            List<int> relatedContentIds = ctx.CON_CONTENTRELATED.Where(x => x.CONTENTID == ContentID).Select(x => x.RELATEDCONTENTID).ToList();
 
-            foreach (var item in categoryList)
+            foreach (var item in relatedContentIds)
             {
-                int temp = 34770;
-                List<PRC_GetCategoryRoutes_Result> list = ctx.PRC_GetCategoryRoutes(DALCategory.GetMainCategoryIDByContentID(item).ParentId).Where(x => x.ID != temp).ToList();
+                int danistayRootId = 34770;
+                List<PRC_GetCategoryRoutes_Result> list = ctx.PRC_GetCategoryRoutes(DALCategory.GetMainCategoryIDByContentID(item).ParentId).Where(x => x.ID != danistayRootId).ToList();
 
                 if (list.Count > 0)
                 {
@@ -40,12 +39,12 @@ namespace Quaritix.DataLayer
         {
             List<CON_CONTENTRELATED> result = new List<CON_CONTENTRELATED>();
 
-            List<int> categoryList = ctx.CON_CONTENTRELATED.Where(x => x.CONTENTID == ContentID).Select(x => x.RELATEDCONTENTID).ToList();
+            List<int> relatedContentIds = ctx.CON_CONTENTRELATED.Where(x => x.CONTENTID == ContentID).Select(x => x.RELATEDCONTENTID).ToList();
 
-            foreach (var item in categoryList)
+            foreach (var item in relatedContentIds)
             {
-                int temp = 34770;
-                List<PRC_GetCategoryRoutes_Result> list = ctx.PRC_GetCategoryRoutes(DALCategory.GetMainCategoryIDByContentID(item).ParentId).Where(x => x.ID == temp).ToList();
+                int danistayRootId = 34770;
+                List<PRC_GetCategoryRoutes_Result> list = ctx.PRC_GetCategoryRoutes(DALCategory.GetMainCategoryIDByContentID(item).ParentId).Where(x => x.ID == danistayRootId).ToList();
 
                 if (list.Count > 0)
                 {
