@@ -210,12 +210,12 @@ namespace POSEntegration
            // returns. The branches below are tested in order, so an "Approved" appr wins before
            // procreturncode is ever looked at.
            var  returnResult = akOdeme.processorder();
-            var  authCode = akOdeme.appr;
+            var  approval = akOdeme.appr;
             var returnCode = akOdeme.procreturncode;
 
             // Only this branch sets isPaymentAccepted to true and copies transid. Every other
             // outcome leaves transId at its default.
-            if (returnResult == "1" && authCode == "Approved")
+            if (returnResult == "1" && approval == "Approved")
             {
 
                 // When the bank sends an error message, it replaces the local text even on
@@ -233,7 +233,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = true;
                 ret.transId = akOdeme.transid;
             }
-            else if (returnResult == "1" && authCode == "Declined")
+            else if (returnResult == "1" && approval == "Declined")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -248,7 +248,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = false;
 
             }
-            else if (returnResult == "1" && authCode == "Error")
+            else if (returnResult == "1" && approval == "Error")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -452,10 +452,10 @@ namespace POSEntegration
             // The reply is mapped exactly as in the sale: only "1" with "Approved" is accepted,
             // and only that branch sets transId.
             var returnResult = akOdeme.processorder();
-            var akAuthCode = akOdeme.appr;
+            var approval = akOdeme.appr;
             var returnCode = akOdeme.procreturncode;
 
-            if (returnResult == "1" && akAuthCode == "Approved")
+            if (returnResult == "1" && approval == "Approved")
             {
 
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
@@ -471,7 +471,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = true;
                 ret.transId = akOdeme.transid;
             }
-            else if (returnResult == "1" && akAuthCode == "Declined")
+            else if (returnResult == "1" && approval == "Declined")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -486,7 +486,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = false;
 
             }
-            else if (returnResult == "1" && akAuthCode == "Error")
+            else if (returnResult == "1" && approval == "Error")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -741,10 +741,10 @@ namespace POSEntegration
             // On the pre-auth path, the approval flag from earlier card checks is overwritten by
             // the branch taken below.
             var returnResult = akOdeme.processorder();
-            var authCode = akOdeme.appr;
+            var approval = akOdeme.appr;
             var returnCode = akOdeme.procreturncode;
 
-            if (returnResult == "1" && authCode == "Approved")
+            if (returnResult == "1" && approval == "Approved")
             {
 
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
@@ -765,7 +765,7 @@ namespace POSEntegration
 
 
             }
-            else if (returnResult == "1" && authCode == "Declined")
+            else if (returnResult == "1" && approval == "Declined")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -780,7 +780,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = false;
 
             }
-            else if (returnResult == "1" && authCode == "Error")
+            else if (returnResult == "1" && approval == "Error")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -882,10 +882,10 @@ namespace POSEntegration
             // The reply is mapped exactly as in the other methods: only "1" with "Approved" sets
             // isPaymentAccepted and transId.
             var returnResult = akOdeme.processorder();
-            var akAuthCode = akOdeme.appr;
+            var approval = akOdeme.appr;
             var returnCode = akOdeme.procreturncode;
 
-            if (returnResult == "1" && akAuthCode == "Approved")
+            if (returnResult == "1" && approval == "Approved")
             {
 
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
@@ -901,7 +901,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = true;
                 ret.transId = akOdeme.transid;
             }
-            else if (returnResult == "1" && akAuthCode == "Declined")
+            else if (returnResult == "1" && approval == "Declined")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {
@@ -916,7 +916,7 @@ namespace POSEntegration
                 ret.isPaymentAccepted = false;
 
             }
-            else if (returnResult == "1" && akAuthCode == "Error")
+            else if (returnResult == "1" && approval == "Error")
             {
                 if (!string.IsNullOrEmpty(akOdeme.errmsg))
                 {

@@ -153,11 +153,10 @@ namespace POSEntegration
             string responseFromServer = reader.ReadToEnd();
             webresponse.Close();
 
-            string result = responseFromServer;
 
             XmlDocument xmlResult = new XmlDocument();
             // Any response that is not XML makes LoadXml throw.
-            xmlResult.LoadXml(result);
+            xmlResult.LoadXml(responseFromServer);
 
             // HostResponse must exist or reading xe.Attributes throws.
             XmlElement xe = xmlResult.SelectSingleNode("//ePaymentMsg/Operation/OpData/ActionInfo/HostResponse") as XmlElement;

@@ -36,9 +36,9 @@ namespace POSEntegration
             string mode = "PROD";
             string version = "v0.01";
             string terminalid_ = "";
-            // A missing GarantiTerminal setting gives null here, and ToString then throws outside
+            // A missing GarantiTerminal setting gives null here, and reading its Length then throws outside
             // the try block.
-            int terminalIDLen = terminalID.ToString().Length;
+            int terminalIDLen = terminalID.Length;
             // Left-pads the terminal ID with zeros to nine characters for the inner hash only. For
             // example, "1234567" becomes "001234567". IDs of nine or more characters are used
             // unchanged.
@@ -138,13 +138,12 @@ namespace POSEntegration
                 response.Close();
 
                 Console.WriteLine(responseFromServer);
-                string sResult = responseFromServer;
 
                 XmlDocument rDoc = new XmlDocument();
                 // With no resolver, the parser does not fetch external DTDs or entities referenced
                 // by the response.
                 rDoc.XmlResolver = null;
-                rDoc.LoadXml(sResult);
+                rDoc.LoadXml(responseFromServer);
 
                 // If any of the three elements is missing, the lookup returns null and the
                 // InnerText access throws. The catch then reports the exception text instead of a
@@ -314,11 +313,10 @@ namespace POSEntegration
                 response.Close();
 
                 Console.WriteLine(responseFromServer);
-                string sResult = responseFromServer;
 
                 XmlDocument rDoc = new XmlDocument();
                 rDoc.XmlResolver = null;
-                rDoc.LoadXml(sResult);
+                rDoc.LoadXml(responseFromServer);
 
                 XmlElement sReasonCode = rDoc.SelectSingleNode("//GVPSResponse/Transaction/Response/ReasonCode") as XmlElement;
                 returnResultList.Add(sReasonCode.InnerText);
@@ -374,7 +372,7 @@ namespace POSEntegration
                     // For unlisted codes, the bank's own ErrorMsg text is kept instead of a
                     // generic message.
                     result.isPaymentAccepted = false;
-                    result.returnMessage = sErrorMsg.InnerText.ToString();
+                    result.returnMessage = sErrorMsg.InnerText;
                     returnResultList.Add(result.returnMessage);
                 }
             }
@@ -410,7 +408,7 @@ namespace POSEntegration
             string mode = "PROD";
             string version = "v0.01";
             string terminalid_ = "";
-            int terminalIDLen = terminalID.ToString().Length;
+            int terminalIDLen = terminalID.Length;
             while (terminalIDLen < 9)
             {
                 terminalid_ += "0";
@@ -493,11 +491,10 @@ namespace POSEntegration
                 response.Close();
 
                 Console.WriteLine(responseFromServer);
-                string sResult = responseFromServer;
 
                 XmlDocument rDoc = new XmlDocument();
                 rDoc.XmlResolver = null;
-                rDoc.LoadXml(sResult);
+                rDoc.LoadXml(responseFromServer);
 
                 XmlElement sReasonCode = rDoc.SelectSingleNode("//GVPSResponse/Transaction/Response/ReasonCode") as XmlElement;
                 returnResultList.Add(sReasonCode.InnerText);
@@ -582,7 +579,7 @@ namespace POSEntegration
             string user = System.Configuration.ConfigurationManager.AppSettings["GarantiUserID"];
             string merchantID = System.Configuration.ConfigurationManager.AppSettings["GarantiMerchantID"];
             string terminalid_ = "";
-            int terminalIDLen = terminalID.ToString().Length;
+            int terminalIDLen = terminalID.Length;
             while (terminalIDLen < 9)
             {
                 terminalid_ += "0";
@@ -626,11 +623,10 @@ namespace POSEntegration
                 response.Close();
 
                 Console.WriteLine(responseFromServer);
-                string sResult = responseFromServer;
 
                 XmlDocument rDoc = new XmlDocument();
                 rDoc.XmlResolver = null;
-                rDoc.LoadXml(sResult);
+                rDoc.LoadXml(responseFromServer);
 
                 XmlElement sReasonCode = rDoc.SelectSingleNode("//GVPSResponse/Transaction/Response/ReasonCode") as XmlElement;
                 returnResultList.Add(sReasonCode.InnerText);
@@ -700,12 +696,11 @@ namespace POSEntegration
         public string GetSHA1(string SHA1Data)
         {
             SHA1 sha = new SHA1CryptoServiceProvider();
-            string HashedPassword = SHA1Data;
             // Characters outside ISO-8859-9 are replaced during encoding, so distinct inputs can
             // hash alike.
-            byte[] HashedDataBytes = Encoding.GetEncoding("ISO-8859-9").GetBytes(HashedPassword);
-            byte[] HashedPasswordBytes = sha.ComputeHash(HashedDataBytes);
-            return GetHexaDecimal(HashedPasswordBytes);
+            byte[] dataBytes = Encoding.GetEncoding("ISO-8859-9").GetBytes(SHA1Data);
+            byte[] hashBytes = sha.ComputeHash(dataBytes);
+            return GetHexaDecimal(hashBytes);
         }
 
         public string GetHexaDecimal(byte[] bytes)

@@ -78,13 +78,13 @@ namespace POSEntegration
         private static BankResult ReadResult(_PosnetDotNetModule.C_Posnet pos)
         {
             BankResult bankResult = new BankResult();
-            List<string> ResponseTT = new List<string>();
+            List<string> messages = new List<string>();
             // Only an approved code of exactly "1" counts as success. Any other value, including
             // null, is read as a decline.
             if (pos.GetApprovedCode() == "1")
             {
                 bankResult.returnMessage = "İşlem Başarılı";
-                ResponseTT.Add(bankResult.returnMessage);
+                messages.Add(bankResult.returnMessage);
                 bankResult.isPaymentAccepted = true;
                 // On success the auth code and host log key are stored. PosCancelPayment and
                 // PosPostAuthPayment need both of them later.
@@ -94,15 +94,15 @@ namespace POSEntegration
             else
             {
                 bankResult.returnMessage = pos.GetResponseText();
-                ResponseTT.Add(bankResult.returnMessage);
+                messages.Add(bankResult.returnMessage);
                 bankResult.isPaymentAccepted = false;
             }
             // The message is doubled with a "#--" separator, e.g. "İşlem Başarılı#--İşlem
             // Başarılı". Callers that split on "#" depend on this shape.
             bankResult.returnMessage = bankResult.returnMessage + "#";
-            foreach (string TT in ResponseTT)
+            foreach (string message in messages)
             {
-                bankResult.returnMessage = bankResult.returnMessage + "--" + TT;
+                bankResult.returnMessage = bankResult.returnMessage + "--" + message;
             }
             return bankResult;
         }
