@@ -55,15 +55,15 @@ ctx.VW_ARTICLE.Where(p => p.ID == ID).FirstOrDefault();
         /// <returns></returns>
         public static void Update(ARTICLE item)
         {
-            ARTICLE articles = Get(item.ID);
+            ARTICLE existing = Get(item.ID);
 
             // A null result means no row has this ID yet, so the item is inserted instead of
             // updated.
-            if (articles != null)
+            if (existing != null)
             {
                 // Copies the scalar values of the detached item onto the tracked entity found by
                 // Get, so only changed columns are written.
-                ctx.ApplyCurrentValues(articles.EntityKey.EntitySetName, item);
+                ctx.ApplyCurrentValues(existing.EntityKey.EntitySetName, item);
                 ctx.SaveChanges();
             }
             else

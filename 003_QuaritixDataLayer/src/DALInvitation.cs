@@ -100,7 +100,7 @@ public class DALInvitation:DALBase
                              FROM VW_INVITATIONS
                             WHERE INVITEDMEMBERID = @MEMBERID
 	                              AND STATUS = @STATUS";
-            DataSet ds = SQL.RunDataSet(sql,new SqlParameter("@MEMBERID",memberID),new SqlParameter("@STATUS",1));
+            DataSet ds = SQL.RunDataSet(sql,new SqlParameter("@MEMBERID",memberID),new SqlParameter("@STATUS",(int)InvitationStatus.Invited));
             // An empty result or a missing table yields an empty list, never null.
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
@@ -130,18 +130,18 @@ public class DALInvitation:DALBase
             cmd.CommandText = "SELECT TOP 1000 [ID],[MEMBERID],[INVITEDMEMBERID],[REQUESTCOUNT],[STATUS]  FROM [CNV_INVITATION]   WHERE ID=@ID";
             cmd.Parameters.AddWithValue("@ID", ID);
             if (connection.State == ConnectionState.Closed) connection.Open();
-            SqlDataReader sqldatasource = cmd.ExecuteReader();
+            SqlDataReader reader = cmd.ExecuteReader();
             // ID is unique in practice, so the loop runs at most once; with several rows the last
             // one read would win.
-            while (sqldatasource.Read())
+            while (reader.Read())
             {
                 result = new INVITATION
                 {
-                    ID = Guid.Parse(sqldatasource[0].ToString()),
-                    MEMBERID=sqldatasource.GetInt32(1),
-                   INVITEDMEMBERID=sqldatasource.GetInt32(2),
-                   REQUESTCOUNT=sqldatasource.GetInt32(3),
-                   STATUS=sqldatasource.GetInt32(4),
+                    ID = Guid.Parse(reader[0].ToString()),
+                    MEMBERID=reader.GetInt32(1),
+                   INVITEDMEMBERID=reader.GetInt32(2),
+                   REQUESTCOUNT=reader.GetInt32(3),
+                   STATUS=reader.GetInt32(4),
                 };
             }
             if (connection.State == ConnectionState.Open) connection.Close();

@@ -19,12 +19,12 @@ namespace Quaritix.DataLayer
         }
         public static int Update(MAIL item)
         {
-            MAIL user;
-            user = (from p in ctx.MAIL
+            MAIL existing;
+            existing = (from p in ctx.MAIL
                     where p.ID == item.ID
                     select p).FirstOrDefault();
             // The item's values are copied onto the tracked row before saving.
-            if (user != null)
+            if (existing != null)
             {
                 ctx.MAIL.ApplyCurrentValues(item);
                 ctx.SaveChanges();
@@ -40,12 +40,12 @@ namespace Quaritix.DataLayer
         }
         public static void Delete(int ID)
         {
-            MAIL user;
-            user = (from p in ctx.MAIL
+            MAIL existing;
+            existing = (from p in ctx.MAIL
                     where p.ID == ID
                     select p).FirstOrDefault();
             // When no row has the ID, DeleteObject receives null and throws.
-            ctx.MAIL.DeleteObject(user);
+            ctx.MAIL.DeleteObject(existing);
             ctx.SaveChanges();
         }
 

@@ -39,11 +39,11 @@ namespace Quaritix.DataLayer
         /// <summary>
         /// Aktif üyeliği getirir
         /// </summary>
-        /// <param name="p">Aktif id</param>
+        /// <param name="ID">Aktif id</param>
         /// <returns></returns>
-        public static SYS_MEMBERMAGAZINE Get(int p)
+        public static SYS_MEMBERMAGAZINE Get(int ID)
         {
-            return ctx.SYS_MEMBERMAGAZINE.Where(x => x.ID == p).FirstOrDefault();
+            return ctx.SYS_MEMBERMAGAZINE.Where(x => x.ID == ID).FirstOrDefault();
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Quaritix.DataLayer
         /// Reads a member's memberships with plain SQL, newest start date first, optionally leaving
         /// out the membership whose ID is given.
         /// </summary>
-        public static List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct(int MemberID, int? MAGAZİNEMEMBERSHIPID = null)
+        public static List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct(int MemberID, int? MAGAZINEMEMBERSHIPID = null)
         {
             List<SYS_MEMBERMAGAZINE> list = new List<SYS_MEMBERMAGAZINE>();
             DataSet dsMag = new DataSet();
@@ -136,10 +136,10 @@ namespace Quaritix.DataLayer
             ";
             // The exclusion clause is appended only when an ID is given, so the parameter is added
             // only then too.
-            if (MAGAZİNEMEMBERSHIPID.HasValue)
+            if (MAGAZINEMEMBERSHIPID.HasValue)
             {
                 strSelectMag = strSelectMag + " and ID<>@MAGAZİNEMEMBERSHIPID ";
-                cmdMag.Parameters.AddWithValue("@MAGAZİNEMEMBERSHIPID", MAGAZİNEMEMBERSHIPID);
+                cmdMag.Parameters.AddWithValue("@MAGAZİNEMEMBERSHIPID", MAGAZINEMEMBERSHIPID);
 
             }
             // Ordering must come after any WHERE addition, so it is appended last.

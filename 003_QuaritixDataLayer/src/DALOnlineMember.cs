@@ -145,7 +145,7 @@ namespace Quaritix.DataLayer
         /// tüm online memberları getirir
         /// </summary>
         /// <returns>aktif onlineMember</returns>
-        public static List<VW_ONLINEMEMBERS> GetAllByAdo(int memberIDs)
+        public static List<VW_ONLINEMEMBERS> GetAllByAdo(int currentMemberId)
         {
             List<VW_ONLINEMEMBERS> list = new List<VW_ONLINEMEMBERS>();
             DataSet ds = new DataSet();
@@ -154,7 +154,7 @@ namespace Quaritix.DataLayer
             string strSelect = string.Empty;
             // ID!=@ID leaves the calling member out of the result.
             strSelect = @"SELECT  * from  VW_ONLINEMEMBERS where ONLINEMEMBERACTIVE=1 and ID!=@ID order by LASTLOGINDATE desc";
-            cmd.Parameters.AddWithValue("@ID", memberIDs);
+            cmd.Parameters.AddWithValue("@ID", currentMemberId);
             cmd.CommandText = strSelect;
             cmd.Connection = MyConnection;
 
