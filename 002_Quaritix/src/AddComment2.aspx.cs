@@ -38,11 +38,11 @@ namespace Quaritix
             }
 
             // int.Parse throws on a non-numeric id; only a missing or empty value is caught above.
-            int contendID = int.Parse(this.Request.QueryString["contentID"].ToString());
+            int contentId = int.Parse(this.Request.QueryString["contentID"].ToString());
 
 
             // For unknown content, the popup closes and nothing is stored.
-            if (DALContent.GET(contendID) == null)
+            if (DALContent.GET(contentId) == null)
             {
                 ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "PopupClosed", "PopupClosed()", true);
                 return;
@@ -56,7 +56,7 @@ namespace Quaritix
                 DESCRIPTION = this.txtComment.Text,
                 ISAPPROVED = null,
                 MEMBERID = this.MEMBER.ID,
-                CONTENTID = contendID,
+                CONTENTID = contentId,
                 ID = Guid.NewGuid()
             };
 

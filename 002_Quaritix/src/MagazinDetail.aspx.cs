@@ -16,7 +16,7 @@ namespace Quaritix
         {
             if (!Page.IsPostBack)
             {
-                Initalize();
+                Initialize();
             }
 
         }
@@ -36,7 +36,7 @@ namespace Quaritix
                 ViewState["MagazineID"] = value;
             }
         }
-        private void Initalize()
+        private void Initialize()
         {
             if (!string.IsNullOrEmpty(Request.QueryString["magazinid"]))
             {
@@ -48,11 +48,11 @@ namespace Quaritix
                 ltrTitle.Text = magazine.YEAR + "-" + Functions.ShowMonthName(magazine.MONTH) + " " + magazine.NUMBER;
             }
 
-            Fillist();
+            FillList();
 
         }
 
-        private void Fillist()
+        private void FillList()
         {
             ltrMenu.Text = string.Empty;
             StringBuilder sb = new StringBuilder();

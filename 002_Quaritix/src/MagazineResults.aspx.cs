@@ -91,22 +91,22 @@ namespace Quaritix
 
         private void FillList()
         {
-            string txtConstant = Request.QueryString["a"];
+            string searchText = Request.QueryString["a"];
             string Aranan = Request.QueryString["aranan"];
             string AranacakIfade = Request.QueryString["arananOperator"];
-            lblAranan.Text = HttpUtility.HtmlEncode(txtConstant);
-            // An issue id in "v" takes precedence over the caption search selected by Session
+            lblAranan.Text = HttpUtility.HtmlEncode(searchText);
+            // An author id in "v" takes precedence over the caption search selected by Session
             // "kategoriMgz" == 2. The full-text search is the fallback. Writer results keep the
             // stored procedure's order, while the other two are sorted newest year and month
             // first.
             if (Request.QueryString["v"] != null)
             {
-                int IssueId = int.Parse(Request.QueryString["v"]);
+                int authorId = int.Parse(Request.QueryString["v"]);
                 lblAranan.Text = HttpUtility.HtmlEncode(Aranan);
                 List<SP_SEARCH_MAGAZINEWRITER_Result> SP_Search_MagazineWriter_List;
                 try
                 {
-                    SP_Search_MagazineWriter_List = bent.SP_SEARCH_MAGAZINEWRITER(IssueId).ToList();
+                    SP_Search_MagazineWriter_List = bent.SP_SEARCH_MAGAZINEWRITER(authorId).ToList();
                 }
                 catch
                 {
@@ -146,7 +146,7 @@ namespace Quaritix
                 List<SP_MAGAZINE_SEARCH_CAPTION_Result> SP_Search_List;
                 try
                 {
-                    SP_Search_List = bent.SP_MAGAZINE_SEARCH_CAPTION(txtConstant).OrderByDescending(x => x.YEAR).ThenByDescending(x => x.MONTH).ToList();
+                    SP_Search_List = bent.SP_MAGAZINE_SEARCH_CAPTION(searchText).OrderByDescending(x => x.YEAR).ThenByDescending(x => x.MONTH).ToList();
                 }
                 catch
                 {
@@ -182,7 +182,7 @@ namespace Quaritix
                 {
                     // A null "a" value throws here and the catch turns it into the no-result row.
                     // Splitting on single spaces means two spaces in a row yield an empty word.
-                    List<String> colSearchCount = txtConstant.Split(' ').ToList();
+                    List<String> colSearchCount = searchText.Split(' ').ToList();
                     string txtquery = "";
                     int count = 0;
                     // Operator "1" searches the whole text as one quoted phrase with wildcards.
@@ -209,7 +209,7 @@ namespace Quaritix
                         }
                     }
                     else
-                        txtquery = string.Format(@"""*{0}*""", txtConstant);
+                        txtquery = string.Format(@"""*{0}*""", searchText);
 
                     MagazineSearchList = bent.SP_MagazineSearch_Result(txtquery).OrderByDescending(x => x.YEAR).ThenByDescending(x => x.MONTH).ToList();
                 }

@@ -21,9 +21,9 @@ namespace Quaritix
         {
             if (!Page.IsPostBack && !string.IsNullOrEmpty(Request.QueryString["MemberId"]) && !string.IsNullOrEmpty(Request.QueryString["RefMessageId"]))
             {
-                var mesage = DALMemberMessage.Get(Guid.Parse(Request.QueryString["RefMessageId"]));
-                if (mesage.MEMBERTO == MEMBER.ID || mesage.MEMBERFROM == MEMBER.ID)
-                    this.txtSubject.Text = "RE: " + mesage.SUBJECT;
+                var refMessage = DALMemberMessage.Get(Guid.Parse(Request.QueryString["RefMessageId"]));
+                if (refMessage.MEMBERTO == MEMBER.ID || refMessage.MEMBERFROM == MEMBER.ID)
+                    this.txtSubject.Text = "RE: " + refMessage.SUBJECT;
             }
         }
 

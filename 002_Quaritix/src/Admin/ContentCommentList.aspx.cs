@@ -54,22 +54,22 @@ namespace Quaritix.Admin
         {
             if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
             {
-                HiddenField hdnArticleID = (HiddenField)e.Item.FindControl("hdnArticleIsApproved");
-                ImageButton btnAv = (ImageButton)e.Item.FindControl("btnApprove");
-                ImageButton btnDvv = (ImageButton)e.Item.FindControl("btnDelete");
+                HiddenField hdnIsApproved = (HiddenField)e.Item.FindControl("hdnArticleIsApproved");
+                ImageButton btnApprove = (ImageButton)e.Item.FindControl("btnApprove");
+                ImageButton btnDelete = (ImageButton)e.Item.FindControl("btnDelete");
 
-                if (hdnArticleID != null && btnAv != null && btnDvv != null)
+                if (hdnIsApproved != null && btnApprove != null && btnDelete != null)
                 {
-                    if (!string.IsNullOrEmpty(hdnArticleID.Value))
+                    if (!string.IsNullOrEmpty(hdnIsApproved.Value))
                     {
                         // An approved comment offers only withdraw and an unapproved one only
                         // approve; an empty value shows approve and leaves withdraw as it is in
                         // the markup.
-                        btnAv.Visible = !Convert.ToBoolean(hdnArticleID.Value);
-                        btnDvv.Visible = Convert.ToBoolean(hdnArticleID.Value);
+                        btnApprove.Visible = !Convert.ToBoolean(hdnIsApproved.Value);
+                        btnDelete.Visible = Convert.ToBoolean(hdnIsApproved.Value);
                     }
                     else {
-                        btnAv.Visible = true;
+                        btnApprove.Visible = true;
                     }
                         
 

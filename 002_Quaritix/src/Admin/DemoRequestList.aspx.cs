@@ -178,7 +178,7 @@ namespace Quaritix.Admin
                     if (demoRequestId > 0)
                     {
                         // Both branches give PASSWORGIVEN's value.
-                        chcPassGiven.Checked = demoRequest.PASSWORGIVEN ? (bool)demoRequest.PASSWORGIVEN : false;
+                        chcPassGiven.Checked = demoRequest.PASSWORGIVEN;
                     }
                 }
             }
@@ -387,57 +387,57 @@ namespace Quaritix.Admin
         {
             RenderExcel1 excel = new RenderExcel1();
 
-            StringBuilder ssfsfsdf = new StringBuilder();
-            ssfsfsdf.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
-            ssfsfsdf.Append("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
-            ssfsfsdf.Append("<head>");
-            ssfsfsdf.Append("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-9\" />");
-            ssfsfsdf.Append("</head><body>");
-            ssfsfsdf.Append("<table border=\"0\" cellpadding=\"0\" cellspacing=\"0\" class=\"Grid\">");
-            ssfsfsdf.Append("<tr>");
-            ssfsfsdf.Append("<th>Ad</th>");
-            ssfsfsdf.Append("<th>Soyad</th>");
-            ssfsfsdf.Append("<th>EMail</th>");
-            ssfsfsdf.Append("<th>Tel No.</th>");
-            ssfsfsdf.Append("<th>Talep Tarihi</th>");
-            ssfsfsdf.Append("<th>Şehir</th>");
-            ssfsfsdf.Append("<th>Şifre Verildi Mi?</th>");
-            ssfsfsdf.Append("</tr>");
+            StringBuilder html = new StringBuilder();
+            html.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
+            html.Append("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
+            html.Append("<head>");
+            html.Append("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-9\" />");
+            html.Append("</head><body>");
+            html.Append("<table border=\"0\" cellpadding=\"0\" cellspacing=\"0\" class=\"Grid\">");
+            html.Append("<tr>");
+            html.Append("<th>Ad</th>");
+            html.Append("<th>Soyad</th>");
+            html.Append("<th>EMail</th>");
+            html.Append("<th>Tel No.</th>");
+            html.Append("<th>Talep Tarihi</th>");
+            html.Append("<th>Şehir</th>");
+            html.Append("<th>Şifre Verildi Mi?</th>");
+            html.Append("</tr>");
 
-            foreach (var caning in excelSource)
+            foreach (var demoRequest in excelSource)
             {
-                ssfsfsdf.Append("<tr>");
+                html.Append("<tr>");
                 // Values are put into the HTML as they are, with no encoding, so a '<' or '&' in a
                 // name changes the table markup.
-                ssfsfsdf.Append("<td>" + caning.NAME + "</td>");
-                ssfsfsdf.Append("<td>" + caning.SURNAME + "</td>");
-                ssfsfsdf.Append("<td>" + caning.EMAIL + "</td>");
-                ssfsfsdf.Append("<td>" + caning.PHONENUMBER + "</td>");
-                ssfsfsdf.Append("<td>" + caning.REQUESTDATE + "</td>");
-                ssfsfsdf.Append("<td>" + caning.CITYNAME + "</td>");
-                ssfsfsdf.Append("<td>" + (caning.PASSWORGIVEN ? "Verildi" : "Verilmedi") + "</td>");
-                ssfsfsdf.Append("</tr>");
+                html.Append("<td>" + demoRequest.NAME + "</td>");
+                html.Append("<td>" + demoRequest.SURNAME + "</td>");
+                html.Append("<td>" + demoRequest.EMAIL + "</td>");
+                html.Append("<td>" + demoRequest.PHONENUMBER + "</td>");
+                html.Append("<td>" + demoRequest.REQUESTDATE + "</td>");
+                html.Append("<td>" + demoRequest.CITYNAME + "</td>");
+                html.Append("<td>" + (demoRequest.PASSWORGIVEN ? "Verildi" : "Verilmedi") + "</td>");
+                html.Append("</tr>");
             }
-            ssfsfsdf.Append("</table>");
-            ssfsfsdf.Append("</body></html>");
+            html.Append("</table>");
+            html.Append("</body></html>");
 
-            SaveExcell(ssfsfsdf.ToString(), "Demo Listesi");
+            SaveExcell(html.ToString(), "Demo Listesi");
         }
 
         /// <summary>
         /// Writes to the current response without clearing or ending it, so the page's own output
         /// is added after the file content unless the caller stops the response.
         /// </summary>
-        public void SaveExcell(string ding, string fileName)
+        public void SaveExcell(string content, string fileName)
         {
-            string fileName2 = fileName + ".xls";
+            string fileNameWithExtension = fileName + ".xls";
             string contentType = "application/vnd.ms-excel;charset=ISO-8859-9";
             HttpContext.Current.Response.ContentType = contentType;
 
             // The file name goes into the header unquoted; a name with spaces such as "Demo
             // Listesi" may be cut off at the space by some browsers.
-            HttpContext.Current.Response.AddHeader("Content-Disposition", "attachment; filename=" + fileName2);
-            HttpContext.Current.Response.Write(ding);
+            HttpContext.Current.Response.AddHeader("Content-Disposition", "attachment; filename=" + fileNameWithExtension);
+            HttpContext.Current.Response.Write(content);
         }
 
         private void ExportExcel()
@@ -445,7 +445,7 @@ namespace Quaritix.Admin
             RenderExcel1 excel = new RenderExcel1();
 
             DataSet set = null;
-            string memberIdList = string.Empty;
+            string demoRequestId = string.Empty;
 
             // Asks for one record per repeater row by that row's ID. The first result becomes the
             // set, and from each later table only the first row is copied into table 0.
@@ -453,26 +453,24 @@ namespace Quaritix.Admin
             {
                 if (item.ItemType == ListItemType.Item || item.ItemType == ListItemType.AlternatingItem)
                 {
-                    HiddenField hdnIDIDIDID = (HiddenField)item.FindControl("hdnID");
-                    if (!string.IsNullOrEmpty(hdnIDIDIDID.Value))
+                    HiddenField hdnID = (HiddenField)item.FindControl("hdnID");
+                    if (!string.IsNullOrEmpty(hdnID.Value))
                     {
-                        memberIdList = hdnIDIDIDID.Value;
+                        demoRequestId = hdnID.Value;
                     }
                 }
-                // This runs for every item, header and footer included; for those memberIdList
+                // This runs for every item, header and footer included; for those demoRequestId
                 // keeps the previous row's ID or stays empty.
                 if (set == null)
-                    set = DALMemberDemoRequest.GetFilteredDemoListForExcel(memberIdList);
+                    set = DALMemberDemoRequest.GetFilteredDemoListForExcel(demoRequestId);
                 else
                 {
-                    foreach (DataTable table2s in DALMemberDemoRequest.GetFilteredDemoListForExcel(memberIdList).Tables)
+                    foreach (DataTable table in DALMemberDemoRequest.GetFilteredDemoListForExcel(demoRequestId).Tables)
                     {
-                        DataTable tablesss = table2s;
-                        if (tablesss.Rows.Count != 0)
+                        if (table.Rows.Count != 0)
                         {
-                            DataRow dungung = tablesss.NewRow();
-                            dungung = (DataRow)tablesss.Rows[0];
-                            set.Tables[0].ImportRow(dungung);
+                            DataRow firstRow = table.Rows[0];
+                            set.Tables[0].ImportRow(firstRow);
                         }
                     }
                 }

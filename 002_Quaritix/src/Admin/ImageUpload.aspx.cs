@@ -84,15 +84,15 @@ namespace Quaritix.Admin
                     System.Drawing.Image img = System.Drawing.Image.FromStream(inputstream);
 
                     decimal extrasmallwidth = Convert.ToDecimal(DALParameter.Get("ProductImageXSWidth").VALUE);
-                    decimal extrasmallheigth = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
+                    decimal extrasmallheight = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
                     decimal smallwidth = Convert.ToDecimal(DALParameter.Get("ProductImageSWidth").VALUE);
-                    decimal smallheigth = Convert.ToDecimal(DALParameter.Get("ProductImageSHeight").VALUE);
+                    decimal smallheight = Convert.ToDecimal(DALParameter.Get("ProductImageSHeight").VALUE);
                     decimal middlewidth = Convert.ToDecimal(DALParameter.Get("ProductImageMWidth").VALUE);
-                    decimal middleheigth = Convert.ToDecimal(DALParameter.Get("ProductImageMHeight").VALUE);
+                    decimal middleheight = Convert.ToDecimal(DALParameter.Get("ProductImageMHeight").VALUE);
                     decimal largewidth = Convert.ToDecimal(DALParameter.Get("ProductImageLWidth").VALUE);
-                    decimal largeheigth = Convert.ToDecimal(DALParameter.Get("ProductImageLHeight").VALUE);
+                    decimal largeheight = Convert.ToDecimal(DALParameter.Get("ProductImageLHeight").VALUE);
                     decimal extralargewidth = Convert.ToDecimal(DALParameter.Get("ProductImageXLWidth").VALUE);
-                    decimal extralargeheigth = Convert.ToDecimal(DALParameter.Get("ProductImageXLHeight").VALUE);
+                    decimal extralargeheight = Convert.ToDecimal(DALParameter.Get("ProductImageXLHeight").VALUE);
 
                     #endregion Parametre Değerlerini Al
 
@@ -111,11 +111,11 @@ namespace Quaritix.Admin
                     // Each ratio is the larger of width/limit and height/limit, so dividing both
                     // sides by it fits the image inside the box while keeping its aspect. Example:
                     // 1200x800 into 300x300 gives max(4, 2.67) = 4, so 300x200.
-                    decimal ratioXS = (Convert.ToDecimal(BaseSize.Width) / extrasmallwidth) > (Convert.ToDecimal(BaseSize.Height) / extrasmallheigth) ? Convert.ToDecimal(BaseSize.Width) / extrasmallwidth : (Convert.ToDecimal(BaseSize.Height) / extrasmallheigth);
-                    decimal ratioS = (Convert.ToDecimal(BaseSize.Width) / smallwidth) > (Convert.ToDecimal(BaseSize.Height) / smallheigth) ? Convert.ToDecimal(BaseSize.Width) / smallwidth : (Convert.ToDecimal(BaseSize.Height) / smallheigth);
-                    decimal ratioM = (Convert.ToDecimal(BaseSize.Width) / middlewidth) > (Convert.ToDecimal(BaseSize.Height) / middleheigth) ? Convert.ToDecimal(BaseSize.Width) / middlewidth : (Convert.ToDecimal(BaseSize.Height) / middleheigth);
-                    decimal ratioL = (Convert.ToDecimal(BaseSize.Width) / largewidth) > (Convert.ToDecimal(BaseSize.Height) / largeheigth) ? Convert.ToDecimal(BaseSize.Width) / largewidth : (Convert.ToDecimal(BaseSize.Height) / largeheigth);
-                    decimal ratioXL = (Convert.ToDecimal(BaseSize.Width) / extralargewidth) > (Convert.ToDecimal(BaseSize.Height) / extralargeheigth) ? Convert.ToDecimal(BaseSize.Width) / extralargewidth : (Convert.ToDecimal(BaseSize.Height) / extralargeheigth);
+                    decimal ratioXS = (Convert.ToDecimal(BaseSize.Width) / extrasmallwidth) > (Convert.ToDecimal(BaseSize.Height) / extrasmallheight) ? Convert.ToDecimal(BaseSize.Width) / extrasmallwidth : (Convert.ToDecimal(BaseSize.Height) / extrasmallheight);
+                    decimal ratioS = (Convert.ToDecimal(BaseSize.Width) / smallwidth) > (Convert.ToDecimal(BaseSize.Height) / smallheight) ? Convert.ToDecimal(BaseSize.Width) / smallwidth : (Convert.ToDecimal(BaseSize.Height) / smallheight);
+                    decimal ratioM = (Convert.ToDecimal(BaseSize.Width) / middlewidth) > (Convert.ToDecimal(BaseSize.Height) / middleheight) ? Convert.ToDecimal(BaseSize.Width) / middlewidth : (Convert.ToDecimal(BaseSize.Height) / middleheight);
+                    decimal ratioL = (Convert.ToDecimal(BaseSize.Width) / largewidth) > (Convert.ToDecimal(BaseSize.Height) / largeheight) ? Convert.ToDecimal(BaseSize.Width) / largewidth : (Convert.ToDecimal(BaseSize.Height) / largeheight);
+                    decimal ratioXL = (Convert.ToDecimal(BaseSize.Width) / extralargewidth) > (Convert.ToDecimal(BaseSize.Height) / extralargeheight) ? Convert.ToDecimal(BaseSize.Width) / extralargewidth : (Convert.ToDecimal(BaseSize.Height) / extralargeheight);
                     // Clamping to at least 1 means an image already smaller than the box is never
                     // enlarged; its size is kept as is.
                     ratioXS = ratioXS > 1 ? ratioXS : 1;
@@ -143,7 +143,7 @@ namespace Quaritix.Admin
                     int imageMediumMaxWidth = Convert.ToInt32(DALParameter.Get("ImageMediumMaxWidth").VALUE);
                     int imageMediumMaxHeight = Convert.ToInt32(DALParameter.Get("ImageMediumMaxHeight").VALUE);
                     int imageXSmallMaxWidth = Convert.ToInt32(DALParameter.Get("ImageXSmallMaxWidth").VALUE);
-                    int imageXSmallmMaxHeight = Convert.ToInt32(DALParameter.Get("ImageXSmallMaxHeight").VALUE);
+                    int imageXSmallMaxHeight = Convert.ToInt32(DALParameter.Get("ImageXSmallMaxHeight").VALUE);
                     double oranM, oranS, oranXS;
 
                     // The medium size gets a second cap from separate parameters; width is capped
@@ -168,8 +168,8 @@ namespace Quaritix.Admin
 
                     if (NewSizeXSCrop.Width > imageXSmallMaxWidth)
                         NewSizeXSCrop = new System.Drawing.Size(imageXSmallMaxWidth, Convert.ToInt32(imageXSmallMaxWidth / oranXS));
-                    if (NewSizeXSCrop.Height > imageXSmallmMaxHeight)
-                        NewSizeXSCrop = new System.Drawing.Size(Convert.ToInt32(imageXSmallmMaxHeight * oranXS), imageXSmallmMaxHeight);
+                    if (NewSizeXSCrop.Height > imageXSmallMaxHeight)
+                        NewSizeXSCrop = new System.Drawing.Size(Convert.ToInt32(imageXSmallMaxHeight * oranXS), imageXSmallMaxHeight);
 
                     Bitmap XSnewImage = new Bitmap(image, NewSizeXSCrop);
                     Bitmap SnewImage = new Bitmap(image, NewSizeSCrop);

@@ -205,17 +205,17 @@ namespace Quaritix.Admin
             if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
             {
                 HiddenField hdn = (HiddenField)e.Item.FindControl("hdnISPICTUREAPPROVED");
-                ImageButton btnAprove = (ImageButton)e.Item.FindControl("btnApprove");
+                ImageButton btnApprove = (ImageButton)e.Item.FindControl("btnApprove");
 
-                if (hdn != null && btnAprove != null)
+                if (hdn != null && btnApprove != null)
                 {
                     if (!string.IsNullOrEmpty(hdn.Value))
                     {
-                        btnAprove.Visible = !Convert.ToBoolean(hdn.Value);
+                        btnApprove.Visible = !Convert.ToBoolean(hdn.Value);
                     }
                     else
                     {
-                        btnAprove.Visible = true;
+                        btnApprove.Visible = true;
                     }
                 }
             }

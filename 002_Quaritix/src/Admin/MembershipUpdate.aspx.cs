@@ -189,7 +189,7 @@ namespace Quaritix.Admin
             else
             {
                 // MEMBERSHIPID is passed so the overlap check can leave out the record being
-                // edited; when true, it means overlap exists despite the variable name.
+                // edited.
                 int memberId = MEMBERID;
                 int categoryId;
                 if (MEMBERSHIPID > 0)
@@ -202,10 +202,10 @@ namespace Quaritix.Admin
                 {
                     categoryId = Convert.ToInt32(drpRootCategory.SelectedValue);
                 }
-                bool isValid = DALMembership.IsMembershipOverlap(memberId, categoryId
+                bool hasOverlap = DALMembership.IsMembershipOverlap(memberId, categoryId
                     , txtStartDate.SelectedDate.Value, txtEndDate.SelectedDate.Value, MEMBERSHIPID);
 
-                if (isValid)
+                if (hasOverlap)
                 {
                     result = false;
                     MessageAdd(MessageType.Error, "Tarihler arasında baska kayıt bulunmaktadır. Lütfen tarihleri kontrol ediniz.");

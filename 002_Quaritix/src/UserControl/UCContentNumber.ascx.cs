@@ -29,18 +29,18 @@ namespace Quaritix.UserControl
         {
             if (!IsPostBack)
             {
-                List<RelatedContent> ıtems = (List<RelatedContent>)Session["RC"];
+                List<RelatedContent> items = (List<RelatedContent>)Session["RC"];
                 List<UCRelatedContent.Root> mainroot = (List<UCRelatedContent.Root>)Session["MainRoot"];
 
                 rptConContent.Controls.Clear();
                 // Assumes both session lists are present; a missing entry would throw here.
-                if (ıtems.Count > 0 && mainroot.Count > 0)
+                if (items.Count > 0 && mainroot.Count > 0)
                 {
                     // Each instance in this request shows the next mainroot entry; UCRelatedContent
                     // starts the count at 0 before binding its items.
                     int index = Context.Items["UCContentNumberIndex"] as int? ?? 0;
                     Context.Items["UCContentNumberIndex"] = index + 1;
-                    rptConContent.DataSource = ıtems.Where(x => x.PUREROOT == mainroot[index].PUREROOT).OrderBy(x => x.CATEGORYID).ToList();
+                    rptConContent.DataSource = items.Where(x => x.PUREROOT == mainroot[index].PUREROOT).OrderBy(x => x.CATEGORYID).ToList();
                     rptConContent.DataBind();
                 }
             }
