@@ -89,23 +89,23 @@ namespace Quaritix
             if (!string.IsNullOrEmpty(Request.QueryString["ID"]))
             {
                 ARTICLEID = Guid.Parse(Request.QueryString["ID"]);
-                ARTICLE root = DALArticle.Get(ARTICLEID);
-                if (root != null)
+                ARTICLE article = DALArticle.Get(ARTICLEID);
+                if (article != null)
                 {
                     // Only the owner's article is loaded; for anyone else the form stays empty and
                     // gets a new ID, so Save creates a separate article instead of overwriting
                     // this one.
-                    if (root.MEMBERID == MEMBER.ID)
+                    if (article.MEMBERID == MEMBER.ID)
                     {
-                        txtSubject.Text = root.SUBJECT;
+                        txtSubject.Text = article.SUBJECT;
                         // Reverses the encoding done on save: stored "<br/>" becomes line breaks
                         // again before the text is HTML-decoded into the box.
-                        txtDescription.Text = HttpUtility.HtmlDecode(root.DESCRIPTION.Replace("<br/>", Environment.NewLine));
-                        foreach (ARTICLECONTENT aRTICLECONTENT in DALArticleContent.GetByArticleID(ARTICLEID))
+                        txtDescription.Text = HttpUtility.HtmlDecode(article.DESCRIPTION.Replace("<br/>", Environment.NewLine));
+                        foreach (ARTICLECONTENT articleContent in DALArticleContent.GetByArticleID(ARTICLEID))
                         {
                             ArticleContent ac = new ArticleContent();
-                            ac.CONTENTID = aRTICLECONTENT.CONTENTID;
-                            ac.ROOT = DALCategory.GetRootByCategoryID(DALContent.GET(aRTICLECONTENT.CONTENTID).CATEGORYID);
+                            ac.CONTENTID = articleContent.CONTENTID;
+                            ac.ROOT = DALCategory.GetRootByCategoryID(DALContent.GET(articleContent.CONTENTID).CATEGORYID);
                             AC.Add(ac);
                         }
                         FillContent();
@@ -124,34 +124,34 @@ namespace Quaritix
 
         protected void btnSave_Click(object sender, EventArgs e)
         {
-            Quaritix.DataLayer.ARTICLE root = Quaritix.DataLayer.DALArticle.Get(ARTICLEID);
-            if (root == null)
+            Quaritix.DataLayer.ARTICLE article = Quaritix.DataLayer.DALArticle.Get(ARTICLEID);
+            if (article == null)
             {
-                root = new Quaritix.DataLayer.ARTICLE();
-                root.ID = ARTICLEID;
-                root.MEMBERID = MEMBER.ID;
-                root.DATE = DateTime.Now.Date;
+                article = new Quaritix.DataLayer.ARTICLE();
+                article.ID = ARTICLEID;
+                article.MEMBERID = MEMBER.ID;
+                article.DATE = DateTime.Now.Date;
                 // The SEO URL is fixed at creation from the first subject plus the day, e.g.
                 // "my-title-20240115"; later subject edits do not change it.
-                root.SEOURL = Quaritix.DataLayer.Functions.SeoUrl(txtSubject.Text) + "-" + root.DATE.ToString("yyyyMMdd");
+                article.SEOURL = Quaritix.DataLayer.Functions.SeoUrl(txtSubject.Text) + "-" + article.DATE.ToString("yyyyMMdd");
             }
             // The text is HTML-encoded first, then line breaks become "<br/>", so only these tags
             // reach the stored description.
             string description = HttpUtility.HtmlEncode(txtDescription.Text).Replace("\r\n", "<br/>").Replace(Environment.NewLine, "<br/>").Replace(Convert.ToString('\r'), "<br/>");
-            if (root.SUBJECT != txtSubject.Text || root.DESCRIPTION != description)
+            if (article.SUBJECT != txtSubject.Text || article.DESCRIPTION != description)
             {
                 // A changed subject or description clears approval so the article goes back for
                 // review; unchanged text keeps its current state.
-                root.ISAPPROVED = null;
+                article.ISAPPROVED = null;
             }
-            root.SUBJECT = txtSubject.Text;
-            root.DESCRIPTION = description;
-            Quaritix.DataLayer.DALArticle.Update(root);
+            article.SUBJECT = txtSubject.Text;
+            article.DESCRIPTION = description;
+            Quaritix.DataLayer.DALArticle.Update(article);
             // Links are rewritten in full: all existing rows go first, then one row with a new ID
             // per item in AC, so removed items disappear too.
-            foreach (ARTICLECONTENT aRTICLECONTENT in DALArticleContent.GetByArticleID(ARTICLEID))
+            foreach (ARTICLECONTENT articleContent in DALArticleContent.GetByArticleID(ARTICLEID))
             {
-                DALArticleContent.Delete(aRTICLECONTENT.ID);
+                DALArticleContent.Delete(articleContent.ID);
             }
             foreach (ArticleContent ac in AC)
             {
@@ -172,19 +172,19 @@ namespace Quaritix
             // Each list carries its depth in a "Level" attribute; the list below it is
             // drpCategorySub(level+1).
             int level = Convert.ToInt32(drp.Attributes["Level"]);
-            List<VW_CATEGORY> parents = DALCategory.GetCategoryListByParentId(Convert.ToInt32(drp.SelectedValue));
-            if (parents.Count > 0)
+            List<VW_CATEGORY> children = DALCategory.GetCategoryListByParentId(Convert.ToInt32(drp.SelectedValue));
+            if (children.Count > 0)
             {
 
 
-                FillDrp(parents.OrderBy(o => o.SORT), Page.FindControl("drpCategorySub" + (level + 1).ToString()) as DropDownList, "ID", "NAME", true);
+                FillDrp(children.OrderBy(o => o.SORT), Page.FindControl("drpCategorySub" + (level + 1).ToString()) as DropDownList, "ID", "NAME", true);
             }
 
             // Rows up to the changed level stay shown, plus the next one only when the chosen
             // category has children; deeper rows are hidden.
             for (int i = 0; i <= MAXLEVEL; i++)
             {
-                (Page.FindControl("trSub" + i.ToString()) as HtmlTableRow).Visible = i <= level + (parents.Count > 0 ? 1 : 0);
+                (Page.FindControl("trSub" + i.ToString()) as HtmlTableRow).Visible = i <= level + (children.Count > 0 ? 1 : 0);
             }
         }
 
@@ -193,7 +193,7 @@ namespace Quaritix
             bool isValid = ValidateContent();
             if (isValid)
             {
-                int root = 0;
+                int categoryId = 0;
                 // Scans from the deepest visible row upward, so the most specific chosen category
                 // decides the content item.
                 for (int i = MAXLEVEL; i >= 0; i--)
@@ -202,15 +202,15 @@ namespace Quaritix
                     {
                         if ((Page.FindControl("drpCategorySub" + i.ToString()) as DropDownList).SelectedValue != "0")
                         {
-                            root = Convert.ToInt32((Page.FindControl("drpCategorySub" + i.ToString()) as DropDownList).SelectedValue);
+                            categoryId = Convert.ToInt32((Page.FindControl("drpCategorySub" + i.ToString()) as DropDownList).SelectedValue);
                             break;
                         }
                     }
                 }
-                int contentid = DALContent.GetIDByCategoryID(root);
+                int contentid = DALContent.GetIDByCategoryID(categoryId);
                 ArticleContent ac = new ArticleContent();
                 ac.CONTENTID = contentid;
-                ac.ROOT = DALCategory.GetRootByCategoryID(root);
+                ac.ROOT = DALCategory.GetRootByCategoryID(categoryId);
                 AC.Add(ac);
                 FillContent();
                 drpCategorySub0.SelectedIndex = -1;
@@ -229,14 +229,14 @@ namespace Quaritix
         /// </summary>
         private bool ValidateContent()
         {
-            bool root = true;
+            bool isValid = true;
             for (int i = 0; i <= MAXLEVEL; i++)
             {
                 if ((Page.FindControl("trSub" + i.ToString()) as HtmlTableRow).Visible)
                 {
                     if ((Page.FindControl("drpCategorySub" + i.ToString()) as DropDownList).SelectedValue == "0")
                     {
-                        root = false;
+                        isValid = false;
                         MessageAdd(MessageType.Error, "İlgili içerik tamamen seçiniz");
                         break;
                     }
@@ -254,34 +254,34 @@ namespace Quaritix
                     }
                 }
             }
-            // When a level was left unchosen, root is already false here, so the lookup below
+            // When a level was left unchosen, isValid is already false here, so the lookup below
             // still runs but adds no second message.
-            if (root && categoryid == 0)
+            if (isValid && categoryid == 0)
             {
-                root = false;
+                isValid = false;
                 MessageAdd(MessageType.Error, "içerik bulunamadı");
             }
             else
             {
                 int contentID = DALContent.GetIDByCategoryID(categoryid);
-                if (root && contentID == 0)
+                if (isValid && contentID == 0)
                 {
-                    root = false;
+                    isValid = false;
                     MessageAdd(MessageType.Error, "içerik bulunamadı");
                 }
                 else
                 {
-                    if (root && categoryid > 0)
+                    if (isValid && categoryid > 0)
                     {
                         if (AC.Where(p => p.CONTENTID == contentID).Count() > 0)
                         {
-                            root = false;
+                            isValid = false;
                             MessageAdd(MessageType.Error, "Bu içerik daha önceden eklenmiştir.");
                         }
                     }
                 }
             }
-            return root;
+            return isValid;
         }
 
         private void FillContent()

@@ -15,7 +15,7 @@ namespace Quaritix
     {
 
 
-        public static string errorMessagess = "";
+        public static string bankErrorMessage = "";
         protected string OrderCode
         {
             get
@@ -174,7 +174,7 @@ namespace Quaritix
                 kredikarti.ExpirationYear = drpEndDateYear.SelectedValue;
                 kredikarti.NameSurname = txtName.Text.ToUpper();
 
-                POSEntegration.Address adress = new POSEntegration.Address();
+                POSEntegration.Address address = new POSEntegration.Address();
 
                 POSEntegration.Customer cust = new POSEntegration.Customer();
                 cust.CustomerId = MEMBER.ID;
@@ -190,7 +190,7 @@ namespace Quaritix
                     kredikarti.ExpirationMonth = "0"+drpEndDateMonth.SelectedValue;
                 }
 
-                result = garanti.PosRegularPayment(kredikarti, cust, adress, TotalPrice, 1, OrderCode, "949");
+                result = garanti.PosRegularPayment(kredikarti, cust, address, TotalPrice, 1, OrderCode, "949");
 
                 if (!result.isPaymentAccepted)
                 {
@@ -216,27 +216,27 @@ namespace Quaritix
                         errorMessage[1] = "Bankadan Hata mesajı Boş geldi:" + result.returnMessage;
                     }
 
-                    errorMessagess = errorMessage[0];
+                    bankErrorMessage = errorMessage[0];
 
-                    SYS_ERRORLOG errr = new SYS_ERRORLOG();
+                    SYS_ERRORLOG errorLog = new SYS_ERRORLOG();
 
                     if (errorMessage[1] != null)
-                        errr.MESSAGE = errorMessage[1].ToString();
+                        errorLog.MESSAGE = errorMessage[1].ToString();
                     else
-                        errr.MESSAGE = errorMessage[0].ToString() + "||" + result.returnMessage;
+                        errorLog.MESSAGE = errorMessage[0].ToString() + "||" + result.returnMessage;
 
-                    errr.DATE = System.DateTime.Now;
-                    errr.DONE = false;
-                    errr.ERROR = "Banka: Garanti --  Taksit Sayısı :1 --  Fiyat : " + TotalPrice.ToString();
+                    errorLog.DATE = System.DateTime.Now;
+                    errorLog.DONE = false;
+                    errorLog.ERROR = "Banka: Garanti --  Taksit Sayısı :1 --  Fiyat : " + TotalPrice.ToString();
                     if (USER != null && USER.ID > 0)
                     {
-                        errr.LOGINNAME = string.Format("{0} - {1}", USER.NAME, HttpContext.Current.Request.ServerVariables["REMOTE_HOST"]);
+                        errorLog.LOGINNAME = string.Format("{0} - {1}", USER.NAME, HttpContext.Current.Request.ServerVariables["REMOTE_HOST"]);
                     }
                     else
                     {
-                        errr.LOGINNAME = HttpContext.Current.Request.ServerVariables["REMOTE_HOST"];
+                        errorLog.LOGINNAME = HttpContext.Current.Request.ServerVariables["REMOTE_HOST"];
                     }
-                    DALErrorLog.Update(errr);
+                    DALErrorLog.Update(errorLog);
                 }
                 else
                 {
@@ -330,8 +330,8 @@ namespace Quaritix
                 chk = item.FindControl("chkItem") as CheckBox;
                 if (chk.Checked)
                 {
-                    int categoryIDs = Convert.ToInt32(chk.Attributes["recID"]);
-                    var temp = lst.Where(p => p.ID == categoryIDs).First();
+                    int categoryId = Convert.ToInt32(chk.Attributes["recID"]);
+                    var temp = lst.Where(p => p.ID == categoryId).First();
                     geneltoplam += temp.PRICE.HasValue ? temp.PRICE.Value : 0;
                     detayBilgi.Append("<tr><td width=\"190\">" + temp.NAME + "</td><td width=\"100\">" + (temp.PRICE.HasValue ? temp.PRICE.Value.ToString() : "0") + " TL </td></tr>");
                 }
@@ -397,7 +397,7 @@ namespace Quaritix
                 }
                 else
                 {
-                    MessageAdd(MessageType.basari, errorMessagess);
+                    MessageAdd(MessageType.basari, bankErrorMessage);
                 }
 
             }

@@ -14,7 +14,7 @@ namespace Quaritix
 {
     public partial class BuyMagazine : BasePage
     {
-        public static string errorMessagess = "";
+        public static string bankErrorMessage = "";
         protected string OrderCode
         {
             get
@@ -89,12 +89,12 @@ namespace Quaritix
                     data = DALMemberMagazine.GetByYearAndMember(MEMBER.ID, DateTime.Now);
                     if (data != null)
                     {
-                        string url_ = Request.UrlReferrer != null ? Request.UrlReferrer.ToString() : string.Empty;
-                        int contentIndex = url_.LastIndexOf("ContentID");
-                        url_ = contentIndex >= 0 ? url_.Substring(contentIndex, url_.Length - contentIndex) : string.Empty;
-                        if (!string.IsNullOrEmpty(url_))
+                        string referrer = Request.UrlReferrer != null ? Request.UrlReferrer.ToString() : string.Empty;
+                        int contentIndex = referrer.LastIndexOf("ContentID");
+                        referrer = contentIndex >= 0 ? referrer.Substring(contentIndex, referrer.Length - contentIndex) : string.Empty;
+                        if (!string.IsNullOrEmpty(referrer))
                         {
-                            string id = url_.Substring((url_.LastIndexOf('=') + 1), (url_.Length - url_.LastIndexOf('=') - 1));
+                            string id = referrer.Substring((referrer.LastIndexOf('=') + 1), (referrer.Length - referrer.LastIndexOf('=') - 1));
                             if (!string.IsNullOrEmpty(id))
                             {
                                 Response.Redirect("MagazineContent.aspx?ID=" + id);
@@ -133,7 +133,7 @@ namespace Quaritix
         private void GetTotal()
         {
             decimal amount = 0.00m;
-            int magazineID = 0;
+            int year = 0;
             List<MAGAZINE> list = DALMagazine.GetAllMagazineDistinct();
             CheckBox chkItem = new CheckBox();
             List<int?> yearList = DALMagazine.GetYearsByUserID(MEMBER.ID);
@@ -151,8 +151,8 @@ namespace Quaritix
                 chkItem = item.FindControl("chkItem") as CheckBox;
                 if (chkItem.Checked && chkItem.Enabled)
                 {
-                    magazineID = Convert.ToInt32(chkItem.Attributes["recID"]);
-                    amount = amount + list.Where(p => p.YEAR == magazineID).First().PRICE.Value;
+                    year = Convert.ToInt32(chkItem.Attributes["recID"]);
+                    amount = amount + list.Where(p => p.YEAR == year).First().PRICE.Value;
                 }
             }
             TotalPrice = amount;
@@ -224,7 +224,7 @@ namespace Quaritix
                         hata[0] = "İşlem Başarısız";
                         hata[1] = "Bankadan Hata mesajı Boş geldi:" + br.returnMessage;
                     }
-                    errorMessagess = hata[0];
+                    bankErrorMessage = hata[0];
                     SYS_ERRORLOG item = new SYS_ERRORLOG();
                     if (hata[1] != null)
                         item.MESSAGE = hata[1].ToString();
@@ -292,7 +292,7 @@ namespace Quaritix
                 }
                 else
                 {
-                    MessageAdd(MessageType.Error, errorMessagess);
+                    MessageAdd(MessageType.Error, bankErrorMessage);
                 }
             }
         }

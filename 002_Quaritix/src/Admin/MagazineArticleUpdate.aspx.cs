@@ -281,13 +281,13 @@ namespace Quaritix.Admin
                 {
                     DropDownList ddl = sender as DropDownList;
                     int currentLevel = Convert.ToInt32(ddl.Attributes["Level"]);
-                    List<VW_CATEGORY> parentCats = DALCategory.GetCategoryListByParentId(Convert.ToInt32(ddl.SelectedValue));
-                    if (parentCats.Count > 0)
+                    List<VW_CATEGORY> childCategories = DALCategory.GetCategoryListByParentId(Convert.ToInt32(ddl.SelectedValue));
+                    if (childCategories.Count > 0)
                     {
                         // The child list goes into the dropdown one level below. It is found by
                         // name, so each level's controls must keep the "drpCategorySub"+n and
                         // "trSub"+n naming up to MAXLEVEL.
-                        FillDrp(parentCats.OrderBy(o=>o.SORT), Page.FindControl("drpCategorySub" + (currentLevel + 1).ToString()) as DropDownList, "ID", "NAME", true);
+                        FillDrp(childCategories.OrderBy(o=>o.SORT), Page.FindControl("drpCategorySub" + (currentLevel + 1).ToString()) as DropDownList, "ID", "NAME", true);
                     }
 
                     // Rows 0 to currentLevel stay visible, plus the next row when the chosen
@@ -295,7 +295,7 @@ namespace Quaritix.Admin
                     // category with children shows rows 0–3; a leaf shows rows 0–2.
                     for (int i = 0; i <= MAXLEVEL; i++)
                     {
-                        (Page.FindControl("trSub" + i.ToString()) as HtmlTableRow).Visible = (i <= (currentLevel + (parentCats.Count > 0 ? 1 : 0)));
+                        (Page.FindControl("trSub" + i.ToString()) as HtmlTableRow).Visible = (i <= (currentLevel + (childCategories.Count > 0 ? 1 : 0)));
                     }
                 }
                 protected void btnAddContent_Click(object sender, EventArgs e)
@@ -316,14 +316,14 @@ namespace Quaritix.Admin
                                 }
                             }
                         }
-                        int _content = DALContent.GetIDByCategoryID(_catId);
-                        ArticleContent _content2 = new ArticleContent();
-                        _content2.CONTENTID = _content;
-                        _content2.ROOT = DALCategory.GetRootByCategoryID(_catId);
+                        int contentId = DALContent.GetIDByCategoryID(_catId);
+                        ArticleContent articleContent = new ArticleContent();
+                        articleContent.CONTENTID = contentId;
+                        articleContent.ROOT = DALCategory.GetRootByCategoryID(_catId);
 
-                        PRC_GETCONTENTMAINCATEGORYID_Result _mainCat = DALCategory.GetMainCategoryIDByContentID(_content);
-                        _content2.CATEGORYID = _mainCat.ParentId.HasValue ? _mainCat.ParentId.Value : 0;
-                        AC.Add(_content2);
+                        PRC_GETCONTENTMAINCATEGORYID_Result _mainCat = DALCategory.GetMainCategoryIDByContentID(contentId);
+                        articleContent.CATEGORYID = _mainCat.ParentId.HasValue ? _mainCat.ParentId.Value : 0;
+                        AC.Add(articleContent);
                         FillContent();
 
                         // After adding, the picker goes back to its first state: level 0 is reset
@@ -377,13 +377,13 @@ namespace Quaritix.Admin
                     }
                     else
                     {
-                        int _content = DALContent.GetIDByCategoryID(_catId);
-                        if (res && _content == 0)
+                        int contentId = DALContent.GetIDByCategoryID(_catId);
+                        if (res && contentId == 0)
                         {
                             res = false;
                             MessageAdd(MessageType.Critical, "içerik bulunamadı");
                         }
-                        else if (res && _catId > 0 && AC.Where(p => p.CONTENTID == _content).Count() > 0)
+                        else if (res && _catId > 0 && AC.Where(p => p.CONTENTID == contentId).Count() > 0)
                         {
                             res = false;
                             MessageAdd(MessageType.Critical, "Bu içerik daha önceden eklenmiştir.");
