@@ -406,18 +406,18 @@ namespace Quaritix
                 MessageAdd(MessageType.Error, "Lütfen geçerli e-mail giriniz!");
                 return isValid = false;
             }
-            int? Id1 = null;
+            int? memberId = null;
             if (MEMBER != null)
             {
                 if (MEMBER.ID > 0)
                 {
-                    Id1 = MEMBER.ID;
+                    memberId = MEMBER.ID;
                 }
             }
 
             // As with the login name, the member's own ID keeps the current address from counting
             // as a duplicate.
-            if (DALMember.MailControl(txtMail.Text, Id1) > 0)
+            if (DALMember.MailControl(txtMail.Text, memberId) > 0)
             {
                 MessageAdd(MessageType.Error, "Bu E-mail Daha önce kayıt edilmiş. Lütfen başka bir mail adresi giriniz");
                 return isValid = false;
@@ -442,54 +442,49 @@ namespace Quaritix
                 member.PICTUREID = key;
                 DALMember.Update(member);
 
-                string a = Server.MapPath("~") + @"Images/MemberImages/";
+                string uploadPath = Server.MapPath("~") + @"Images/MemberImages/";
                 Stream imgstr = imgMember.PostedFile.InputStream;
                 Byte[] imgbte = new Byte[imgMember.PostedFile.InputStream.Length];
                 System.Drawing.Image imgparm = System.Drawing.Image.FromStream(imgstr);
-                decimal xSwidth, xSheigth, simageWidth, sImageheigth, mimageWidth, mImageheigth, limageWidth, lImageheigth, xlimageWidth, xlImageheigth;
+                decimal xSwidth, xSheight, simageWidth, sImageheight, mimageWidth, mImageheight, limageWidth, lImageheight, xlimageWidth, xlImageheight;
                 xSwidth = Convert.ToDecimal(DALParameter.Get("ProductImageXSWidth").VALUE);
-                xSheigth = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
+                xSheight = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
                 simageWidth = Convert.ToDecimal(DALParameter.Get("ProductImageSWidth").VALUE);
-                sImageheigth = Convert.ToDecimal(DALParameter.Get("ProductImageSHeight").VALUE);
+                sImageheight = Convert.ToDecimal(DALParameter.Get("ProductImageSHeight").VALUE);
                 mimageWidth = Convert.ToDecimal(DALParameter.Get("ProductImageMWidth").VALUE);
-                mImageheigth = Convert.ToDecimal(DALParameter.Get("ProductImageMHeight").VALUE);
+                mImageheight = Convert.ToDecimal(DALParameter.Get("ProductImageMHeight").VALUE);
                 limageWidth = Convert.ToDecimal(DALParameter.Get("ProductImageLWidth").VALUE);
-                lImageheigth = Convert.ToDecimal(DALParameter.Get("ProductImageLHeight").VALUE);
+                lImageheight = Convert.ToDecimal(DALParameter.Get("ProductImageLHeight").VALUE);
                 xlimageWidth = Convert.ToDecimal(DALParameter.Get("ProductImageXLWidth").VALUE);
-                xlImageheigth = Convert.ToDecimal(DALParameter.Get("ProductImageXLHeight").VALUE);
+                xlImageheight = Convert.ToDecimal(DALParameter.Get("ProductImageXLHeight").VALUE);
                 // The upload is written to disk first and then read back from that file to build
                 // the resized copies.
-                imgMember.SaveAs(string.Format("{0}{1}", a, key + ".jpg"));
-                StreamReader baseImageReader = new StreamReader(a + key + ".jpg");
+                imgMember.SaveAs(string.Format("{0}{1}", uploadPath, key + ".jpg"));
+                StreamReader baseImageReader = new StreamReader(uploadPath + key + ".jpg");
                 Bitmap baseImage = new Bitmap(baseImageReader.BaseStream);
                 Size _size = baseImage.Size;
                 // The scale factor for each size is the larger of width/maxWidth and
                 // height/maxHeight, so the whole image fits inside the box. For example, 800x600
                 // into 200x200 gives max(4, 3) = 4, which produces 200x150.
-                decimal xsw = (Convert.ToDecimal(_size.Width) / xSwidth) > (Convert.ToDecimal(_size.Height) / xSheigth) ? Convert.ToDecimal(_size.Width) / xSwidth : Convert.ToDecimal(_size.Height) / xSheigth;
-                decimal sw = (Convert.ToDecimal(_size.Width) / simageWidth) > (Convert.ToDecimal(_size.Height) / sImageheigth) ? Convert.ToDecimal(_size.Width) / simageWidth : Convert.ToDecimal(_size.Height) / sImageheigth;
-                decimal mw = (Convert.ToDecimal(_size.Width) / mimageWidth) > (Convert.ToDecimal(_size.Height) / mImageheigth) ? Convert.ToDecimal(_size.Width) / mimageWidth : Convert.ToDecimal(_size.Height) / mImageheigth;
-                decimal lw = (Convert.ToDecimal(_size.Width) / limageWidth) > (Convert.ToDecimal(_size.Height) / lImageheigth) ? Convert.ToDecimal(_size.Width) / limageWidth : Convert.ToDecimal(_size.Height) / lImageheigth;
-                decimal xlw = (Convert.ToDecimal(_size.Width) / xlimageWidth) > (Convert.ToDecimal(_size.Height) / xlImageheigth) ? Convert.ToDecimal(_size.Width) / xlimageWidth : Convert.ToDecimal(_size.Height) / xlImageheigth;
+                decimal ratioXS = (Convert.ToDecimal(_size.Width) / xSwidth) > (Convert.ToDecimal(_size.Height) / xSheight) ? Convert.ToDecimal(_size.Width) / xSwidth : Convert.ToDecimal(_size.Height) / xSheight;
+                decimal ratioS = (Convert.ToDecimal(_size.Width) / simageWidth) > (Convert.ToDecimal(_size.Height) / sImageheight) ? Convert.ToDecimal(_size.Width) / simageWidth : Convert.ToDecimal(_size.Height) / sImageheight;
+                decimal ratioM = (Convert.ToDecimal(_size.Width) / mimageWidth) > (Convert.ToDecimal(_size.Height) / mImageheight) ? Convert.ToDecimal(_size.Width) / mimageWidth : Convert.ToDecimal(_size.Height) / mImageheight;
+                decimal ratioL = (Convert.ToDecimal(_size.Width) / limageWidth) > (Convert.ToDecimal(_size.Height) / lImageheight) ? Convert.ToDecimal(_size.Width) / limageWidth : Convert.ToDecimal(_size.Height) / lImageheight;
+                decimal ratioXL = (Convert.ToDecimal(_size.Width) / xlimageWidth) > (Convert.ToDecimal(_size.Height) / xlImageheight) ? Convert.ToDecimal(_size.Width) / xlimageWidth : Convert.ToDecimal(_size.Height) / xlImageheight;
                 // Factors below 1 are raised to 1, so an image smaller than a box is never
                 // enlarged.
-                xsw = xsw > 1 ? xsw : 1;
-                sw = sw > 1 ? sw : 1;
-                mw = mw > 1 ? mw : 1;
-                lw = lw > 1 ? lw : 1;
-                xlw = xlw > 1 ? xlw : 1;
-                Size gycxstar = new Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Width) / (xsw))), Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Height) / (xsw))));
-                Size gycstar = new Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Width) / (sw))), Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Height) / (sw))));
-                Size gycmstar = new Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Width) / (mw))), Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Height) / (mw))));
-                Size gyclstar = new Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Width) / (lw))), Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Height) / (lw))));
-                Size gycxlstar = new Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Width) / (xlw))), Convert.ToInt32(Math.Floor(Convert.ToDecimal(_size.Height) / (xlw))));
+                ratioXS = ratioXS > 1 ? ratioXS : 1;
+                ratioS = ratioS > 1 ? ratioS : 1;
+                ratioM = ratioM > 1 ? ratioM : 1;
+                ratioL = ratioL > 1 ? ratioL : 1;
+                ratioXL = ratioXL > 1 ? ratioXL : 1;
                 // Dividing a decimal by a decimal and then calling Convert.ToInt32 rounds to the
                 // nearest integer, using banker's rounding on .5.
-                Size xssize = new Size(Convert.ToInt32(_size.Width / xsw), Convert.ToInt32(_size.Height / xsw));
-                Size ssize = new Size(Convert.ToInt32(_size.Width / sw), Convert.ToInt32(_size.Height / sw));
-                Size msize = new Size(Convert.ToInt32(_size.Width / mw), Convert.ToInt32(_size.Height / mw));
-                Size lsize = new Size(Convert.ToInt32(_size.Width / lw), Convert.ToInt32(_size.Height / lw));
-                Size xlsize = new Size(Convert.ToInt32(_size.Width / xlw), Convert.ToInt32(_size.Height / xlw));
+                Size xssize = new Size(Convert.ToInt32(_size.Width / ratioXS), Convert.ToInt32(_size.Height / ratioXS));
+                Size ssize = new Size(Convert.ToInt32(_size.Width / ratioS), Convert.ToInt32(_size.Height / ratioS));
+                Size msize = new Size(Convert.ToInt32(_size.Width / ratioM), Convert.ToInt32(_size.Height / ratioM));
+                Size lsize = new Size(Convert.ToInt32(_size.Width / ratioL), Convert.ToInt32(_size.Height / ratioL));
+                Size xlsize = new Size(Convert.ToInt32(_size.Width / ratioXL), Convert.ToInt32(_size.Height / ratioXL));
                 // The "_tumb" copy is always 50x50 regardless of aspect ratio, so it may be
                 // stretched.
                 Size size = new Size(50, 50);
@@ -517,24 +512,24 @@ namespace Quaritix
                 if (xssize.Height > xsmallMaxHeight) { xssize = new Size(Convert.ToInt32(xsmallMaxHeight * xsmallRatio), xsmallMaxHeight); }
 
                 // Each Bitmap(image, size) scales the base image to that exact size.
-                Bitmap btmpsm = new Bitmap(baseImage, xssize);
-                Bitmap btmpss = new Bitmap(baseImage, ssize);
-                Bitmap btmps = new Bitmap(baseImage, lsize);
-                Bitmap btmpb = new Bitmap(baseImage, msize);
-                Bitmap btmpxl = new Bitmap(baseImage, xlsize);
-                Bitmap btmptumb = new Bitmap(baseImage, size);
-                btmpsm.Save(a + key + @"_xs.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmpss.Save(a + key + @"_s.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmps.Save(a + key + @"_m.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmpb.Save(a + key + @"_l.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmpxl.Save(a + key + @"_xl.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmptumb.Save(a + key + @"_tumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                btmpsm.Dispose();
-                btmpss.Dispose();
-                btmps.Dispose();
-                btmpb.Dispose();
-                btmpxl.Dispose();
-                btmptumb.Dispose();
+                Bitmap bitmapXS = new Bitmap(baseImage, xssize);
+                Bitmap bitmapS = new Bitmap(baseImage, ssize);
+                Bitmap bitmapM = new Bitmap(baseImage, lsize);
+                Bitmap bitmapL = new Bitmap(baseImage, msize);
+                Bitmap bitmapXL = new Bitmap(baseImage, xlsize);
+                Bitmap bitmapThumb = new Bitmap(baseImage, size);
+                bitmapXS.Save(uploadPath + key + @"_xs.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapS.Save(uploadPath + key + @"_s.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapM.Save(uploadPath + key + @"_m.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapL.Save(uploadPath + key + @"_l.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapXL.Save(uploadPath + key + @"_xl.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapThumb.Save(uploadPath + key + @"_tumb.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmapXS.Dispose();
+                bitmapS.Dispose();
+                bitmapM.Dispose();
+                bitmapL.Dispose();
+                bitmapXL.Dispose();
+                bitmapThumb.Dispose();
                 baseImage.Dispose();
                 baseImageReader.Dispose();
                 MessageAdd(MessageType.Success, "Resminiz kaydedilmiştir.");
