@@ -174,13 +174,12 @@ namespace Quaritix.Admin
                     m.PICTUREID = pictId;
                     string uploadPath = Server.MapPath("~") + "Images/MagazineImages/";
 
-                    Stream super_big_image = flMagazine.PostedFile.InputStream;
-                    Byte[] imageBytes = new Byte[flMagazine.PostedFile.InputStream.Length];
+                    Stream uploadStream = flMagazine.PostedFile.InputStream;
 
-                    System.Drawing.Image image = System.Drawing.Image.FromStream(super_big_image);
+                    System.Drawing.Image image = System.Drawing.Image.FromStream(uploadStream);
 
-                    decimal maxSXSWidth = Convert.ToDecimal(DALParameter.Get("ProductImageXSWidth").VALUE);
-                    decimal maxSXSHeight = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
+                    decimal maxXSWidth = Convert.ToDecimal(DALParameter.Get("ProductImageXSWidth").VALUE);
+                    decimal maxXSHeight = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
 
                     decimal maxSWidth = Convert.ToDecimal(DALParameter.Get("ProductImageSWidth").VALUE);
                     decimal maxSHeight = Convert.ToDecimal(DALParameter.Get("ProductImageSHeight").VALUE);
@@ -202,7 +201,7 @@ namespace Quaritix.Admin
 
                     System.Drawing.Size newPbContentImageSize = pbContentImage.Size;
 
-                    decimal f1 = (((Convert.ToDecimal(newPbContentImageSize.Width) / maxSXSWidth) > (Convert.ToDecimal(newPbContentImageSize.Height) / maxSXSHeight)) ? (Convert.ToDecimal(newPbContentImageSize.Width) / maxSXSWidth) : (Convert.ToDecimal(newPbContentImageSize.Height) / maxSXSHeight));
+                    decimal f1 = (((Convert.ToDecimal(newPbContentImageSize.Width) / maxXSWidth) > (Convert.ToDecimal(newPbContentImageSize.Height) / maxXSHeight)) ? (Convert.ToDecimal(newPbContentImageSize.Width) / maxXSWidth) : (Convert.ToDecimal(newPbContentImageSize.Height) / maxXSHeight));
                     decimal f2 = (((Convert.ToDecimal(newPbContentImageSize.Width) / maxSWidth) > (Convert.ToDecimal(newPbContentImageSize.Height) / maxSHeight)) ? (Convert.ToDecimal(newPbContentImageSize.Width) / maxSWidth) : (Convert.ToDecimal(newPbContentImageSize.Height) / maxSHeight));
                     decimal f3 = (((Convert.ToDecimal(newPbContentImageSize.Width) / maxMWidth) > (Convert.ToDecimal(newPbContentImageSize.Height) / maxMHeight)) ? (Convert.ToDecimal(newPbContentImageSize.Width) / maxMWidth) : (Convert.ToDecimal(newPbContentImageSize.Height) / maxMHeight));
                     decimal f4 = (((Convert.ToDecimal(newPbContentImageSize.Width) / maxLWidth) > (Convert.ToDecimal(newPbContentImageSize.Height) / maxLHeight)) ? (Convert.ToDecimal(newPbContentImageSize.Width) / maxLWidth) : (Convert.ToDecimal(newPbContentImageSize.Height) / maxLHeight));
@@ -212,17 +211,12 @@ namespace Quaritix.Admin
                     f3 = (f3 <= 1) ? 1 : f3;
                     f4 = (f4 <= 1) ? 1 : f4;
                     f5 = (f5 <= 1) ? 1 : f5;
-                    System.Drawing.Size newXSImageSize = new System.Drawing.Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Width) / f1)), Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Height) / f1)));
-                    System.Drawing.Size newSImageSize = new System.Drawing.Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Width) / f2)), Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Height) / f2)));
-                    System.Drawing.Size newMImageSize = new System.Drawing.Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Width) / f3)), Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Height) / f3)));
-                    System.Drawing.Size newLImageSize = new System.Drawing.Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Width) / f4)), Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Height) / f4)));
-                    System.Drawing.Size newXLImageSize = new System.Drawing.Size(Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Width) / f5)), Convert.ToInt32(Math.Floor(Convert.ToDecimal(newPbContentImageSize.Height) / f5)));
-                    System.Drawing.Size imageTumb = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f1), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f1));
-                    System.Drawing.Size imageXSmall = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f2), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f2));
-                    System.Drawing.Size imageSmall = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f3), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f3));
-                    System.Drawing.Size imageMedium = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f4), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f4));
-                    System.Drawing.Size imageLarge = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f5), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f5));
-                    System.Drawing.Size thumbImage = new System.Drawing.Size(50, 50);
+                    System.Drawing.Size sizeXS = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f1), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f1));
+                    System.Drawing.Size sizeS = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f2), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f2));
+                    System.Drawing.Size sizeM = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f3), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f3));
+                    System.Drawing.Size sizeL = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f4), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f4));
+                    System.Drawing.Size sizeXL = new System.Drawing.Size(Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Width) / f5), Convert.ToInt32(Convert.ToDecimal(newPbContentImageSize.Height) / f5));
+                    System.Drawing.Size sizeThumb = new System.Drawing.Size(50, 50);
 
                     int intImageSmallMaxWidth = Convert.ToInt32(DALParameter.Get("ImageSmallMaxWidth").VALUE);
                     int intImageSmallMaxHeight = Convert.ToInt32(DALParameter.Get("ImageSmallMaxHeight").VALUE);
@@ -234,51 +228,51 @@ namespace Quaritix.Admin
                     int intImageXSmallMaxHeight = Convert.ToInt32(DALParameter.Get("ImageXSmallMaxHeight").VALUE);
 
                     //Germek icin oran hesaplanıyor.
-                    double imageSmallProportion = Convert.ToDouble(imageSmall.Width) / Convert.ToDouble(imageSmall.Height);
-                    if (imageSmall.Width > intImageMediumMaxWidth)
+                    double aspectM = Convert.ToDouble(sizeM.Width) / Convert.ToDouble(sizeM.Height);
+                    if (sizeM.Width > intImageMediumMaxWidth)
                     {
-                        imageSmall = new System.Drawing.Size(intImageMediumMaxWidth, Convert.ToInt32(intImageMediumMaxWidth / imageSmallProportion));
+                        sizeM = new System.Drawing.Size(intImageMediumMaxWidth, Convert.ToInt32(intImageMediumMaxWidth / aspectM));
                     }
-                    if (imageSmall.Height > intImageMediumMaxHeight)
+                    if (sizeM.Height > intImageMediumMaxHeight)
                     {
-                        imageSmall = new System.Drawing.Size(Convert.ToInt32(intImageMediumMaxHeight * imageSmallProportion), intImageMediumMaxHeight);
+                        sizeM = new System.Drawing.Size(Convert.ToInt32(intImageMediumMaxHeight * aspectM), intImageMediumMaxHeight);
                     }
-                    double imageXSmallProportion = Convert.ToDouble(imageXSmall.Width) / Convert.ToDouble(imageXSmall.Height);
-                    if (imageXSmall.Width > intImageSmallMaxWidth)
+                    double aspectS = Convert.ToDouble(sizeS.Width) / Convert.ToDouble(sizeS.Height);
+                    if (sizeS.Width > intImageSmallMaxWidth)
                     {
-                        imageXSmall = new System.Drawing.Size(intImageSmallMaxWidth, Convert.ToInt32(intImageSmallMaxWidth / imageXSmallProportion));
+                        sizeS = new System.Drawing.Size(intImageSmallMaxWidth, Convert.ToInt32(intImageSmallMaxWidth / aspectS));
                     }
-                    if (imageXSmall.Height > intImageSmallMaxHeight)
+                    if (sizeS.Height > intImageSmallMaxHeight)
                     {
-                        imageXSmall = new System.Drawing.Size(Convert.ToInt32(intImageSmallMaxHeight * imageXSmallProportion), intImageSmallMaxHeight);
+                        sizeS = new System.Drawing.Size(Convert.ToInt32(intImageSmallMaxHeight * aspectS), intImageSmallMaxHeight);
                     }
-                    double imageTumbProportion = Convert.ToDouble(imageTumb.Width) / Convert.ToDouble(imageTumb.Height);
-                    if (imageTumb.Width > intImageXSmallMaxWidth)
+                    double aspectXS = Convert.ToDouble(sizeXS.Width) / Convert.ToDouble(sizeXS.Height);
+                    if (sizeXS.Width > intImageXSmallMaxWidth)
                     {
-                        imageTumb = new System.Drawing.Size(intImageXSmallMaxWidth, Convert.ToInt32(intImageXSmallMaxWidth / imageTumbProportion));
+                        sizeXS = new System.Drawing.Size(intImageXSmallMaxWidth, Convert.ToInt32(intImageXSmallMaxWidth / aspectXS));
                     }
-                    if (imageTumb.Height > intImageXSmallMaxHeight)
+                    if (sizeXS.Height > intImageXSmallMaxHeight)
                     {
-                        imageTumb = new System.Drawing.Size(Convert.ToInt32(intImageXSmallMaxHeight * imageTumbProportion), intImageXSmallMaxHeight);
+                        sizeXS = new System.Drawing.Size(Convert.ToInt32(intImageXSmallMaxHeight * aspectXS), intImageXSmallMaxHeight);
                     }
-                    System.Drawing.Bitmap oThumbNail = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, imageTumb);
-                    System.Drawing.Bitmap oThumbNail2 = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, imageXSmall);
-                    System.Drawing.Bitmap oThumbNail3 = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, imageSmall);
-                    System.Drawing.Bitmap oThumbNail4 = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, imageMedium);
-                    System.Drawing.Bitmap oThumbNail5 = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, imageLarge);
-                    System.Drawing.Bitmap oThumbNail6 = new System.Drawing.Bitmap((System.Drawing.Image)pbContentImage, thumbImage);
-                    oThumbNail.Save(uploadPath + pictId + "_xs" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail2.Save(uploadPath + pictId + "_s" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail3.Save(uploadPath + pictId + "_m" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail4.Save(uploadPath + pictId + "_l" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail5.Save(uploadPath + pictId + "_xl" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail6.Save(uploadPath + pictId + "_tumb" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                    oThumbNail.Dispose();
-                    oThumbNail2.Dispose();
-                    oThumbNail3.Dispose();
-                    oThumbNail4.Dispose();
-                    oThumbNail5.Dispose();
-                    oThumbNail6.Dispose();
+                    System.Drawing.Bitmap bitmapXS = new System.Drawing.Bitmap(pbContentImage, sizeXS);
+                    System.Drawing.Bitmap bitmapS = new System.Drawing.Bitmap(pbContentImage, sizeS);
+                    System.Drawing.Bitmap bitmapM = new System.Drawing.Bitmap(pbContentImage, sizeM);
+                    System.Drawing.Bitmap bitmapL = new System.Drawing.Bitmap(pbContentImage, sizeL);
+                    System.Drawing.Bitmap bitmapXL = new System.Drawing.Bitmap(pbContentImage, sizeXL);
+                    System.Drawing.Bitmap bitmapThumb = new System.Drawing.Bitmap(pbContentImage, sizeThumb);
+                    bitmapXS.Save(uploadPath + pictId + "_xs" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapS.Save(uploadPath + pictId + "_s" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapM.Save(uploadPath + pictId + "_m" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapL.Save(uploadPath + pictId + "_l" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapXL.Save(uploadPath + pictId + "_xl" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapThumb.Save(uploadPath + pictId + "_tumb" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bitmapXS.Dispose();
+                    bitmapS.Dispose();
+                    bitmapM.Dispose();
+                    bitmapL.Dispose();
+                    bitmapXL.Dispose();
+                    bitmapThumb.Dispose();
                     pbContentImage.Dispose();
                     pbContentImageReader.Dispose();
                     image.Dispose();
