@@ -49,8 +49,8 @@ namespace Quaritix
         private void Initialize()
         {
             LoadCategories();
-            List<MAGAZINEAUTHOR> autors = DALMagazineAuthor.GetAllAuthors();
-            foreach (MAGAZINEAUTHOR item in autors)
+            List<MAGAZINEAUTHOR> authors = DALMagazineAuthor.GetAllAuthors();
+            foreach (MAGAZINEAUTHOR item in authors)
             {
                 ListItem lb = new ListItem() { Text = item.NAME + " " + item.SURNAME, Value = item.ID.ToString() };
               
@@ -68,8 +68,7 @@ namespace Quaritix
             // first.
             sbMenu.Append("<ul class=\"accordion\"  id=\"accordion-3\">");
 
-            var Categordies = _magazineyears.ToList();
-            foreach (int item in Categordies)
+            foreach (int item in _magazineyears.ToList())
             {
                 
                     sbMenu.AppendFormat("<li><a href=\"#\">{0}</a>", item);
@@ -85,17 +84,17 @@ namespace Quaritix
         private void MenuCategory(int year)
         {
            
-            List<MAGAZINE> Cats = (from o in MAGAZINEs
+            List<MAGAZINE> issues = (from o in MAGAZINEs
                                          where o.YEAR == year
                                          orderby o.MONTH descending
                                          select o).ToList();
-            if (Cats.Count > 0)
+            if (issues.Count > 0)
             {
                 controlID++;
                 sbMenu.Append("<ul>");
 
                 // The condition compares YEAR with itself, so every issue of the year is listed.
-                foreach (MAGAZINE item in Cats.Where(item => item.YEAR == item.YEAR))
+                foreach (MAGAZINE item in issues.Where(item => item.YEAR == item.YEAR))
                 {
                    
                     sbMenu.AppendFormat(

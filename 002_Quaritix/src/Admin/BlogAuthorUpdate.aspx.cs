@@ -136,15 +136,15 @@ namespace Quaritix.Admin
         #region load
         private void LoadInfo()
         {
-            MAGAZINEAUTHOR authors = DALMagazineAuthor.Get(AUTHORID);
-            if (authors != null)
+            MAGAZINEAUTHOR author = DALMagazineAuthor.Get(AUTHORID);
+            if (author != null)
             {
-                txtName.Text = authors.NAME;
-                txtSurname.Text = authors.SURNAME;
+                txtName.Text = author.NAME;
+                txtSurname.Text = author.SURNAME;
                 
                 img.Visible = true;
                 // The medium (_m) file is the one shown on the page.
-                img.ImageUrl = "/Images/MagazineAuthor/" + authors.PICTUREID + "_m.jpg";
+                img.ImageUrl = "/Images/MagazineAuthor/" + author.PICTUREID + "_m.jpg";
             }
         }
         #endregion
@@ -159,9 +159,9 @@ namespace Quaritix.Admin
 
                 // A positive AUTHORID means an existing author is edited; otherwise a new record
                 // is created.
-                MAGAZINEAUTHOR authors = AUTHORID > 0 ? DALMagazineAuthor.Get(AUTHORID) : new MAGAZINEAUTHOR();
-                authors.NAME = txtName.Text;
-                authors.SURNAME = txtSurname.Text;
+                MAGAZINEAUTHOR author = AUTHORID > 0 ? DALMagazineAuthor.Get(AUTHORID) : new MAGAZINEAUTHOR();
+                author.NAME = txtName.Text;
+                author.SURNAME = txtSurname.Text;
 
                 if (flImg.HasFile)
                 {
@@ -169,12 +169,12 @@ namespace Quaritix.Admin
 
                     // PICTUREID changes only when a file is uploaded. Saving without a file keeps
                     // the current photo.
-                    authors.PICTUREID = guid;
+                    author.PICTUREID = guid;
 
                     string path = Server.MapPath("~") + "Images/MagazineAuthor/";
 
-                    var cls = flImg.PostedFile.InputStream;
-                    var org = System.Drawing.Image.FromStream(cls);
+                    var uploadStream = flImg.PostedFile.InputStream;
+                    var uploadedImage = System.Drawing.Image.FromStream(uploadStream);
 
                     decimal xsw = Convert.ToDecimal(DALParameter.Get("ProductImageXSWidth").VALUE);
                     decimal xsh = Convert.ToDecimal(DALParameter.Get("ProductImageXSHeight").VALUE);
@@ -289,12 +289,12 @@ namespace Quaritix.Admin
                     original.Dispose();
                     originalReader.Dispose();
 
-                    img.ImageUrl = "/Images/MagazineAuthor/" + authors.PICTUREID + "_m.jpg";    
+                    img.ImageUrl = "/Images/MagazineAuthor/" + author.PICTUREID + "_m.jpg";    
                 }
 
                 // Update returns the id, which is kept in ViewState so later saves on this page
                 // edit the same record instead of adding another.
-                AUTHORID = DALMagazineAuthor.Update(authors);
+                AUTHORID = DALMagazineAuthor.Update(author);
 
                 MessageAdd(MessageType.success, "Yazar bilgileri kaydedilmiştir.");
             }

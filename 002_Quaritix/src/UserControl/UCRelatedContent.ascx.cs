@@ -105,20 +105,20 @@ namespace Quaritix.UserControl
             rptContent.Controls.Clear();
             MainRoot = new List<Root>();
 
-            List<Root> rrrLi = new List<Root>();
+            List<Root> distinctRoots = new List<Root>();
             foreach (RelatedContent item in RC)
             {
                 Root r = new Root();
                 r.PUREROOT = item.PUREROOT;
 
-                if (rrrLi.Where(x => x.PUREROOT == r.PUREROOT).Count() == 0)
+                if (distinctRoots.Where(x => x.PUREROOT == r.PUREROOT).Count() == 0)
                 {
-                    rrrLi.Add(r);
+                    distinctRoots.Add(r);
                     MainRoot.Add(r);
                 }
             }
             Context.Items["UCContentNumberIndex"] = 0;
-            rptContent.DataSource = rrrLi;
+            rptContent.DataSource = distinctRoots;
             rptContent.DataBind();
         }
 

@@ -123,17 +123,17 @@ namespace Quaritix.WebService
         public string GetInvations()
         {
             string retVal = string.Empty;
-            bool userIsHim = true;
-            INVITATION invat = new INVITATION();
+            bool isAllowed = true;
+            INVITATION invitation = new INVITATION();
 
             if (MEMBER.ID > 0)
             {
                 foreach (VW_INVITATIONS inv in DALInvitation.GetUserInvitations(MEMBER.ID))
                 {
-                    userIsHim = !DALUserForbid.IsUserInForbidList(MEMBER.ID, inv.MEMBERID);
-                    invat = DALInvitation.Get(inv.ID);
-                    invat.REQUESTCOUNT += 1;
-                    if (userIsHim)
+                    isAllowed = !DALUserForbid.IsUserInForbidList(MEMBER.ID, inv.MEMBERID);
+                    invitation = DALInvitation.Get(inv.ID);
+                    invitation.REQUESTCOUNT += 1;
+                    if (isAllowed)
                     {
                         if (inv.REQUESTCOUNT <= Convert.ToInt32(GetParameterByCode("ConversationInvitationCount")))
                         {
@@ -141,9 +141,9 @@ namespace Quaritix.WebService
                         }
                         else
                         {
-                            invat.STATUS = (byte)InvitationStatus.MISSED;
+                            invitation.STATUS = (byte)InvitationStatus.MISSED;
                         }
-                        DALInvitation.Update(invat);
+                        DALInvitation.Update(invitation);
                     }
                 }
                 retVal = retVal.TrimEnd('~');
