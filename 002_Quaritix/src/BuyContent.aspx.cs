@@ -281,8 +281,8 @@ namespace Quaritix
                 temp.ORDERKOD = OrderCode;
                 temp.SOURCE = "Mevduat Satış İşlemi";
                 temp.USERIP = Request.UserHostAddress.ToString();
-                temp.TYPEPAYMENTID = 4;
-                temp.TYPEORDERSTATUSID = 6;
+                temp.TYPEPAYMENTID = (int)PAYMENTTYPE.ONLINE;
+                temp.TYPEORDERSTATUSID = (int)TYPEORDERSTATUS.WAITINGFORPREPARE;
                 temp.TYPEID = 2;
                 temp.TOTALPRICE = TotalPrice;
                 int orderID = DALOrder.Update(temp);

@@ -115,29 +115,29 @@ namespace Quaritix
                 var isContinue = true;
                 var listUrlMapping = new List<URLMApping>();
                 StringBuilder builder = new StringBuilder();
-                var _categort = DALCategory.Get(CategoryID);
-                if (_categort != null)
+                var category = DALCategory.Get(CategoryID);
+                if (category != null)
                 {
-                    while (_categort.PARENTID.HasValue)
+                    while (category.PARENTID.HasValue)
                     {
                         isContinue = false;
                         sortOf++;
                         URLMApping data = new URLMApping();
-                        data.CategoryID = _categort.ID;
-                        data.CategoryName = _categort.NAME;
+                        data.CategoryID = category.ID;
+                        data.CategoryName = category.NAME;
                         data.Sort = sortOf;
-                        data.ParentID = _categort.PARENTID.Value;
+                        data.ParentID = category.PARENTID.Value;
 
                         listUrlMapping.Add(data);
 
-                        _categort = DALCategory.Get(_categort.PARENTID.Value);
-                        if (_categort.PARENTID == null)
+                        category = DALCategory.Get(category.PARENTID.Value);
+                        if (category.PARENTID == null)
                         {
                             isContinue = true;
                             sortOf++;
                             URLMApping data2 = new URLMApping();
-                            data2.CategoryID = _categort.ID;
-                            data2.CategoryName = _categort.NAME;
+                            data2.CategoryID = category.ID;
+                            data2.CategoryName = category.NAME;
                             data2.Sort = sortOf;
                             listUrlMapping.Add(data2);
                         }
@@ -150,8 +150,8 @@ namespace Quaritix
                     {
                         sortOf++;
                         URLMApping data = new URLMApping();
-                        data.CategoryID = _categort.ID;
-                        data.CategoryName = _categort.NAME;
+                        data.CategoryID = category.ID;
+                        data.CategoryName = category.NAME;
                         data.Sort = sortOf;
                         data.ParentID = null;
                         listUrlMapping.Add(data);

@@ -67,8 +67,6 @@ namespace Quaritix
                 modelDemoRequest.COMPANYNAME = string.IsNullOrEmpty(txtCompanyname.Text) ? "-" : txtCompanyname.Text;
                 if (DALMemberDemoRequest.Update(modelDemoRequest) > 0)
                 {
-                    var companyLogoUrl = DALParameter.Get("systemUrl");
-                    var businessEmail = companyLogoUrl.VALUE;
                     var message = DALMail.getBody("ActivationRequestAdmin");
                     var from = DALMail.getFrom("ActivationRequestAdmin");
                     message = message.Replace("#NAME#", txtName.Text + " " + txtSurname.Text);

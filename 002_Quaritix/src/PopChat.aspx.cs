@@ -31,15 +31,15 @@ namespace Quaritix
 
                 if (member != null)
                 {
-                    INVITATION t = new INVITATION();
-                    t.ID = Guid.NewGuid();
-                    t.MEMBERID = MEMBER.ID;
-                    t.INVITEDMEMBERID = member.ID;
-                    t.STATUS = 1;
-                    t.REQUESTCOUNT = 0;
-                    DALInvitation.Update(t);
-                    Application[t.ID.ToString()] = member.ID;
-                    hdnConversationID.Value = t.ID.ToString();
+                    INVITATION invitation = new INVITATION();
+                    invitation.ID = Guid.NewGuid();
+                    invitation.MEMBERID = MEMBER.ID;
+                    invitation.INVITEDMEMBERID = member.ID;
+                    invitation.STATUS = (int)InvitationStatus.Invited;
+                    invitation.REQUESTCOUNT = 0;
+                    DALInvitation.Update(invitation);
+                    Application[invitation.ID.ToString()] = member.ID;
+                    hdnConversationID.Value = invitation.ID.ToString();
                     imgUser.ImageUrl = "/Images/MemberImages/" + member.PICTUREID + "_s.jpg";
                     lblLoginName.Text = Server.HtmlEncode(member.NAME + " " + member.sURNAME);
                     lblLocation.Text = Server.HtmlEncode(member.LOCATION);
@@ -70,7 +70,7 @@ namespace Quaritix
                             lblAge.Text = member.AGE.Value.ToString();
                         hdnConversationID.Value = coninvite.ID.ToString();
                     }
-                    coninvite.STATUS = 5;
+                    coninvite.STATUS = (int)InvitationStatus.Accepted;
                     DALInvitation.Update(coninvite);
                 }
             }

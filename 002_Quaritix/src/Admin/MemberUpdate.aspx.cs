@@ -398,8 +398,8 @@ namespace Quaritix.Admin
                 rptList.DataBind();
 
                 SYS_MEMBERMAGAZINE members = DALMemberMagazine.GetByYearAndMember(MEMBERID, DateTime.Now);
-                List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct = DALMemberMagazine.GetAllMemberMagazineDistinct(MEMBERID);
-                rptMemberMagazineList.DataSource = GetAllMemberMagazineDistinct;
+                List<SYS_MEMBERMAGAZINE> memberMagazines = DALMemberMagazine.GetAllMemberMagazineDistinct(MEMBERID);
+                rptMemberMagazineList.DataSource = memberMagazines;
                 rptMemberMagazineList.DataBind();
             }
         }
@@ -577,12 +577,12 @@ namespace Quaritix.Admin
                 valid = false;
             }
 
-            List<SYS_MEMBERMAGAZINE> GetAllMemberMagazineDistinct = DALMemberMagazine.GetAllMemberMagazineDistinct(MEMBERID);
+            List<SYS_MEMBERMAGAZINE> memberMagazines = DALMemberMagazine.GetAllMemberMagazineDistinct(MEMBERID);
 
 
-            if (GetAllMemberMagazineDistinct.Count > 0)
+            if (memberMagazines.Count > 0)
             {
-                foreach (SYS_MEMBERMAGAZINE memberMagazine in GetAllMemberMagazineDistinct)
+                foreach (SYS_MEMBERMAGAZINE memberMagazine in memberMagazines)
                 {
                     if (txtStartDate.SelectedDate >= memberMagazine.STARTDATE && txtStartDate.SelectedDate <= memberMagazine.ENDDATE)
                     {

@@ -130,14 +130,14 @@ namespace Quaritix.Admin
                 rptList.DataSource = list.ToList();
                 rptList.DataBind();
 
-                if (item.PAYMENTID == 4)
+                if (item.PAYMENTID == (int)PAYMENTTYPE.ONLINE)
                 {
                     // totalPrice here holds the sum of the line totals, built up by
                     // rptList_ItemDataBound during the DataBind just above. It stays 0 if this
                     // runs before the repeater is bound. The cargo price is added only on this
                     // branch.
                     lblToplam.Text = (totalPrice + item.CARGOPRICE).ToString("###,#00.##");
-                    lblOdeme.Text = item.PAYMENTID == 4 ? string.Format("{0} - {1}", item.PAYMENT, "Garanti") : item.PAYMENT;
+                    lblOdeme.Text = item.PAYMENTID == (int)PAYMENTTYPE.ONLINE ? string.Format("{0} - {1}", item.PAYMENT, "Garanti") : item.PAYMENT;
                     if (item.BANKINSTALLMENT != null)
                         lblOdeme.Text += string.Format("- {0} Taksit", item.BANKINSTALLMENT);
                 }
@@ -183,7 +183,7 @@ namespace Quaritix.Admin
                     if (eItem.TYPEID == 2)
                         lblProductName.Text = DALCategory.Get((e.Item.DataItem as VW_ORDERDETAIL).PRODUCTID).NAME;
 
-                    if (eItem.TYPEID == 3)
+                    if (eItem.TYPEID == (int)BUYTYPE.MAGAZINE)
                     {
                         MAGAZINE magz = DALMagazine.Get(eItem.PRODUCTID);
                         if (magz != null)
