@@ -523,7 +523,7 @@ namespace Quaritix.Admin
                                 btnnSaveIsShow.Visible = false;
                                 chkIsShow.Visible = false;
                             }
-                            int contentId = Convert.ToInt32(content.ID);
+                            int contentId = content.ID;
                             if (contentId > 0)
                             {
                                 chkIsShow.Checked = content.ISSHOW.HasValue ? (bool)content.ISSHOW : false;

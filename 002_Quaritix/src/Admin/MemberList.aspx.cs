@@ -247,7 +247,7 @@ namespace Quaritix.Admin
             if (e.CommandName == "delete")
             {
                 int memberID = Convert.ToInt32(e.CommandArgument);
-                MEMBER member = DALMember.Get(Convert.ToInt32(memberID));
+                MEMBER member = DALMember.Get(memberID);
                 member.ISACTIVE = false;
                 // An update count of zero is reported as the member having a magazine or
                 // legislation membership and being unable to be deleted.
@@ -264,7 +264,7 @@ namespace Quaritix.Admin
             if (e.CommandName == "DemoOnay")
             {
                 int memberID = Convert.ToInt32(e.CommandArgument);
-                MEMBER member = DALMember.Get(Convert.ToInt32(memberID));
+                MEMBER member = DALMember.Get(memberID);
                 member.ISDEMO = true;
 
 
@@ -278,7 +278,7 @@ namespace Quaritix.Admin
             if (e.CommandName == "DemoIptal")
             {
                 int memberID = Convert.ToInt32(e.CommandArgument);
-                MEMBER member = DALMember.Get(Convert.ToInt32(memberID));
+                MEMBER member = DALMember.Get(memberID);
                 // Cancelling sets ISDEMO back to null rather than false, and the row binding
                 // treats null as "no demo".
                 member.ISDEMO = null;

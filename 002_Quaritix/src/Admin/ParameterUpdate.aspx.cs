@@ -111,7 +111,7 @@ namespace Quaritix.Admin
                 }
 
                 // Cleare Cache of Parameces In order to refresh
-                this.Application["#PARAMETER#"] = null;
+                this.PARAMETERS = null;
             }
         }
 
