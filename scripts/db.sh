@@ -47,8 +47,8 @@ runsql() { PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=quaritix psql -
 pg -d quaritix <"$STUB/sqlserver.sql"
 
 # Project schema: loaded when the marker table dbo.schema_loaded is missing or names other files' checksum
-# (then schema dbo is dropped and loaded again from 003_QuaritixDataLayer/sql/*.sql in name order).
-SCHEMA="$ROOT/003_QuaritixDataLayer/sql"
+# (then schema dbo is dropped and loaded again from Quaritix.DataLayer/sql/*.sql in name order).
+SCHEMA="$ROOT/Quaritix.DataLayer/sql"
 if [ -d "$SCHEMA" ] && ls "$SCHEMA"/*.sql >/dev/null 2>&1; then
   SUM="$(cat $(ls "$SCHEMA"/*.sql | sort) | sha1sum | cut -d' ' -f1)"
   LOADED=""

@@ -8,7 +8,7 @@
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 RUN="$ROOT/.run"
-SITE="$ROOT/002_Quaritix/src"
+SITE="$ROOT/Quaritix/src"
 mkdir -p "$RUN"
 cd "$ROOT"
 
@@ -24,7 +24,7 @@ wait_port() {
 # 1. PostgreSQL and the SQL Server stand-in on 127.0.0.1:1433.
 bash "$ROOT/scripts/db.sh"
 
-# 2. Build the solution (site into 002_Quaritix/src/bin) and the bank gateway stand-in.
+# 2. Build the solution (site into Quaritix/src/bin) and the bank gateway stand-in.
 if [ "${QUARITIX_NOBUILD:-0}" != 1 ]; then
   echo "building Quaritix.sln ..."
   for try in 1 2; do
