@@ -19,7 +19,8 @@ namespace Quaritix.WebService
             if (MEMBER.ID > 0)
             {
                 CONVERSATION convers = DALConversation.GetAdo(Guid.Parse(conversationID));
-                if (convers != null)
+                // Only the two members of the conversation read its messages.
+                if (convers != null && (convers.MEMBERFROM == MEMBER.ID || convers.MEMBERTO == MEMBER.ID))
                 {
 
                     foreach (CONVERSATIONDETAIL message in DALConversationDetail.GetLastMessages(convers.ID,Convert.ToInt32(GetParameterByCode("ConversationMsgCount"))).OrderBy(p=>p.DATE))
@@ -39,8 +40,9 @@ namespace Quaritix.WebService
         [WebMethod(EnableSession = true)]
         public void SendMessage(string conversationID, string message)
         {
-
-            if (MEMBER.ID > 0)
+            // The conversation has its invitation's id; only the inviter and the invited member write to it.
+            INVITATION inv = DALInvitation.GetAdo(Guid.Parse(conversationID));
+            if (MEMBER.ID > 0 && inv != null && (inv.MEMBERID == MEMBER.ID || inv.INVITEDMEMBERID == MEMBER.ID))
             {
                 DALConversationDetail.InsertAdo(new CONVERSATIONDETAIL()
                 {
@@ -61,7 +63,7 @@ namespace Quaritix.WebService
             if (MEMBER.ID > 0)
             {
                 CONVERSATION convers = DALConversation.GetAdo(Guid.Parse(conversationID));
-                if (convers!=null)
+                if (convers != null && (convers.MEMBERFROM == MEMBER.ID || convers.MEMBERTO == MEMBER.ID))
                 {
                     convers.STATUS = (byte)YazinSınıfı.STATUS.PASSİVE;
                     DALConversation.UpdateAdo(convers);
@@ -75,7 +77,8 @@ namespace Quaritix.WebService
             if (MEMBER.ID > 0)
             {
                 INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
-                if (inv!=null)
+                // Only the inviter polls the status of an invitation.
+                if (inv != null && inv.MEMBERID == MEMBER.ID)
                 {
                     if (Application[inv.ID.ToString()]!=null)
                     {
@@ -157,7 +160,7 @@ namespace Quaritix.WebService
             if (MEMBER.ID > 0)
             {
                 INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
-                if (inv!=null)
+                if (inv != null && inv.INVITEDMEMBERID == MEMBER.ID)
                 {
                     inv.STATUS = (byte)InvitationStatus.REJECTED;
                     DALInvitation.Update(inv);
@@ -171,7 +174,7 @@ namespace Quaritix.WebService
             if (MEMBER.ID > 0)
             {
                 INVITATION inv = DALInvitation.GetAdo(Guid.Parse(invationID));
-                if (inv != null)
+                if (inv != null && inv.INVITEDMEMBERID == MEMBER.ID)
                 {
                     inv.STATUS = (byte)InvitationStatus.IGNORED;
                     DALInvitation.Update(inv);
