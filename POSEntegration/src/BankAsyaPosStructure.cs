@@ -140,8 +140,8 @@ namespace POSEntegration
 
             Url = ConfigurationManager.AppSettings.Get("BankAsyaHost");
             // The configured host must contain the "[DATA]" placeholder. The whole XML is put into
-            // the URL as raw text, with no encoding.
-            Url = Url.Replace("[DATA]", xml);
+            // the URL, escaped as URL data.
+            Url = Url.Replace("[DATA]", Uri.EscapeDataString(xml));
             HttpWebRequest webrequest = (HttpWebRequest)WebRequest.Create(Url);
             // Timeout is in milliseconds, so 20000 means 20 seconds. A timeout, or a failed
             // response, is thrown out of this method instead of being returned as a result.
