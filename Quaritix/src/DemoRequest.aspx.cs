@@ -62,7 +62,7 @@ namespace Quaritix
                 modelDemoRequest.REQUESTDATE = DateTime.Now;
                 modelDemoRequest.LOGINNAME = txtLoginName.Text;
                 modelDemoRequest.MOBILE = string.Format("{0}-{1}", radMobilePre.Text, radMobilefirst.Text);
-                modelDemoRequest.PASSWORD = txtPassword.Text;
+                modelDemoRequest.PASSWORD = Functions.MD5(txtPassword.Text);
 
                 modelDemoRequest.COMPANYNAME = string.IsNullOrEmpty(txtCompanyname.Text) ? "-" : txtCompanyname.Text;
                 if (DALMemberDemoRequest.Update(modelDemoRequest) > 0)
