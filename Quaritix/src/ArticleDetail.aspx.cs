@@ -49,13 +49,13 @@ namespace Quaritix
 
         public string LOGINNAME { get; set; }
         public string FULLNAME { get; set; }
-        public static string PICTUREID { get; set; }
-        public static string AGE { get; set; }
-        public static string GENDERNAME { get; set; }
-        public static string LOCATION { get; set; }
-        public static string VOTEPOINT { get; set; }
-        public static string ARTICLEREADCOUNT { get; set; }
-        public static string ARTICLECOMMENTCOUNT { get; set; }
+        public string PICTUREID { get; set; }
+        public string AGE { get; set; }
+        public string GENDERNAME { get; set; }
+        public string LOCATION { get; set; }
+        public string VOTEPOINT { get; set; }
+        public string ARTICLEREADCOUNT { get; set; }
+        public string ARTICLECOMMENTCOUNT { get; set; }
 
         protected void Page_Load(object sender, EventArgs e)
         {
