@@ -74,7 +74,7 @@ namespace Quaritix
         }
 
 
-        public static string ArananKey { get; set; }
+        public string ArananKey { get; set; }
 
         protected override void OnInit(EventArgs e)
         {
@@ -320,7 +320,7 @@ namespace Quaritix
             LoadCategories();
         }
 
-        public static string HighlightText(string MainText)
+        public string HighlightText(string MainText)
         {
             if (!String.IsNullOrEmpty(ArananKey))
             {

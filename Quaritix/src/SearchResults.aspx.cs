@@ -231,9 +231,9 @@ namespace Quaritix
                 }
                 else
                 {
-                    // A child is written only when the entry after it is a root or has a smaller
-                    // ParentID. Otherwise i stays where it is.
-                    if (urls[i + 1].ParentID == null || urls[i + 1].ParentID < urls[i].ParentID)
+                    // A child is written only when it is the last entry, or the entry after it is a
+                    // root or has a smaller ParentID. Otherwise it is passed over.
+                    if (i == urls.Count - 1 || urls[i + 1].ParentID == null || urls[i + 1].ParentID < urls[i].ParentID)
                     {
                         sb.Append("<li>");
                         sb.AppendFormat("<div><a href=\"../CategoryDetail.aspx?categoryID={0}&arananKey={1}\">", urls[i].ID, HttpUtility.UrlEncode(value));
@@ -241,10 +241,10 @@ namespace Quaritix
                             sb.Append(urls[i].Name.Substring(0, 50) + "...");
                         else
                             sb.Append(urls[i].Name);
-                        i--;
                         countY++;
                         sb.Append("</a></li> ");
                     }
+                    i--;
                 }
             }
             // The links left after the last root go out as the last Map, ending in an "<li>" like
@@ -264,11 +264,11 @@ namespace Quaritix
                 (ucTop.FindControl("UCSearch1").FindControl("txtSearch") as TextBox).Text = Session["aranan"].ToString();
             }
         }
-        static string _key;
+        string _key;
         /// <summary>
         /// GetMaps reads the search words from here. FillList sets them before any maps are built.
         /// </summary>
-        public static string ArananKey
+        public string ArananKey
         {
             get { return _key; }
             set { _key = value; }
