@@ -155,7 +155,8 @@ namespace Quaritix.Admin
                 // here.
                 DALBranche.Update(new BRANCHES() {
                        NAME=txtGroupName.Text,
-                      DESCRIPTION=txtDesc.Text
+                      DESCRIPTION=txtDesc.Text,
+                      SORT=DALBranche.GetMaxSort() + 1
                 });
 
                 ScriptManager.RegisterStartupScript(Page, Page.GetType(), "PopupClosed", "PopupClosed();", true);
