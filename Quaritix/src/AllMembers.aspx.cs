@@ -28,17 +28,17 @@ namespace Quaritix
         {
             if (!string.IsNullOrEmpty(txtName.Text) && !string.IsNullOrEmpty(txtSurName.Text) && !string.IsNullOrEmpty(txtCompanyname.Text) && drpCity.SelectedIndex > 0 && drpCityDistrict.SelectedIndex > 0)
             {
-                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().ToLower().ToLower().Contains(AD) && x.NAME.ToLower().ToLower().Contains(SOYAD) && x.COMPANYNAME.Contains(FIRMA) && x.CITY == CITY && x.DISTRICT == DISTRICT);
+                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().ToLower().ToLower().Contains(AD) && x.NAME.ToLower().ToLower().Contains(SOYAD) && (string.IsNullOrEmpty(x.COMPANYNAME) ? "" : x.COMPANYNAME).ToLower().Contains(FIRMA) && x.CITY == CITY && x.DISTRICT == DISTRICT);
                 rptList.DataBind();
             }
             else  if (!string.IsNullOrEmpty(txtName.Text) && !string.IsNullOrEmpty(txtSurName.Text) && !string.IsNullOrEmpty(txtCompanyname.Text) && drpCity.SelectedIndex > 0 && drpCityDistrict.SelectedIndex <=0)
             {
-                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().Contains(AD) && x.NAME.ToLower().Contains(SOYAD) && x.COMPANYNAME.Contains(FIRMA) && x.CITY == CITY);
+                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().Contains(AD) && x.NAME.ToLower().Contains(SOYAD) && (string.IsNullOrEmpty(x.COMPANYNAME) ? "" : x.COMPANYNAME).ToLower().Contains(FIRMA) && x.CITY == CITY);
                 rptList.DataBind();
             }
             else if (!string.IsNullOrEmpty(txtName.Text) && !string.IsNullOrEmpty(txtSurName.Text) && !string.IsNullOrEmpty(txtCompanyname.Text) && drpCity.SelectedIndex <= 0 && drpCityDistrict.SelectedIndex <= 0)
             {
-                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().Contains(AD) && x.NAME.ToLower().Contains(SOYAD) && x.COMPANYNAME.Contains(FIRMA));
+                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().Contains(AD) && x.NAME.ToLower().Contains(SOYAD) && (string.IsNullOrEmpty(x.COMPANYNAME) ? "" : x.COMPANYNAME).ToLower().Contains(FIRMA));
                 rptList.DataBind();
             }
             else if (!string.IsNullOrEmpty(txtName.Text) && string.IsNullOrEmpty(txtSurName.Text) && string.IsNullOrEmpty(txtCompanyname.Text) && drpCity.SelectedIndex <= 0 && drpCityDistrict.SelectedIndex <= 0)
@@ -59,6 +59,12 @@ namespace Quaritix
             else if (!string.IsNullOrEmpty(txtCompanyname.Text))
             {
                 rptList.DataSource = DALMember.GetAllMember().Where(x => (string.IsNullOrEmpty(x.COMPANYNAME) ? "" : x.COMPANYNAME).ToLower().Contains(FIRMA));
+                rptList.DataBind();
+            }
+            else
+            {
+                // Any other mix of name, surname, city and district filters on each one given.
+                rptList.DataSource = DALMember.GetAllMember().Where(x => x.NAME.ToLower().Contains(AD) && x.NAME.ToLower().Contains(SOYAD) && (drpCity.SelectedIndex <= 0 || x.CITY == CITY) && (drpCityDistrict.SelectedIndex <= 0 || x.DISTRICT == DISTRICT));
                 rptList.DataBind();
             }
         }
