@@ -283,6 +283,7 @@ namespace Quaritix
                 }
                 mbr.BIRTHDATE = birthDate;
                 mbr.CITYDISTRICTID = Convert.ToInt32(ddlCityDistrict.SelectedValue);
+                bool mailChanged = mbr.EMAIL != MailReplace(txtMail.Text);
                 mbr.EMAIL = MailReplace(txtMail.Text);
                 mbr.GENDER = Convert.ToInt32(rblGender.SelectedValue);
                 mbr.LOGINNAME = txtLoginName.Text;
@@ -292,11 +293,13 @@ namespace Quaritix
                 mbr.NAME = txtName.Text;
                 mbr.TELEPHONE = string.Format("{0}-{1}", radTelephonePre.Text, radTelephone.Text);
                 mbr.SURNAME = txtSurname.Text;
-                // Every save issues a new activation code and clears EMAILACTIVATED, even when the
-                // e-mail is unchanged. MEMBERDATE and LASTLOGINDATE are reset to the current time.
-                mbr.ACTIVATIONCODE = guid;
-                mbr.EMAILACTIVATED = false;
-                mbr.MEMBERDATE = DateTime.Now;
+                // A changed e-mail gets a new activation code and clears EMAILACTIVATED. The
+                // registration date stays; LASTLOGINDATE is reset to the current time.
+                if (mailChanged)
+                {
+                    mbr.ACTIVATIONCODE = guid;
+                    mbr.EMAILACTIVATED = false;
+                }
                 mbr.LASTLOGINDATE = DateTime.Now;
                 mbr.SHOWFRIENDLIST = chcShowFriend.Checked;
                 mbr.COMPANYNAME = txtCompanyname.Text;
