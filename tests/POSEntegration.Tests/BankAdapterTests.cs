@@ -103,6 +103,9 @@ namespace POSEntegration.Tests
             AssertBankAsyaRequest("PreAuth", "ORD1001");
             Pos("BankAsya").PosPostAuthPayment(null, pre.preAuthCode, 12.5m, "949", 1);
             AssertBankAsyaRequest("PostAuth", pre.preAuthCode);
+            // The message travels in the URL: an order id with "#" and "&" reaches the bank whole.
+            PreAuth("BankAsya", Card(), "ORD#1001&2");
+            AssertBankAsyaRequest("PreAuth", "ORD#1001&2");
         }
 
         [Theory]

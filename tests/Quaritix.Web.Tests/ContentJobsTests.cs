@@ -189,6 +189,19 @@ namespace Quaritix.Web.Tests
             Assert.Equal(12, hits(all));             // any word: 13 results, 12 a page
             site.PostBack(null, "rptPages$ctl02$btnPage");
             Assert.Equal(1, hits(site.LastBody));
+
+            // A section made before the root it was moved under, and a category whose parent is gone (inactive: kept off the root lists).
+            Func<string, int, int> category = (name, parent) =>
+            {
+                Db.Execute("INSERT INTO CON_CATEGORY (NAME, PARENTID, ACTIVE, SORT) VALUES (@N, @P, 0, 1)", "@N", name + u, "@P", parent == 0 ? (object)DBNull.Value : parent);
+                return Int("SELECT ID FROM CON_CATEGORY WHERE NAME = @N", "@N", name + u);
+            };
+            int moved = category("Taşınan ", 0), newRoot = category("Yeni kök ", 0), leaf = category("Alt ", moved), orphan = category("Yetim ", -1);
+            Db.Execute("UPDATE CON_CATEGORY SET PARENTID = @P WHERE ID = @C", "@P", newRoot, "@C", moved);
+            foreach (var c in new[] { leaf, orphan })
+                Db.Execute("INSERT INTO CON_CONTENT (CATEGORYID, SORT, ACTIVE, BODY, PUREBODY, ISSHOW) VALUES (@C, 1, 1, @B, @B, 1)", "@C", c, "@B", "kc" + c + u);
+            Assert.Contains("categoryID=" + newRoot + "&", site.Get("/SearchResults.aspx?a=kc" + leaf + u + "&caid=&cid=&arananOperator=2"));
+            Assert.Contains("categoryID=" + orphan + "&", site.Get("/SearchResults.aspx?a=kc" + orphan + u + "&caid=&cid=&arananOperator=2"));
         }
 
         [Fact]
@@ -338,6 +351,7 @@ namespace Quaritix.Web.Tests
             Assert.Equal(1, Int("SELECT COUNT(*) FROM ART_ARTICLEVOTE WHERE ARTICLEID = @A", "@A", new Guid(article)));
             Assert.Equal(1, Int("SELECT COUNT(*) FROM ART_ARTICLEREAD WHERE ARTICLEID = @A AND MEMBERID = @M", "@A", new Guid(article), "@M", reader));
             Assert.Matches("value=\"5\"[^>]*checked", site.Get("/ArticleDetail.aspx?ID=" + article));   // the member's vote shows again
+            Assert.Contains("Puan:  - Okunma:  - Yorum: ", site.Get("/ArticleDetail.aspx?ID=" + Guid.NewGuid()));   // no other article's figures
 
             site.Get("/ArticleComment.aspx?ArticleID=" + article);
             site.PostBack(F("txtComment", "Görüş " + u + "\r\nikinci", "btnSave", "Kaydet"));

@@ -265,6 +265,7 @@ namespace Quaritix.Web.Tests
             string login = Member("pw1"), other = Member("pw1");
             var site = LoggedIn(login, "pw1");
             string district = Scalar("SELECT CITYDISTRICTID FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login).ToString();
+            Db.Execute("UPDATE SYS_MEMBER SET MEMBERDATE = '2020-01-02' WHERE LOGINNAME = @L", "@L", login);
             Func<Dictionary<string, string>> fields = () => F("txtName", "Degisti", "txtSurname", "Soyad", "ddlDay", "05", "ddlMonth", "06", "ddlYear", "1980",
                 "rblGender", "1", "ddlCity", "34", "ddlCityDistrict", district, "radMobilePre", "532", "radMobilefirst", "1234567", "txtMail", login + "@quaritix.local");
 
@@ -279,6 +280,9 @@ namespace Quaritix.Web.Tests
             Assert.Equal("Degisti", Scalar("SELECT NAME FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login));
             Assert.Equal(new DateTime(1980, 6, 5), Scalar("SELECT BIRTHDATE FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login));
             Assert.Equal("532-1234567", Scalar("SELECT MOBILE FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login));
+            // The same e-mail stays activated, and the registration date stays.
+            Assert.Equal(true, Scalar("SELECT EMAILACTIVATED FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login));
+            Assert.Equal(new DateTime(2020, 1, 2), Scalar("SELECT MEMBERDATE FROM SYS_MEMBER WHERE LOGINNAME = @L", "@L", login));
 
             // Photo upload is a full multipart postback of SaveImage; the page then shows the "_m" copy.
             string page = site.Get("/bilgilerim");
@@ -310,6 +314,7 @@ namespace Quaritix.Web.Tests
             string district = PickCity(site, "/DemoRequest.aspx");
             AssertMessage(Async(site, "sc", "up", "btnUpdate", PersonFields(district, login, mail)), "Success", "Demo Şifre Talebiniz Alınmıştır.");
             Assert.Equal(mail, Scalar("SELECT EMAIL FROM MEM_DEMOREQUEST WHERE LOGINNAME = @L", "@L", login));
+            Assert.Equal(Functions.MD5("pw123"), Scalar("SELECT PASSWORD FROM MEM_DEMOREQUEST WHERE LOGINNAME = @L", "@L", login));
             string admin = (string)Scalar("SELECT VALUE FROM SYS_PARAMETER WHERE CODE = 'ForAdminMail'");
             Assert.Equal(admin, Scalar("SELECT [TO] FROM SYS_MAILQUEUE WHERE MAILCODE = 'ActivationRequestAdmin' AND BODY LIKE @B", "@B", "%" + mail + "%"));
 
@@ -330,6 +335,10 @@ namespace Quaritix.Web.Tests
             Assert.NotNull(Scalar("SELECT DATE FROM MEM_MEMBERINVITE WHERE MEMEBERID = @A AND INVITEDMEMBERID = @B AND STATUS IS NULL", "@A", Id(a), "@B", Id(b)));
             sa.Get("/tumkullanicilar");
             Assert.Contains(nameB, sa.PostBack(F("txtName", nameB, "btnMemberSearch", "Ara")));
+            sa.Get("/tumkullanicilar");
+            Assert.Contains("LoginName=" + b + "'", sa.PostBack(F("txtName", nameB, "txtSurName", "Üye", "btnMemberSearch", "Ara")));
+            Db.Execute("UPDATE SYS_MEMBER SET COMPANYNAME = 'Firma A.Ş.' WHERE LOGINNAME = @L", "@L", b);
+            Assert.Contains("LoginName=" + b + "'", sa.PostBack(F("txtName", nameB, "txtSurName", "Üye", "txtCompanyname", "firma", "btnMemberSearch", "Ara")));
 
             sb.Get("/FriendInvites.aspx");
             sb.PostBack(null, Target(sb, nameA, "btnAccept"));
@@ -435,10 +444,20 @@ namespace Quaritix.Web.Tests
                 Assert.Contains(HttpUtility.HtmlEncode(nameA + " Üye") + " : merhaba~", messages);
                 Assert.Contains(HttpUtility.HtmlEncode(nameB + " Üye") + " : selam~", messages);
             }
+            // A third member neither reads, writes to nor leaves the conversation, nor polls or rejects an invitation.
+            var sc = LoggedIn(Member("pw1"), "pw1");
+            Assert.Equal("", Chat(sc, "GetConversationMessages", "conversationID=" + id));
+            Chat(sc, "SendMessage", "conversationID=" + id + "&message=araya");
+            Chat(sc, "UserLeave", "conversationID=" + id);
+            Assert.DoesNotContain("araya", Chat(sa, "GetConversationMessages", "conversationID=" + id));
+            Assert.NotEqual("#", Chat(sa, "GetConversationMessages", "conversationID=" + id));
             Chat(sb, "UserLeave", "conversationID=" + id);
             Assert.Equal("#", Chat(sa, "GetConversationMessages", "conversationID=" + id));
 
             string second = SiteClient.Field(sa.Get(invite), "hdnConversationID");
+            Assert.Equal("", Chat(sc, "GetInvationStatus", "invationID=" + second));
+            Chat(sc, "RejectInvitation", "invationID=" + second);
+            Assert.Equal("Invited", Chat(sa, "GetInvationStatus", "invationID=" + second));
             Chat(sb, "RejectInvitation", "invationID=" + second);
             Assert.Equal("Rejected", Chat(sa, "GetInvationStatus", "invationID=" + second));
         }
