@@ -1,4 +1,5 @@
-// Stand-in for Telerik.Web.UI: RadDatePicker, rendered as a plain <input type="date"> (yyyy-MM-dd).
+// Stand-in for Telerik.Web.UI: RadDatePicker, rendered as a plain <input type="text"> holding yyyy-MM-dd (an
+// UpdatePanel's asynchronous postback sends only text, password, hidden, checkbox and radio inputs).
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
@@ -27,7 +28,7 @@ namespace Telerik.Web.UI
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, "date");
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.AddAttribute(HtmlTextWriterAttribute.Value, SelectedDate.HasValue ? SelectedDate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : string.Empty);
             base.AddAttributesToRender(writer);

@@ -1,4 +1,5 @@
-// Stand-in for Telerik.Web.UI: RadNumericTextBox, rendered as a plain <input type="number">.
+// Stand-in for Telerik.Web.UI: RadNumericTextBox, rendered as a plain <input type="text"> (an UpdatePanel's
+// asynchronous postback sends only text, password, hidden, checkbox and radio inputs).
 using System;
 using System.Collections.Specialized;
 using System.Globalization;
@@ -39,8 +40,7 @@ namespace Telerik.Web.UI
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, "number");
-            writer.AddAttribute("step", "any");
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.AddAttribute(HtmlTextWriterAttribute.Value, Value.HasValue ? Value.Value.ToString(CultureInfo.InvariantCulture) : string.Empty);
             base.AddAttributesToRender(writer);
