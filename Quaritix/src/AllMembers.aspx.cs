@@ -102,7 +102,7 @@ namespace Quaritix
             {
                 HiddenField hdnID = e.Item.FindControl("hdnID") as HiddenField;
                 Literal ltrChat = e.Item.FindControl("ltrChat") as Literal;
-                string btnChat = "<a id=\"chatLink\" class=\"btn2 fright\" href='javascript:void(0)' onclick=\"window.open('/PopChat.aspx?name=" + HttpUtility.UrlEncode(DALMember.Get(Int32.Parse(hdnID.Value)).NAME) + "&surname=" + HttpUtility.UrlEncode(DALMember.Get(Int32.Parse(hdnID.Value)).SURNAME) + "','','height=600,width=700,fullscreen=0,location=0,menubar=0,resizable=0,scrollbars=0,status=0,toolbar=0,titlebar=0')\" style='display:" + (DALFriend.IsFriend(MEMBER.ID, Int32.Parse(hdnID.Value)) ? "block" : "none")+ "' >Sohbet</a>";
+                string btnChat = "<a id=\"chatLink\" class=\"btn2 fright\" href='javascript:void(0)' onclick=\"window.open('/PopChat.aspx?MemberId=" + HttpUtility.UrlEncode(hdnID.Value) + "','','height=600,width=700,fullscreen=0,location=0,menubar=0,resizable=0,scrollbars=0,status=0,toolbar=0,titlebar=0')\" style='display:" + (DALFriend.IsFriend(MEMBER.ID, Int32.Parse(hdnID.Value)) ? "block" : "none")+ "' >Sohbet</a>";
                 ltrChat.Text = btnChat;
             }
         }

@@ -63,8 +63,8 @@ namespace Quaritix
                 HiddenField hdnID = e.Item.FindControl("hdnID") as HiddenField;
                 Literal ltrChat = e.Item.FindControl("ltrChat") as Literal;
                 // The chat link is always rendered but shown only when IsFriend holds for this
-                // pair; the names are encoded before they go inside the onclick script.
-                string str = "<a id=\"chatLink\" class=\"btn2 fright\" href='javascript:void(0)' onclick=\"window.open('/PopChat.aspx?name=" + EncodeForScriptUrl(DALMember.Get(Int32.Parse(hdnID.Value)).NAME) + "&surname=" + EncodeForScriptUrl(DALMember.Get(Int32.Parse(hdnID.Value)).SURNAME) + "','','height=600,width=700,fullscreen=0,location=0,menubar=0,resizable=0,scrollbars=0,status=0,toolbar=0,titlebar=0')\" style='display:" + (DALFriend.IsFriend(MEMBER.ID, Int32.Parse(hdnID.Value)) ? "block" : "none") + "' >Sohbet</a>";
+                // pair; the member id is encoded before it goes inside the onclick script.
+                string str = "<a id=\"chatLink\" class=\"btn2 fright\" href='javascript:void(0)' onclick=\"window.open('/PopChat.aspx?MemberId=" + EncodeForScriptUrl(hdnID.Value) + "','','height=600,width=700,fullscreen=0,location=0,menubar=0,resizable=0,scrollbars=0,status=0,toolbar=0,titlebar=0')\" style='display:" + (DALFriend.IsFriend(MEMBER.ID, Int32.Parse(hdnID.Value)) ? "block" : "none") + "' >Sohbet</a>";
                 ltrChat.Text = str;
 
 

@@ -23,11 +23,10 @@ namespace Quaritix
 
         private void InitializePage()
         {
-            if (!String.IsNullOrEmpty(Request.QueryString["surname"]))
+            if (!String.IsNullOrEmpty(Request.QueryString["MemberId"]))
             {
 
-                VW_ONLINEMEMBERS member = DALOnlineMember.GetByNameSurname(Request.QueryString["name"],
-                                                                                 Request.QueryString["surname"]);
+                VW_ONLINEMEMBERS member = DALOnlineMember.GetByID(Convert.ToInt32(Request.QueryString["MemberId"]));
 
                 if (member != null)
                 {

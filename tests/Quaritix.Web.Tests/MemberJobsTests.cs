@@ -417,17 +417,31 @@ namespace Quaritix.Web.Tests
             Assert.DoesNotContain("MessageId=" + reply, sa.LastBody);
         }
 
+        // The PopChat address of the chat link in the row of the member with this login name.
+        static string ChatLink(string body, string login)
+        {
+            var m = Regex.Match(body, "LoginName=" + login + "'.*?'(/PopChat\\.aspx[^']*)'", RegexOptions.Singleline);
+            Assert.True(m.Success, "chat link of " + login);
+            return HttpUtility.HtmlDecode(m.Groups[1].Value);
+        }
+
         [Fact]
         public void W13_ChatInviteAcceptTalkAndLeave()
         {
             string nameA = Uniq("A"), nameB = Uniq("B");
-            string a = Member("pw1", nameA), b = Member("pw1", nameB);
+            string a = Member("pw1", nameA), b = Member("pw1", nameB), namesake = Member("pw1", nameB);
             var sa = LoggedIn(a, "pw1");
             var sb = LoggedIn(b, "pw1");
+            LoggedIn(namesake, "pw1");
             Assert.Equal("", Chat(new SiteClient(), "GetInvations"));
 
-            string invite = "/PopChat.aspx?name=" + nameB + "&surname=" + HttpUtility.UrlEncode("Üye");
+            // The chat link of each of two online members with the same name invites that member.
+            sa.Get("/onlinekullanicilar");
+            string body = sa.LastBody, invite = ChatLink(body, b);
+            string other = SiteClient.Field(sa.Get(ChatLink(body, namesake)), "hdnConversationID");
+            Assert.Equal(Id(namesake), Convert.ToInt32(Scalar("SELECT INVITEDMEMBERID FROM CNV_INVITATION WHERE ID = @I", "@I", new Guid(other))));
             string id = SiteClient.Field(sa.Get(invite), "hdnConversationID");
+            Assert.Equal(Id(b), Convert.ToInt32(Scalar("SELECT INVITEDMEMBERID FROM CNV_INVITATION WHERE ID = @I", "@I", new Guid(id))));
             Assert.Contains(id + ":" + a + ":", Chat(sb, "GetInvations"));
             // Still open at the invitee's next poll, 15 s (five of PopChat's 3 s status polls) later.
             for (int i = 0; i < 5; i++) Assert.Equal("Invited", Chat(sa, "GetInvationStatus", "invationID=" + id));
