@@ -177,7 +177,7 @@ namespace Quaritix.DataLayer
         }
 
         /// <summary>
-        /// Failures are silent, so callers cannot tell whether the command ran.
+        /// Failures are rethrown after the connection is closed, so callers know the command did not run.
         /// </summary>
         public static void RunNonQuery(string sql, SqlParameter[] param)
         {
@@ -199,6 +199,7 @@ namespace Quaritix.DataLayer
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -224,8 +225,8 @@ namespace Quaritix.DataLayer
         }
 
         /// <summary>
-        /// This uses the thread's _parameters. Unlike RunNonQuery, it rethrows errors after closing
-        /// the connection and clearing the parameters.
+        /// This uses the thread's _parameters. Like RunNonQuery, it rethrows errors after closing
+        /// the connection, and it clears the parameters.
         /// </summary>
         public static void RunSQL(string sql)
         {

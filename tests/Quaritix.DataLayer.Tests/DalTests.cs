@@ -219,5 +219,19 @@ namespace Quaritix.DataLayer.Tests
             }
             finally { Sql("DELETE FROM SYS_PARAMETER WHERE CODE=@CODE", "@CODE", Tag); DALBase.ResetContext(); }
         }
+
+        [Fact]
+        public void Non_query_throws_when_the_command_fails()
+        {
+            var p = new PARAMETER { CODE = Tag + "nq", VALUE = "1", DESCRIPTION = "test" };
+            DALParameter.Update(p);
+            try
+            {
+                // A second row with the same ID breaks the primary key, so nothing is written.
+                Assert.ThrowsAny<Exception>(() => SQL.RunNonQuery("INSERT INTO SYS_PARAMETER (ID, CODE) VALUES (@ID, @CODE)",
+                    new[] { new SqlParameter("@ID", p.ID), new SqlParameter("@CODE", p.CODE) }));
+            }
+            finally { Sql("DELETE FROM SYS_PARAMETER WHERE CODE=@CODE", "@CODE", p.CODE); DALBase.ResetContext(); }
+        }
     }
 }
